@@ -1,0 +1,185 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Every virtual member here has an empty body, so a subclass that does not override one gets a
+/// call that does nothing.
+/// </summary>
+public class BaseAI : MonoBehaviour
+{
+	public virtual void KillTheDangerAnimal()
+	{
+	}
+
+	/// <summary>
+	/// Returns false unless overridden.
+	/// </summary>
+	public virtual bool GetFaceRight()
+	{
+		return default(bool);
+	}
+
+	public virtual void BrokenTheTrap()
+	{
+	}
+
+	public virtual void SetDangerTimeMax(float time, string hTag)
+	{
+	}
+
+	public virtual void BeDanger()
+	{
+	}
+
+	public virtual void BeDie(int dieType)
+	{
+	}
+
+	public virtual void BeCatch()
+	{
+	}
+
+	public virtual void SetGone()
+	{
+	}
+
+	public virtual void SetHomeTag(string tag, float type)
+	{
+	}
+
+	public virtual void BeActive(Vector3 homePos)
+	{
+	}
+
+	public virtual void BeHidden()
+	{
+	}
+
+	public virtual void SetWolfDamage(int num, Vector3 hitPoint)
+	{
+	}
+
+	public virtual void BeActiveFlyPoint(Vector3[] points)
+	{
+	}
+
+	public virtual void EnterWater()
+	{
+	}
+
+	public virtual void OutWater()
+	{
+	}
+
+	/// <summary>
+	/// Returns 0 unless overridden.
+	/// </summary>
+	public virtual float GetDangerAnimalHead()
+	{
+		return default(float);
+	}
+
+	public virtual void StopMove()
+	{
+	}
+
+	/// <summary>
+	/// Returns false unless overridden.
+	/// </summary>
+	public virtual bool ToolDisappear()
+	{
+		return default(bool);
+	}
+
+	public virtual void ShowAnimalBloodBox()
+	{
+	}
+
+	public virtual void AnimalEnterTheDangerTrap(Vector3 targetPos)
+	{
+	}
+
+	/// <summary>
+	/// Returns false unless overridden, so an animal that does not override this reports no
+	/// aversion.
+	/// </summary>
+	public virtual bool GetIfHateCiAndFire()
+	{
+		return default(bool);
+	}
+
+	public virtual void RunAboutCiAndFire()
+	{
+	}
+
+	protected void CheckCatchDieType(int dieType, Wuping wp)
+	{
+	}
+
+	protected void ProduceAnimalShit()
+	{
+	}
+
+	protected void DangerAnimalChoseTheWay()
+	{
+	}
+
+	public void RemoveAnimalMap()
+	{
+	}
+
+	/// <summary>
+	/// Always returns 0 as written here; subclasses cannot override it because it is not virtual.
+	/// </summary>
+	protected int GetExtraDangerDieCount()
+	{
+		return default(int);
+	}
+
+	protected void SetDangerAnimalTrapRunValue(int max)
+	{
+	}
+
+	public bool isDie;
+
+	public bool ifDanger;
+
+	public string animName;
+
+	public GameObject buttons;
+
+	protected string homeTag;
+
+	protected float wpType;
+
+	public bool followPeople;
+
+	/// <summary>
+	/// A list, so the same hash code can appear more than once.
+	/// </summary>
+	public List<int> lastSeaEnterHashCode;
+
+	protected float dangerTimeMax;
+
+	public bool inDangerTrap;
+
+	public Wuping dieDangerAnimal;
+
+	public int inDangerTrapDamageMax;
+
+	public int inDangerTrapDamageMaxLimit;
+
+	public Dictionary<int, Transform> warmingTrap;
+
+	protected float preMoveX;
+
+	protected float preMoveY;
+
+	protected int dangerBrokenRunValue;
+
+	protected bool hateZhuciFire;
+
+	public bool isAnimalAttack;
+
+	protected bool inWater;
+}

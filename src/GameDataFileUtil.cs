@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+public class GameDataFileUtil : MonoBehaviour
+{
+	/// <summary>
+	/// This returns null when the file is missing. It splits only on '\n', so CRLF lines keep a
+	/// trailing '\r'.
+	/// </summary>
+	public static string[] ReadPlaceDataFile(string src)
+	{
+		string[] result;
+		if (!File.Exists(src))
+		{
+			result = null;
+		}
+		else
+		{
+			FileStream fileStream = File.Open(src, FileMode.Open);
+			byte[] array = new byte[fileStream.Length];
+			fileStream.Read(array, 0, array.Length);
+			fileStream.Close();
+			string @string = Encoding.Default.GetString(array);
+			result = @string.Split(new char[]
+			{
+				'\n'
+			});
+		}
+		return result;
+	}
+}

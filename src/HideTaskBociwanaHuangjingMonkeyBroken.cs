@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public partial class HideTaskBociwanaHuangjingMonkeyBroken : MonoBehaviour
+{
+	private void OnTriggerEnter(Collider collider)
+	{
+		bool flag = collider.CompareTag("People");
+		if (flag)
+		{
+			// Runs again on each entry of a People collider; there is no guard against overlapping
+			// runs.
+			base.StartCoroutine(this.TheStoneBroken());
+		}
+	}
+
+	public GameObject liehengObj;
+}

@@ -1,0 +1,204 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// One leaderboard row. LoadTheData fills the texts and then sizes the rank, day and score boxes
+/// from the text widths.
+/// </summary>
+public class IndexRankingContent : MonoBehaviour
+{
+	public void OpenDetail()
+	{
+		IndexRankingDetail rankingdetail = GAME.GLOBAL.RankingDetail;
+		if (rankingdetail != null)
+		{
+			rankingdetail.ShowDetail(this.selfRanking, this.myIsYou);
+		}
+	}
+
+	public void LoadTheData(RankingInfo rankingInfo, bool isYou, IndexRanking index)
+	{
+		this.indexRaning = index;
+		this.myIsYou = isYou;
+		this.rankingText.text = rankingInfo.Ranking.ToString();
+		if (isYou)
+		{
+			// The name template is edited in place, so calling this twice on one row inserts the
+			// "you" suffix twice.
+			this.nameText.text = this.nameText.text.Replace("）", "，" + Utils.GetStringByKey("name_you") + "）");
+		}
+		int level = rankingInfo.Level;
+		int scene = rankingInfo.Scene;
+		string text;
+		// Scene 0 is one map and 1 another. Any other value, negative ones included, falls through
+		// to the third label.
+		if (scene == 0)
+		{
+			text = Utils.GetStringByKey(StrTable.D_map_Day_Pingyuan, "");
+		}
+		else if (scene != 1)
+		{
+			text = Utils.GetStringByKey(StrTable.D_map_Day_Ningjing, "");
+		}
+		else
+		{
+			text = Utils.GetStringByKey(StrTable.D_map_Day_Shamo, "");
+		}
+		this.nameText.text = this.nameText.text.Replace("%replace%", text);
+		this.dayText.text = rankingInfo.LiveDay.ToString();
+		this.scoreText.text = rankingInfo.Score.ToString();
+		this.selfRanking = rankingInfo;
+		this.attackAnimalIcon.sprite = GAME.GLOBAL.GetFunctionAnimalIcon(rankingInfo.AnimalId, false);
+		// Width measuring depends on the texts set above, so this call has to come after every
+		// assignment to the texts.
+		this.WaitLoad(level);
+	}
+
+	public void WaitLoad(int level)
+	{
+		// Layout runs only once per row. Later calls keep the first sizes even when the texts
+		// change.
+		if (this.hasWaitLoad)
+		{
+			return;
+		}
+		this.hasWaitLoad = true;
+		int num = (int)(this.rankingText.preferredWidth + 10f);
+		this.rankingBox.sizeDelta = new Vector2((float)num, this.rankingBox.sizeDelta.y);
+		num = (int)(this.nameText.preferredWidth + 10f);
+		int num2 = (int)((float)num + 20f + this.dayText.preferredWidth + 10f);
+		this.dayBox.sizeDelta = new Vector2((float)num2, this.dayBox.sizeDelta.y);
+		num2 = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
+		// A level of zero or less is shown as a dashed score and sized as level 10. For example,
+		// (10-1)*130+10 gives 1180.
+		if (level <= 0)
+		{
+			level = 10;
+			this.scoreText.text = "- - - - ";
+		}
+		// The score box is at least 60 wide. For example, level 3 gives (3-1)*130+10 = 270 when
+		// the text is narrower than that.
+		num2 = Mathf.Max(new int[]
+		{
+			60,
+			num2,
+			(int)((float)(level - 1) * 130f + 10f)
+		});
+		this.scoreBox.sizeDelta = new Vector2((float)num2, this.scoreBox.sizeDelta.y);
+		base.StartCoroutine(this.LazyLoadBox());
+	}
+
+	private IEnumerator LazyLoadBox()
+	{
+		float widthFinal = ((RectTransform)base.transform).rect.width;
+		// Mathf.Min caps the score share at 170, so num is the row width minus at most 170, and
+		// the rank box takes that remainder.
+		float num = ((RectTransform)base.transform).rect.width - Mathf.Min(170f, (float)((int)(this.scoreBox.sizeDelta.x + 170f)));
+		widthFinal -= num;
+		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + num);
+		// The day box is scaled by the same ratio that brings the score box down to widthFinal.
+		// The score box is still at its old width here, so this has to run before line 89.
+		this.dayBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.dayBox.sizeDelta.x * widthFinal / this.scoreBox.sizeDelta.x);
+		this.scoreBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, widthFinal);
+		// This loop only eases the width when the size just set is still larger than widthFinal.
+		// Each frame covers 10% of the gap.
+		while (this.scoreBox.sizeDelta.x > widthFinal)
+		{
+			this.scoreBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, Mathf.Lerp(this.scoreBox.sizeDelta.x, widthFinal, 0.1f));
+			yield return new WaitForEndOfFrame();
+		}
+		this.scoreBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, widthFinal);
+		yield break;
+	}
+
+	private void InitXunzhang(RankingInfo rankingInfo)
+	{
+		this.cookIcon.sprite = GAME.GLOBAL.GetXunzhangIcon(60, rankingInfo.CookingMax / 2);
+		this.plantIcon.sprite = GAME.GLOBAL.GetXunzhangIcon(7, rankingInfo.PlantingMax / 2);
+		this.huntIcon.sprite = GAME.GLOBAL.GetXunzhangIcon(0, rankingInfo.HuntMax / 2);
+		this.catchIcon.sprite = GAME.GLOBAL.GetXunzhangIcon(13, rankingInfo.CatchMax / 2);
+		if (GAME.GLOBAL.LangPackage.ListLang.mCurLanguage == SystemLanguage.SimplifiedChinese)
+		{
+			if (rankingInfo.CookingMax > 0)
+			{
+				// Jiangbei is used as 1..3 here and Min caps it at 3. Even slots hold the
+				// Simplified Chinese icons and odd slots hold the others. Slots 6 and 7 are the
+				// icons for when CookingMax is 0.
+				this.jiangbeiIcon.sprite = this.indexRaning.XunzhangIcons[(Mathf.Min(3, rankingInfo.Jiangbei) - 1) * 2];
+			}
+			else
+			{
+				this.jiangbeiIcon.sprite = this.indexRaning.XunzhangIcons[6];
+			}
+		}
+		else if (rankingInfo.CookingMax > 0)
+		{
+			this.jiangbeiIcon.sprite = this.indexRaning.XunzhangIcons[(Mathf.Min(3, rankingInfo.Jiangbei) - 1) * 2 + 1];
+		}
+		else
+		{
+			this.jiangbeiIcon.sprite = this.indexRaning.XunzhangIcons[7];
+		}
+	}
+
+	[SerializeField]
+	public Text rankingText;
+
+	[SerializeField]
+	public Text nameText;
+
+	[SerializeField]
+	public Text dayText;
+
+	[SerializeField]
+	public Text scoreText;
+
+	private bool canClick = true;
+
+	private bool hasWaitLoad;
+
+	private int uid;
+
+	[SerializeField]
+	public RectTransform rankingBox;
+
+	[SerializeField]
+	public RectTransform dayBox;
+
+	[SerializeField]
+	public RectTransform scoreBox;
+
+	[SerializeField]
+	public Image attackAnimalIcon;
+
+	private RankingInfo selfRanking;
+
+	private Color myBackColor = new Color(0.7843138f, 0.764705896f, 0.505882359f, 1f);
+
+	private Color otherBackColor = new Color(0.627451f, 0.611764729f, 0.404705882f, 1f);
+
+	[SerializeField]
+	public Image backImageBox;
+
+	[SerializeField]
+	public Image jiangbeiIcon;
+
+	[SerializeField]
+	public Image cookIcon;
+
+	[SerializeField]
+	public Image plantIcon;
+
+	[SerializeField]
+	public Image catchIcon;
+
+	[SerializeField]
+	public Image huntIcon;
+
+	private bool myIsYou;
+
+	private IndexRanking indexRaning;
+}

@@ -1,0 +1,468 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+public partial class MapManager : MonoBehaviour
+{
+	private void Awake()
+	{
+		MapManager.instance = this;
+		for (int i = 0; i < this.itemParent.childCount; i++)
+		{
+			// Only the child whose name matches startSceneMapData survives, and only when
+			// startScene is 0; otherwise every child is hidden.
+			if (ProjectData.startScene != 0 || this.itemParent.GetChild(i).name != ProjectData.startSceneMapData)
+			{
+				this.itemParent.GetChild(i).gameObject.SetActive(false);
+			}
+		}
+		this.rect = base.GetComponent<RectTransform>();
+	}
+
+	private void Start()
+	{
+		base.StartCoroutine(this.StartLazyRunMapCamera());
+		this.ReCountMapThingPos();
+	}
+
+	private void Update()
+	{
+		// Acts as a debounce: each icon build resets the timer to 1 second, and the refresh runs
+		// once it reaches zero.
+		if (this.flushTime > 0f)
+		{
+			this.flushTime -= Time.deltaTime;
+			if (this.flushTime <= 0f)
+			{
+				this.ReCountMapThingPos();
+			}
+		}
+	}
+
+	public void ReCountMapThingPos()
+	{
+		// With "showWhere" off, only the quest1080 bath marker can appear.
+		if (SaveManager.fillPrefs.GetBool("showWhere", true))
+		{
+			Money money = AreaManager.instance.currentArea.FindMoneyInArea();
+			if (money != null)
+			{
+				Vector3 position = money.transform.position;
+				// The money position gets the "0FFF" tag, which skips the findDistance search and
+				// keys its own icon slot.
+				this.BuildNewItemShowIcon("0FFF", position, 3, this.yingdiSprite);
+			}
+			Lubiao lubiao = AreaManager.instance.currentArea.FindLubiaoInArea();
+			if (lubiao != null)
+			{
+				Vector3 position2 = lubiao.transform.position;
+				// This builds a new icon object on every refresh with no check for an existing
+				// tag.
+				this.BuildLubiaoShowIcon(string.Concat(new object[]
+				{
+					"LubiaoMap",
+					lubiao.tag,
+					"_",
+					lubiao.lubiaoId
+				}), position2, 5);
+			}
+			if (SaveManager.playerPrefs.GetBool("useGuideMap", false))
+			{
+				if (GuideManager.instance.IsActivePassType("1318GETA"))
+				{
+					// Looks up a fixed child path under nearestArea; if "ATN" is absent, this Find
+					// returns null and the next line throws.
+					Transform transform = AreaManager.instance.nearestArea.transform.Find("anquangwuceshi (1)/guidemessages/ATN");
+					Transform transform2 = transform.Find("message (1)");
+					if (transform2 == null)
+					{
+						transform2 = transform.transform.Find("message");
+					}
+					if (transform2 != null)
+					{
+						Vector3 position3 = transform2.transform.position;
+						this.BuildNewItemShowIcon("guideThing_" + transform.name, position3, 3, null);
+					}
+				}
+				if (GuideManager.instance.IsActivePassType("1318GETB"))
+				{
+					Transform transform3 = AreaManager.instance.nearestArea.transform.Find("anquangwuceshi (1)/guidemessages/BTN");
+					Transform transform4 = transform3.Find("message (1)");
+					if (transform4 == null)
+					{
+						transform4 = transform3.transform.Find("message");
+					}
+					if (transform4 != null)
+					{
+						Vector3 position4 = transform4.transform.position;
+						this.BuildNewItemShowIcon("guideThing_" + transform3.name, position4, 3, null);
+					}
+				}
+				List<Wuping> myWuping = GameDataManager.instance.myWuping;
+				HashSet<string> hashSet = new HashSet<string>();
+				for (int i = 0; i < myWuping.Count; i++)
+				{
+					if (myWuping[i].wuping.type != 3)
+					{
+						MapWupingData mapWupingDataByName = GameDataManager.instance.GetMapWupingDataByName(myWuping[i].wuping.name);
+						if (!(mapWupingDataByName.tag == "game_ama"))
+						{
+							// A "game_win" item also marks "game" as the next area tag, and this
+							// happens even for duplicates.
+							if (mapWupingDataByName.tag == "game_win")
+							{
+								AreaListManager.instance.SetNextAreaTag("game");
+								if (hashSet.Contains("游戏机"))
+								{
+									continue;
+								}
+								hashSet.Add("游戏机");
+							}
+							else if (hashSet.Contains(mapWupingDataByName.name))
+							{
+								continue;
+							}
+							hashSet.Add(mapWupingDataByName.name);
+							this.BuildNewItemShowIcon(mapWupingDataByName.name, mapWupingDataByName.pos, 10, mapWupingDataByName.forImage);
+						}
+					}
+				}
+				// Guide-map mode shows only guide targets and owned items; world items and animals
+				// are skipped.
+				return;
+			}
+			foreach (MapWupingData mapWupingData in GameDataManager.instance.GetMapWupingDatasByWhole())
+			{
+				if (mapWupingData.type != 3 && !(mapWupingData.findObject == null))
+				{
+					if (mapWupingData != null)
+					{
+						if (mapWupingData.findObject.activeSelf)
+						{
+							this.BuildNewItemShowIcon(mapWupingData.name, mapWupingData.pos, 10, null);
+						}
+					}
+				}
+			}
+			List<string> myAnimalKeys = GameDataManager.instance.animalHelper.GetMyAnimalKeys();
+			using (List<string>.Enumerator enumerator = myAnimalKeys.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					string key = enumerator.Current;
+					Wuping myAnimalByKey = GameDataManager.instance.GetMyAnimalByKey(key);
+					// Animals in a broken letterThing area are not drawn; an animal is drawn only
+					// while its findDistance object is active.
+					if (!AreaListManager.instance.HasBreak(myAnimalByKey.letterThing))
+					{
+						AnimalMap animalMap = myAnimalByKey.wuping.itemObject.GetComponent<AnimalMap>();
+						if (animalMap == null)
+						{
+							animalMap = myAnimalByKey.wuping.itemObject.GetComponentInChildren<AnimalMap>();
+						}
+						if (animalMap.findDistance.activeSelf)
+						{
+							this.BuildNewItemShowIcon(myAnimalByKey.letterThing + "_" + myAnimalByKey.id, animalMap.findDistance.transform.position, 9, null);
+						}
+					}
+				}
+				// Returns here, so the quest1080 marker is only reached when "showWhere" is off.
+				return;
+			}
+		}
+		if (GameDataManager.instance.questData.currentQuestTag == "quest1080")
+		{
+			Vector3 position5 = AreaManager.instance.nearestArea.transform.Find("bath").transform.position;
+			this.BuildNewItemShowIcon("TixingMap10801_ba", position5, 3, null);
+		}
+	}
+
+	public void ShowMyFindThing(Wuping wp)
+	{
+		if (wp.wuping.name == "文件")
+		{
+			return;
+		}
+		Vector3 vector = wp.wuping.transform.position;
+		if (!SaveManager.playerPrefs.GetBool("useGuideMap", false))
+		{
+			// Without the guide map the icon goes to the world find object rather than the item
+			// itself; a missing data entry or object shows nothing.
+			MapWupingData wupingData = GameDataManager.instance.GetTypeDataById(wp.letterThing).GetWupingData(wp.id);
+			if (wupingData == null)
+			{
+				return;
+			}
+			GameObject findObject = wupingData.findObject;
+			if (findObject == null)
+			{
+				return;
+			}
+			vector = findObject.transform.position;
+		}
+		// letterThing "2" never gets a found-item icon, even after the position lookup above.
+		if (wp.letterThing == "2")
+		{
+			return;
+		}
+		for (int i = 0; i < this.findItemParent.childCount; i++)
+		{
+			UnityEngine.Object.Destroy(this.findItemParent.GetChild(i).gameObject);
+		}
+		// Built under the "<letterThing>" icon slot because the key is the text before the first
+		// underscore.
+		string tag = wp.letterThing + "_" + wp.id + "myFind";
+		this.BuildNewItemShowIcon(tag, vector, 3, null);
+	}
+
+	public void BuildNewItemShowIcon(string tag, Vector3 pos, int type, Sprite sp)
+	{
+		// Any icon build pushes the next refresh one second out, so frequent builds can keep
+		// postponing it.
+		this.ShowYingdiDistance(tag);
+		this.flushTime = 1f;
+		// Icons are grouped by the tag prefix before the first '_'; a prefix missing from icons
+		// throws KeyNotFoundException.
+		Transform transform = this.icons[tag.Split(new char[]
+		{
+			'_'
+		})[0]].transform;
+		// Only the first child is checked, so a matching tag in a later child goes unseen and gets
+		// a second icon.
+		if (transform.childCount > 0)
+		{
+			BackGroundTag component = transform.GetChild(0).GetComponent<BackGroundTag>();
+			if (component != null && component.tag == tag)
+			{
+				// An existing icon is moved to the raw position without the map offset added
+				// below, unlike a newly built icon.
+				transform.GetChild(0).GetComponent<ItemShowIcon>().FlushPosition(pos);
+				return;
+			}
+		}
+		GameObject gameObject = new GameObject();
+		gameObject.name = "point";
+		Image onlyImage = gameObject.AddComponent<Image>();
+		// Adds the map offset to turn a world position into a minimap-local one.
+		pos += ProjectData.mapPositionInLocal;
+		ItemShowIcon itemShowIcon = gameObject.AddComponent<ItemShowIcon>();
+		itemShowIcon.FlushPosition(pos);
+		itemShowIcon.SetOnlyImage(onlyImage, sp);
+		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
+		backGroundTag.tag = tag;
+		gameObject.transform.SetParent(this.icons[tag.Split(new char[]
+		{
+			'_'
+		})[0]].transform);
+		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+	}
+
+	public void ShowYingdiDistance(string tag)
+	{
+		if (tag == "0FFF")
+		{
+			return;
+		}
+		GameObject gameObject = GameObject.Find(tag);
+		if (gameObject != null)
+		{
+			Transform[] componentsInChildren = gameObject.GetComponentsInChildren<Transform>(true);
+			for (int i = 0; i < componentsInChildren.Length; i++)
+			{
+				Transform transform = componentsInChildren[i];
+				if (transform.name == "findDistance")
+				{
+					transform.gameObject.SetActive(true);
+					break;
+				}
+			}
+		}
+	}
+
+	public void RemoveShowIcon(string tag)
+	{
+		string key = tag.Split(new char[]
+		{
+			'_'
+		})[0];
+		if (!this.icons.ContainsKey(key))
+		{
+			return;
+		}
+		Transform transform = this.icons[key].transform;
+		if (transform.childCount > 0)
+		{
+			BackGroundTag component = transform.GetChild(0).GetComponent<BackGroundTag>();
+			if (component != null && component.tag == tag)
+			{
+				UnityEngine.Object.Destroy(transform.GetChild(0).gameObject);
+			}
+		}
+	}
+
+	public void SetMyPosIconRotation(float x, float y)
+	{
+		// Converts the direction to degrees (57.29578 per radian) and turns it so that (0,1)
+		// points up: atan2(1,0)=90°, giving -(90+90) = -180.
+		this.myPosIcon.rotation = Quaternion.Euler(0f, 0f, -(Mathf.Atan2(y, x) * 57.29578f + 90f));
+	}
+
+	public void ShowPointTip()
+	{
+		Transform child = this.icons["0FFF"].transform.GetChild(0);
+		if (!child.gameObject.activeSelf)
+		{
+			child.gameObject.SetActive(true);
+			this.myPosIcon.transform.GetChild(0).gameObject.SetActive(false);
+		}
+		ItemShowIcon component = child.GetComponent<ItemShowIcon>();
+		if (this.playerPosition.x > component.rectPos.transform.localPosition.x)
+		{
+			component.arrow.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
+			return;
+		}
+		component.arrow.transform.rotation = Quaternion.Euler(0f, 0f, -90f);
+	}
+
+	public void SetLittleMapShow()
+	{
+		// Walks itemParent children by index up to the icons count, which assumes itemParent holds
+		// at least that many children.
+		for (int i = 0; i < this.icons.Values.Count; i++)
+		{
+			Transform transform = this.itemParent.GetChild(i);
+			for (int j = 0; j < transform.childCount; j++)
+			{
+				Image component = transform.GetChild(j).GetComponent<Image>();
+				if (!(component == null))
+				{
+					ItemShowIcon component2 = transform.GetChild(j).GetComponent<ItemShowIcon>();
+					if (!(component2 == null))
+					{
+						component2.SetLittleMapIcon(component, true);
+					}
+				}
+			}
+		}
+	}
+
+	public void SetLittleMapHidden()
+	{
+		this.SetMyPosIconRotation(0f, 1f);
+	}
+
+	public void SetAnimalMap(string homeTag, Wuping animal, Vector3 pos)
+	{
+		AnimalMap component = animal.wuping.itemObject.GetComponent<AnimalMap>();
+		string circleRange = component.circleRange;
+		string wupingName = animal.wuping.name;
+		if (circleRange != "-1")
+		{
+			string wupingId = animal.id;
+			if (this.animalList.ContainsKey(animal.wuping.name))
+			{
+				// A repeat name gets "_id" added so a second animal does not overwrite the first;
+				// circleRange "-1" always uses the plain name.
+				wupingName = wupingName + "_" + wupingId;
+			}
+		}
+		AnimalMap value = new AnimalMap(homeTag, wupingName, pos, circleRange);
+		this.animalList[wupingName] = value;
+	}
+
+	public void RemoveAnimalMap(string homeTag)
+	{
+		// Keys are animal names, possibly with an id added, even though the parameter is called
+		// homeTag.
+		if (this.animalList.ContainsKey(homeTag))
+		{
+			this.animalList.Remove(homeTag);
+		}
+	}
+
+	public void ShowTheBirdEyes()
+	{
+		this.ReCountMapThingPos();
+	}
+
+	public void BuildYingdiShowIcon(string tag, Vector3 pos, int type)
+	{
+		GameObject gameObject = new GameObject();
+		gameObject.name = "point";
+		Image onlyImage = gameObject.AddComponent<Image>();
+		pos += ProjectData.mapPositionInLocal;
+		ItemShowIcon itemShowIcon = gameObject.AddComponent<ItemShowIcon>();
+		itemShowIcon.FlushPosition(pos);
+		itemShowIcon.SetOnlyImage(onlyImage, this.yingdiSprite);
+		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
+		backGroundTag.tag = tag;
+		gameObject.transform.SetParent(this.icons[tag.Split(new char[]
+		{
+			'_'
+		})[0]].transform);
+		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+	}
+
+	public void BuildLubiaoShowIcon(string tag, Vector3 pos, int type)
+	{
+		GameObject gameObject = new GameObject();
+		gameObject.name = "point";
+		Image onlyImage = gameObject.AddComponent<Image>();
+		pos += ProjectData.mapPositionInLocal;
+		ItemShowIcon itemShowIcon = gameObject.AddComponent<ItemShowIcon>();
+		itemShowIcon.FlushPosition(pos);
+		itemShowIcon.SetOnlyImage(onlyImage, this.lubiaoSprite);
+		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
+		backGroundTag.tag = tag;
+		// Signposts always go under the "0FFF" slot, which BuildNewItemShowIcon only checks at its
+		// first child.
+		gameObject.transform.SetParent(this.icons["0FFF"].transform);
+		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+	}
+
+	public static MapManager instance;
+
+	public Transform itemParent;
+
+	public Transform findItemParent;
+
+	public Transform homeParent;
+
+	public RectTransform myPosIcon;
+
+	public RectTransform leftTopPoint;
+
+	public RectTransform rightBottomPoint;
+
+	public Dictionary<string, ItemShowIcon> icons;
+
+	private float myWidth;
+
+	private float myHeight;
+
+	private Vector3 playerPosition;
+
+	private float flushTime;
+
+	private RectTransform rect;
+
+	public GameObject littleMapMask;
+
+	public Image animalAttackIcon;
+
+	private Dictionary<string, AnimalMap> animalList;
+
+	public Sprite animalAttackNoSprite;
+
+	public Sprite animalAttackSimpleSprite;
+
+	public Sprite animalAttackMiddleSprite;
+
+	public Sprite animalAttackHardSprite;
+
+	public Sprite yingdiSprite;
+
+	public Sprite lubiaoSprite;
+}

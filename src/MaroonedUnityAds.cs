@@ -1,0 +1,138 @@
+using System;
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnityAdsLoadListener, IUnityAdsShowListener
+{
+	private void InitUnityAds()
+	{
+		Debug.LogError("进行过 unity ad init " + Advertisement.isInitialized.ToString());
+		// Initializes only for adType 0 and only once; later calls are no-ops after the SDK
+		// reports initialized.
+		if (this.adType == 0 && !Advertisement.isInitialized)
+		{
+			Advertisement.Initialize("YOUR_UNITY_GAME_ID", false, this);
+			// The load is requested right after initialize; OnUnityAdsAdLoaded sets adLoadFinished
+			// when it completes.
+			Advertisement.Load("InterstitialVideo", this);
+			Debug.LogError("进行过 unity ad init " + Advertisement.isInitialized.ToString());
+		}
+	}
+
+	public override void InitAds()
+	{
+		this.InitUnityAds();
+	}
+
+	public override bool ClickAds(int type)
+	{
+		Debug.LogError(string.Concat(new string[]
+		{
+			"Unity AD ",
+			type.ToString(),
+			" ",
+			this.adLoadFinished.ToString(),
+			" ",
+			Advertisement.isInitialized.ToString(),
+			" ",
+			Advertisement.isShowing.ToString()
+		}));
+		if (type > 1)
+		{
+			return false;
+		}
+		// Range(1, 10000) yields 1..9999, so only 1..5 pass: a 5 in 9999 chance.
+		int num = UnityEngine.Random.Range(1, 10000);
+		if (num > 5)
+		{
+			Debug.LogError("第一次不弹广告 " + num.ToString());
+			return false;
+		}
+		// Nothing is shown until a load has finished, and that check comes only after the random
+		// gate.
+		if (!this.adLoadFinished)
+		{
+			Debug.LogError("ad not load finished unity");
+			// Retries init, which does nothing once the SDK is initialized.
+			this.InitUnityAds();
+			return false;
+		}
+		// The callback stores the ad type under "adverName".
+		bool flag = this.TryShowAds(delegate
+		{
+			PlayerPrefs.SetInt("adverName", type);
+			Debug.LogError("广告回调 unity");
+		});
+		Debug.LogError("ShowAdReward return " + flag.ToString());
+		return flag;
+	}
+
+	/// <summary>
+	/// Rechecking reuses the init path, so it does nothing once the SDK is initialized.
+	/// </summary>
+	public override void RecheckAdsLoad()
+	{
+		this.InitUnityAds();
+	}
+
+	public void OnInitializationComplete()
+	{
+	}
+
+	public void OnInitializationFailed(UnityAdsInitializationError error, string message)
+	{
+		Debug.Log(string.Concat(new string[]
+		{
+			"Unity Ads Initialization Failed: ",
+			error.ToString(),
+			" - ",
+			message
+		}));
+	}
+
+	public void OnUnityAdsAdLoaded(string placementId)
+	{
+		Debug.LogError("加载完成 " + placementId);
+		// The flag is never cleared here, so it stays true after the first successful load.
+		this.adLoadFinished = true;
+	}
+
+	public void OnUnityAdsFailedToLoad(string placementId, UnityAdsLoadError error, string message)
+	{
+		Debug.LogError(string.Concat(new string[]
+		{
+			"Unity Ads 加载错误 : ",
+			placementId,
+			error.ToString(),
+			" - ",
+			message
+		}));
+	}
+
+	public void OnUnityAdsShowFailure(string placementId, UnityAdsShowError error, string message)
+	{
+		Debug.LogError(string.Concat(new string[]
+		{
+			"播放错误： ",
+			error.ToString(),
+			" - ",
+			message
+		}));
+	}
+
+	public void OnUnityAdsShowStart(string placementId)
+	{
+	}
+
+	public void OnUnityAdsShowClick(string placementId)
+	{
+	}
+
+	public void OnUnityAdsShowComplete(string placementId, UnityAdsShowCompletionState showCompletionState)
+	{
+	}
+
+	private int adType;
+
+	private bool adLoadFinished;
+}

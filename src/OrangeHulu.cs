@@ -1,0 +1,77 @@
+using UnityEngine;
+
+public partial class OrangeHulu : BaseHuluWupi
+{
+	public override void ExtraHuluEndShake()
+	{
+		this.SpeakMyWords();
+	}
+
+	private void SpeakMyWords()
+	{
+		// The vector starts at zero, so the swap lines keep it at zero and the result is just the
+		// gourd position minus the camera position. For example, a gourd at x 5 with the camera at
+		// x 3 gives x 2.
+		Vector2 vector = new Vector2(0f, 0f);
+		vector.y = -vector.x;
+		vector.x = vector.y;
+		vector.x = 0.3f * vector.x - Camera.main.transform.position.x + base.transform.position.x;
+		vector.y = 0.3f * vector.y - Camera.main.transform.position.y + base.transform.position.y;
+		Debug.LogError(string.Concat(new object[]
+		{
+			vector.x,
+			",",
+			vector.y,
+			"uuuuuuuuuuuuuuuuuuuuuu"
+		}));
+		// Input stays off until the ResetMouse coroutine turns it back on.
+		InputManager.GetInstance().SetCurrentInputState(false, false);
+		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, vector, false, true);
+		base.StartCoroutine(this.ResetMouse());
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+		// The try tip shows only while hidden buttons are enabled and this gourd has not been
+		// touched yet.
+		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
+		if (flag)
+		{
+			UIView.PopStaticView("tryGetTip", true, true, null);
+			UIView.PushViewToStack("tryGetTip", null, null);
+		}
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+		// The leave check skips the touched test, so the tip is always closed on exit.
+		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton;
+		if (flag)
+		{
+			Singleton<GameIn>.Instance.StopForgetTimer();
+			UIView.PopStaticView("tryGetTip", false, false, null);
+			InputManager.GetInstance().otherInfoTransform = null;
+		}
+	}
+
+	public override void TryDoing()
+	{
+		// Works only when the bag holds the orange gourd, and spends it.
+		bool flag = !Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.橙葫芦);
+		if (!flag)
+		{
+			Singleton<GameIn>.Instance.CancleReleseTip();
+			this.deepSound.Play();
+			// Sets the shrink state before the small sign is shown at the end of this method.
+			Singleton<GameIn>.Instance.peopleIsSmallSignBig = true;
+			Singleton<GameIn>.Instance.canTouch = false;
+			InputManager.GetInstance().SetCurrentInputState(false, false);
+			Singleton<GameIn>.Instance.StayMeet(0.5f, 1f, base.transform.position, true, false);
+			Singleton<GameIn>.Instance.CutBagId(InItemId.橙葫芦);
+			this.tryBtn.SetActive(false);
+			// The message waits 2 s so the 0.5 s camera move has time to finish first.
+			base.Invoke("SpeakMyWords", 2f);
+			Singleton<GameIn>.Instance.ShowSmallSign();
+		}
+	}
+}

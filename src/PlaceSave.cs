@@ -1,0 +1,14 @@
+/// <summary>
+/// One saved placed object, with its position split into floats and its state kept in a string.
+/// </summary>
+public class PlaceSave
+{
+    public string wpName;
+    public float x;
+    public float y;
+    public float z;
+    public string saveData;
+    public int lastPutDay;
+    public int checkPutDay;
+    public int isEnd;
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class SongshuHome : BaseHome
+{
+	public GameObject frog;
+	
+	private float frogGoneTime = 0;
+	
+	private string matchFrogName = "";
+
+	private void Awake()
+	{
+		// The object name minus any "_Yellow" marker must equal the name checked below for this
+		// home to act.
+		matchFrogName = this.gameObject.name;
+
+		if (matchFrogName.Contains("_Yellow"))
+		{
+			matchFrogName = matchFrogName.Replace("_Yellow", "");
+		}
+	}
+
+	void OnTriggerEnter(Collider collider)
+	{
+		if (collider.tag == "Player")
+		{
+			// Only a home named "songshu" clears the linked frog's weakness when the player
+			// enters.
+			if (matchFrogName == "songshu")
+			{
+				if (frog != null)
+				{
+					FrogAI bai = frog.GetComponent<FrogAI>();
+					if (bai != null)
+					{
+						bai.isWeak = false;
+						frogGoneTime = 0;
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,29 @@
+/// <summary>
+/// Quest goals; adding values in the middle changes the ordinals of tasks already saved, so append
+/// new values at the end.
+/// </summary>
+public enum TaskType
+{
+    GetSomeThing,
+    EatSomeThing,
+    BuildSomeThing,
+    CookSomeThing,
+    FightSomething,
+    CatchThingByStone,
+    CatchThingByZhucha,
+    CatchThingByGong,
+    CatchThingByTrap,
+    SlideFloorWood,
+    SlideFloorStone,
+    DrinkWaterInRiver,
+    DrinkWaterInBox,
+    EatFruit,
+    EatMeat,
+    EatCo3,
+    AddFireWood,
+    TrustShiwu,
+    TrustWater,
+    TrustTili,
+    TrustHealth,
+    CatchThingByBaozhu
+}

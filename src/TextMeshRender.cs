@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class TextMeshRender : MonoBehaviour
+{
+	private void Awake()
+	{
+		// Cached at Awake from the MeshRenderer on the same object.
+		this.pr = base.GetComponent<MeshRenderer>();
+	}
+
+	private MeshRenderer pr;
+}

@@ -1,0 +1,318 @@
+using System;
+using System.Runtime.CompilerServices;
+using Il2CppDummyDll;
+using UnityEngine;
+
+/// <summary>
+/// Scene singleton for projectile and hit effects: stones, zuzi and arrow pairs, water splash,
+/// blood and miss popups, and a timed health bar.
+/// </summary>
+public class ThrowManager : MonoBehaviour
+{
+	public static ThrowManager instance;
+
+	
+	public Transform[] stones;
+
+	
+	public Transform[] zuzis;
+
+	
+	public Transform[] arrows;
+
+	
+	public Transform partTran;
+
+	
+	private ParticleSystem[] partis;
+
+	
+	public AudioSource waterSlashSource;
+
+	
+	public AudioSource throwDownSouce;
+
+	
+	public Transform throwDownTran;
+
+	
+	public Transform bloodsTran;
+
+
+	public SpriteRenderer[] bloods;
+
+	private bool showBlood;
+
+	private float showBloodTime;
+
+	
+	public Transform missObj;
+
+	private bool showMiss;
+
+	private float showMissTime;
+
+	
+	public Transform bloodBoxTran;
+
+	
+	public SpriteRenderer bloodBoxBack;
+
+	
+	public SpriteRenderer bloodBoxFront;
+
+	private float bloodBoxMax;
+
+	private float bloodBoxTime;
+
+
+	private void Awake()
+	{
+		// The last instance to wake replaces any earlier one; callers reach this through the
+		// static field.
+		ThrowManager.instance = this;
+	}
+
+	private void Update()
+	{
+		// Blood runs 0.6 s in total: for the first 0.2 s it fades in and drifts, then it fades
+		// out, then it stops updating.
+		if (this.showBlood)
+		{
+			this.showBloodTime += Time.deltaTime;
+			if (this.showBloodTime > 0.6f)
+			{
+				this.showBlood = false;
+			}
+			else if (this.showBloodTime > 0.2f)
+			{
+				for (int i = 0; i < this.bloods.Length; i++)
+				{
+					Color color = this.bloods[i].color;
+					color.a -= 0.008f;
+					this.bloods[i].color = color;
+				}
+			}
+			else
+			{
+				for (int j = 0; j < this.bloods.Length; j++)
+				{
+					Transform transform = this.bloods[j].transform;
+					Vector3 eulerAngles = transform.eulerAngles;
+					float x = eulerAngles.x;
+					float y = eulerAngles.y;
+					float z = eulerAngles.z;
+					double d = (double)((float)z);
+					float num = 1.2f;
+					// With num = 1.2, num2 = 1.2 * sqrt(2) ≈ 1.697 and acos(num / num2) is 45
+					// degrees, so each frame moves the sprite about 1.7 units at its own z angle
+					// minus 45 degrees.
+					float num2 = (float)Math.Sqrt(num * num + num * num);
+					double num3 = d - Math.Acos((double)(num / num2)) * 57.295780181884766;
+					float num4 = (float)Math.PI;
+					double num5 = Math.Cos(num3 / 180.0 * (double)num4) * (double)num2;
+					double num6 = -Math.Sin(num3 / 180.0 * (double)num4) * (double)num2;
+					Color color2 = this.bloods[j].color;
+					// Alpha rises by 0.28 per frame during the drift; Unity clamps sprite colour
+					// on display, so several frames saturate it.
+					color2.a += 0.28f;
+					this.bloods[j].color = color2;
+					transform.position += new Vector3((float)num5, (float)num6, 0f);
+				}
+			}
+		}
+		if (this.showMiss)
+		{
+			this.showMissTime += Time.deltaTime;
+			if (this.showMissTime > 0.6f)
+			{
+				this.showMiss = false;
+				// Unlike the blood group, the miss sprite is deactivated when its 0.6 s run ends.
+				this.missObj.gameObject.SetActive(false);
+			}
+			else if (this.showMissTime > 0.2f)
+			{
+				SpriteRenderer component = this.missObj.GetComponent<SpriteRenderer>();
+				Color color3 = component.color;
+				color3.a -= 0.025f;
+				component.color = color3;
+			}
+			else
+			{
+				Transform transform2 = this.missObj;
+				Vector3 eulerAngles2 = transform2.eulerAngles;
+				float x2 = eulerAngles2.x;
+				float y2 = eulerAngles2.y;
+				float z2 = eulerAngles2.z;
+				double d2 = (double)((float)z2);
+				float num7 = 1.2f;
+				float num8 = (float)Math.Sqrt(num7 * num7 + num7 * num7);
+				double num9 = d2 - Math.Acos((double)(num7 / num8)) * 57.295780181884766;
+				float num10 = (float)Math.PI;
+				double num11 = Math.Cos(num9 / 180.0 * (double)num10) * (double)num8;
+				double num12 = -Math.Sin(num9 / 180.0 * (double)num10) * (double)num8;
+				SpriteRenderer component2 = this.missObj.GetComponent<SpriteRenderer>();
+				Color color4 = component2.color;
+				color4.a += 0.08f;
+				component2.color = color4;
+				transform2.position += new Vector3((float)num11, (float)num12, 0f);
+			}
+		}
+		// A bloodBoxTime of zero or less means no bar is showing; ShowAnimalBloodBox sets it to
+		// 1.5 s.
+		if (this.bloodBoxTime > 0f)
+		{
+			this.bloodBoxTime -= Time.deltaTime;
+			if (this.bloodBoxTime <= 0f)
+			{
+				this.bloodBoxTran.gameObject.SetActive(false);
+			}
+		}
+	}
+
+	public void ShowAnimalBloodBox(Vector3 targetPos, int nowblood, int totalblood)
+	{
+		this.bloodBoxTran.gameObject.SetActive(true);
+		this.bloodBoxTran.position = targetPos + new Vector3(0f, 40f, 0f);
+		// The ratio is applied here and again for the front bar, so at half health the back is
+		// 0.35 wide and the front 0.175. A totalblood of zero gives infinity or NaN sizes.
+		this.bloodBoxMax = 0.7f * (float)nowblood / (float)totalblood;
+		this.bloodBoxBack.size = new Vector2(this.bloodBoxMax, this.bloodBoxBack.size.y);
+		this.bloodBoxFront.size = new Vector2(this.bloodBoxMax * (float)nowblood / (float)totalblood, this.bloodBoxFront.size.y);
+		this.bloodBoxTime = 1.5f;
+	}
+
+	public void ShowAnimalBloods(Vector3 pos)
+	{
+		this.bloodsTran.gameObject.SetActive(true);
+		this.bloodsTran.position = pos + new Vector3(0f, 50f, 0f);
+		this.showBlood = true;
+		this.showBloodTime = 0f;
+		for (int i = 0; i < this.bloods.Length; i++)
+		{
+			Color color = this.bloods[i].color;
+			color.a = 1f;
+			this.bloods[i].color = color;
+		}
+	}
+
+	/// <summary>
+	/// Needs at least two stones. In water the tween lasts 1.7 s rather than 0.9 s and drifts 20
+	/// units sideways, mirrored when Damon.isLeft is true.
+	/// </summary>
+	public void ShowStone(Vector3 pos, bool inWater)
+	{
+		Transform[] array = this.stones;
+		array[0].gameObject.SetActive(true);
+		array[0].position = pos + new Vector3(0f, 20f, 0f);
+		float num = 0.9f;
+		float num2 = 20f;
+		float num3 = 0f;
+		float num4 = 0f;
+		if (inWater)
+		{
+			num3 = -20f;
+			num4 = 20f;
+			if (Damon.isLeft)
+			{
+				num3 = 20f;
+				num4 = -20f;
+			}
+			num = 1.7f;
+		}
+		TweenPosition tweenPosition = TweenPosition.Begin(array[0].gameObject, num);
+		tweenPosition.from = pos + new Vector3(0f, 20f, 0f);
+		tweenPosition.to = pos + new Vector3(num4, num2, 0f);
+		TweenPosition tweenPosition2 = TweenPosition.Begin(array[1].gameObject, num);
+		tweenPosition2.from = pos + new Vector3(0f, 20f, 0f);
+		tweenPosition2.to = pos + new Vector3(num4 * 0.7f, num2 * 0f, 0f);
+		TweenRotation tweenRotation = TweenRotation.Begin(array[0].gameObject, num);
+		tweenRotation.from = new Vector3(0f, 0f, 0f);
+		tweenRotation.to = new Vector3(0f, 0f, 100f);
+		TweenRotation tweenRotation2 = TweenRotation.Begin(array[1].gameObject, num);
+		tweenRotation2.from = new Vector3(0f, 0f, 0f);
+		tweenRotation2.to = new Vector3(0f, 0f, -90f);
+		// The second stone is placed after its tweens begin, so its start point matches
+		// tweenPosition2.from.
+		array[1].gameObject.SetActive(true);
+		array[1].position = pos + new Vector3(0f, 20f, 0f);
+	}
+
+	public void ShowZuzi(Vector3 pos, bool isRight, bool inWater, GameObject target)
+	{
+		Transform[] array = this.zuzis;
+		Transform transform = array[0];
+		Transform transform2 = array[1];
+		transform.gameObject.SetActive(true);
+		if (target != null)
+		{
+			// A live target anchors the first piece 25 units to its side; otherwise pos is used.
+			// Needs at least two entries in zuzis.
+			transform.position = target.transform.position + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+		}
+		else
+		{
+			transform.position = pos + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+		}
+		transform2.gameObject.SetActive(true);
+		transform2.position = pos;
+	}
+
+	public void ShowArrow(Vector3 pos, bool isRight, bool inWater, GameObject target)
+	{
+		Transform[] array = this.arrows;
+		Transform transform = array[0];
+		Transform transform2 = array[1];
+		transform.gameObject.SetActive(true);
+		if (target != null)
+		{
+			// Same placement as ShowZuzi, for the arrows pair.
+			transform.position = target.transform.position + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+		}
+		else
+		{
+			transform.position = pos + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+		}
+		transform2.gameObject.SetActive(true);
+		transform2.position = pos;
+	}
+
+	public void ShowWaterSlash(Vector3 pos)
+	{
+		// Hides every stone so the thrown stone disappears as the splash plays.
+		for (int i = 0; i < this.stones.Length; i++)
+		{
+			this.stones[i].gameObject.SetActive(false);
+		}
+		this.partTran.position = pos;
+		// Clearing before Play restarts the splash cleanly when it fires again quickly. partis
+		// must hold two systems.
+		this.partis[0].Clear();
+		this.partis[1].Clear();
+		this.partis[0].Play();
+		this.partis[1].Play();
+		this.waterSlashSource.mute = false;
+		this.waterSlashSource.Play();
+	}
+
+	public void ShowThrowDownSound(Vector3 pos)
+	{
+		this.throwDownSouce.mute = false;
+		this.throwDownSouce.Play();
+		this.throwDownTran.position = pos;
+	}
+
+	public void ShowMissObj(Vector3 pos)
+	{
+		this.showMiss = true;
+		this.showMissTime = 0f;
+		SpriteRenderer component = this.missObj.GetComponent<SpriteRenderer>();
+		Color color = component.color;
+		// Alpha starts above 1 so the sprite stays fully visible for a few fade-out frames before
+		// dropping below 1.
+		color.a = 2f;
+		component.color = color;
+		this.missObj.gameObject.SetActive(true);
+		this.missObj.position = pos + new Vector3(0f, 50f, 0f);
+	}
+}

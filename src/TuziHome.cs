@@ -1,0 +1,69 @@
+using UnityEngine;
+
+public class TuziHome : BaseHome
+{
+	public GameObject frog;
+	
+	private float frogGoneTime = 0;
+	
+	private string matchFrogName = "";
+
+	private void Awake()
+	{
+		matchFrogName = this.gameObject.name;
+
+		if (matchFrogName.Contains("_Yellow"))
+		{
+			matchFrogName = matchFrogName.Replace("_Yellow", "");
+		}
+	}
+	
+
+	void FixedUpdate()
+	{
+		if (frog != null)
+		{
+			if (frog.activeSelf == true)
+			{
+				FrogAI bai = frog.GetComponent<FrogAI>();
+				// Time away accumulates only while the frog is active and not back.
+				if (bai.isBack == false)
+				{
+					frogGoneTime += Time.deltaTime;
+					// Weakness is set once more than 6 seconds pass, and the count starts again.
+					if (frogGoneTime > 6)
+					{
+						bai.isWeak = true;
+
+						frogGoneTime = 0;
+					}
+				}
+				else
+				{
+					// Being back clears weakness each step without resetting the timer.
+					bai.isWeak = false;
+				}
+			}
+		}
+	}
+
+	void OnTriggerEnter(Collider collider)
+	{
+		if (collider.tag == "Player")
+		{
+			// Only a home named "tuzi", after "_Yellow" is removed, clears the frog's weakness.
+			if (matchFrogName == "tuzi")
+			{
+				if (frog != null)
+				{
+					FrogAI bai = frog.GetComponent<FrogAI>();
+					if (bai != null)
+					{
+						bai.isWeak = false;
+						frogGoneTime = 0;
+					}
+				}
+			}
+		}
+	}
+}

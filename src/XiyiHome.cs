@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Home spot for a XiyiAI creature that tracks when it is gone.
+/// </summary>
+public class XiyiHome : BaseHome {
+	public GameObject frog;
+	private float frogGoneTime;
+	private string matchFrogName;
+
+	private void Awake() {}
+
+	private void FixedUpdate() {}
+
+	private void OnTriggerEnter(Collider collider) {}
+}

@@ -1,0 +1,80 @@
+using System;
+using UnityEngine;
+
+public partial class YellowHulu : BaseHuluWupi
+{
+	public override void ExtraHuluEndShake()
+	{
+		this.SpeakMyWords();
+	}
+
+	private void SpeakMyWords()
+	{
+		Vector2 vector = new Vector2(0f, 0f);
+		vector.y = -vector.x;
+		vector.x = vector.y;
+		vector.x = 0.3f * vector.x - Camera.main.transform.position.x + base.transform.position.x;
+		vector.y = 0.3f * vector.y - Camera.main.transform.position.y + base.transform.position.y;
+		InputManager.GetInstance().SetCurrentInputState(false, false);
+		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, vector, false, true);
+		base.StartCoroutine(this.ResetMouse());
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
+		if (flag)
+		{
+			UIView.PopStaticView("tryGetTip", true, true, null);
+			UIView.PushViewToStack("tryGetTip", null, null);
+		}
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton;
+		if (flag)
+		{
+			Singleton<GameIn>.Instance.StopForgetTimer();
+			UIView.PopStaticView("tryGetTip", false, false, null);
+			InputManager.GetInstance().otherInfoTransform = null;
+		}
+	}
+
+	public override void TryDoing()
+	{
+		// Without water the gourd speaks a complaint line and nothing is spent.
+		bool flag = Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.水);
+		if (!flag)
+		{
+			string[] array = new string[]
+			{
+				"我就...",
+				"我只想先喝口水...",
+				"可别拿我出气啊！",
+				"被砸到会疼！"
+			};
+			// hurtNum starts at 0 and goes through the lines in order. After the last one it is
+			// re-rolled with an exclusive upper bound of 3, so it never picks the last line again.
+			UIToastView.ShowToast(array[this.hurtNum]);
+			this.hurtNum++;
+			bool flag2 = this.hurtNum > array.Length - 1;
+			if (flag2)
+			{
+				this.hurtNum = UnityEngine.Random.Range(0, array.Length - 1);
+			}
+		}
+		else
+		{
+			// With water, the water is spent and the gourd shows its thanks line.
+			Singleton<GameIn>.Instance.CancleReleseTip();
+			this.deepSound.Play();
+			Singleton<GameIn>.Instance.CutBagId(InItemId.水);
+			InputManager.GetInstance().SetCurrentInputState(false, false);
+			Singleton<GameIn>.Instance.StayMeet(0.5f, 1f, base.transform.position, true, false);
+			UIToastView.ShowToast("呼，总算渴死了，走开点~");
+		}
+	}
+
+	private int hurtNum;
+}
