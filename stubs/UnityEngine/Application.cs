@@ -1,0 +1,47 @@
+// Stand-in for Unity's Application: the device facts come from settings (environment variables):
+// SECURITY_DATA (persistentDataPath, default ./data), SECURITY_PLATFORM (default Android),
+// SECURITY_LANGUAGE (default English) and SECURITY_IDENTIFIER.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0,
+        OSXPlayer = 1,
+        WindowsPlayer = 2,
+        WindowsEditor = 7,
+        IPhonePlayer = 8,
+        Android = 11,
+        LinuxPlayer = 13,
+        LinuxEditor = 16,
+        WebGLPlayer = 17
+    }
+
+    public enum SystemLanguage
+    {
+        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch,
+        English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hungarian = 18, Icelandic,
+        Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese,
+        Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish,
+        Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
+    }
+
+    public static class Application
+    {
+        private static string Setting(string name, string fallback)
+        {
+            string value = Environment.GetEnvironmentVariable(name);
+            return string.IsNullOrEmpty(value) ? fallback : value;
+        }
+
+        public static RuntimePlatform platform => Enum.Parse<RuntimePlatform>(Setting("SECURITY_PLATFORM", "Android"), true);
+
+        public static SystemLanguage systemLanguage => Enum.Parse<SystemLanguage>(Setting("SECURITY_LANGUAGE", "English"), true);
+
+        public static string identifier => Setting("SECURITY_IDENTIFIER", "com.security.game");
+
+        public static string persistentDataPath => Path.GetFullPath(Setting("SECURITY_DATA", "./data"));
+    }
+}

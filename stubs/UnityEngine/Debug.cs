@@ -1,0 +1,17 @@
+// Stand-in for Unity's Debug: each call writes one line to standard output.
+using System;
+
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message) => Console.WriteLine(message);
+
+        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+
+        public static void LogError(object message) => Console.WriteLine("Error: " + message);
+
+        public static void LogException(Exception exception) =>
+            Console.WriteLine("Exception: " + exception.GetType().Name + ": " + exception.Message + " " + exception.StackTrace?.Split('\n')[0].Trim());
+    }
+}

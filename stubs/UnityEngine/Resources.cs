@@ -1,0 +1,40 @@
+// Stand-in for Unity's Resources and asset types. Load gives a blank placeholder (a prefab with
+// blank fields for a GameObject or script, a named asset otherwise), except text assets, which
+// are real files under Resources/ at the project's root.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public class Sprite : Object
+    {
+    }
+
+    public class AudioClip : Object
+    {
+    }
+
+    public static class Resources
+    {
+        private static readonly Dictionary<(string, Type), Object> loaded = new Dictionary<(string, Type), Object>();
+
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
+
+        public static Object Load(string path) => Load(path, typeof(Object));
+
+        public static Object Load(string path, Type type)
+        {
+            if (loaded.TryGetValue((path, type), out Object found)) return found;
+            string name = Path.GetFileName(path);
+            Object made;
+            if (type == typeof(GameObject) || type == typeof(Object) || typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject prefab = Placeholder.Prefab(type == typeof(Object) ? typeof(GameObject) : type, name);
+                made = type == typeof(GameObject) || type == typeof(Object) ? prefab : prefab.GetComponent(type);
+            }
+            else made = Placeholder.Blank(type, name, null);
+            return loaded[(path, type)] = made;
+        }
+    }
+}
