@@ -2,6 +2,20 @@ using UnityEngine;
 
 public class BaseIndex : MonoBehaviour
 {
+	/// <summary>
+	/// Opens the panel; its texts are set first on the first opening and whenever the language
+	/// changed since it last opened.
+	/// </summary>
+	public void Init()
+	{
+		if (!this.hasOpen || this.lastLang != GameData.lang)
+		{
+			this.lastLang = GameData.lang;
+			this.ResetLangContext();
+		}
+		this.OpenIndex();
+	}
+
 	public virtual void OpenIndex()
 	{
 	}
@@ -19,4 +33,6 @@ public class BaseIndex : MonoBehaviour
 	protected bool hasOpen;
 
 	public bool canClose;
+
+	protected bool openStatus;
 }

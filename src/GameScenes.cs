@@ -3,8 +3,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// Builds each scene the scripts load, as its scene file would: the launch screen (0), the home
-/// menu (2) and the studio logo (3). Art is blank.
+/// Builds each scene the scripts load, as its scene file would: the launch screen (0), the level
+/// scene (1), the home menu (2) and the studio logo (3). Art is blank.
 /// </summary>
 public static class GameScenes
 {
@@ -12,7 +12,9 @@ public static class GameScenes
     public static void Register()
     {
         SceneManager.Register(0, "Enter", BuildEnter);
-        SceneManager.Register(2, "Home", () => { });
+        // The level scene; its content comes with the world.
+        SceneManager.Register(1, "GameScene", () => { });
+        SceneManager.Register(2, "home", HomeScene.Build);
         SceneManager.Register(3, "EnterGoodGame", BuildEnterGoodGame);
     }
 
@@ -31,6 +33,15 @@ public static class GameScenes
 
     private static void BuildEnter()
     {
+        // The managers that keep the game's state live on a root that survives scene loads.
+        GameObject root = new GameObject("GameRoot");
+        Object.DontDestroyOnLoad(root);
+        root.AddComponent<DBManager>();
+        root.AddComponent<Events.Data.LangData>();
+        AudioManager audioManager = root.AddComponent<AudioManager>();
+        audioManager.uiSource = root.AddComponent<AudioSource>();
+        audioManager.playerSource = root.AddComponent<AudioSource>();
+        root.AddComponent<MyAdManager>();
         Transform canvas = Make<RectTransform>("Canvas", null);
         EnterGame enterGame = canvas.gameObject.AddComponent<EnterGame>();
         enterGame.iosObj = Make<Image>("iosObj", canvas, false).gameObject;

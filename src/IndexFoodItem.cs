@@ -10,4 +10,11 @@ public class IndexFoodItem : MonoBehaviour
 	public GameObject[] foodEnable;
 
 	private Wuping foodWp;
+
+	public void ShowFood(Wuping food)
+	{
+		this.foodWp = food;
+		this.foodIcon.sprite = Resources.Load<Sprite>("WPicon/" + food.Types + "/" + food.icon);
+		this.foodName.text = food.GetShowName(food.isNew);
+	}
 }

@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
@@ -9,4 +10,23 @@ public class LangTextCls
 {
 		public LangKey langKey;
 		public Text text;
+
+		// A text looked up by index in LangData.
+		public GameObject gameObject;
+		public int index;
+
+		// Texts given in each language, as the home menu's labels are.
+		public Text[] texts;
+		public string chinessText;
+		public string engText;
+		public string indiyaText;
+		public string tawusiyawText;
+
+		/// <summary>
+		/// Shows the text of langKey in the current language.
+		/// </summary>
+		public void SetLang()
+		{
+			LightUtils.SetText(this.text, LangUtil.GetValue(this.langKey));
+		}
 }

@@ -6,4 +6,7 @@ public enum Language
     Chinese,
     English,
     ChineseFt,
+    CN = Chinese,
+    EN = English,
+    CN_FANTI = ChineseFt,
 }

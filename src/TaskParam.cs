@@ -17,4 +17,5 @@ public class TaskParam
     public int addHealth;
     public int level;
     public long finishTime;
+    public int waitNum;
 }

@@ -25,7 +25,8 @@ namespace UnityEngine
         English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hungarian = 18, Icelandic,
         Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese,
         Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish,
-        Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
+        Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown,
+        SimplifiedChinese = ChineseSimplified
     }
 
     public static class Application
@@ -43,5 +44,10 @@ namespace UnityEngine
         public static string identifier => Setting("SECURITY_IDENTIFIER", "com.security.game");
 
         public static string persistentDataPath => Path.GetFullPath(Setting("SECURITY_DATA", "./data"));
+
+        public static int targetFrameRate { get; set; } = -1;
+
+        /// <summary>The phone would open the address in its browser; the stand-in prints it.</summary>
+        public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
     }
 }

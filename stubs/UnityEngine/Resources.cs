@@ -15,6 +15,11 @@ namespace UnityEngine
     {
     }
 
+    public class TextAsset : Object
+    {
+        public string text { get; internal set; } = "";
+    }
+
     public static class Resources
     {
         private static readonly Dictionary<(string, Type), Object> loaded = new Dictionary<(string, Type), Object>();
@@ -28,7 +33,15 @@ namespace UnityEngine
             if (loaded.TryGetValue((path, type), out Object found)) return found;
             string name = Path.GetFileName(path);
             Object made;
-            if (type == typeof(GameObject) || type == typeof(Object) || typeof(Component).IsAssignableFrom(type))
+            if (type == typeof(TextAsset))
+            {
+                // Real files: Resources/<path>.<any extension>, beside the program.
+                string folder = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path) ?? "");
+                string file = Directory.Exists(folder) ? Array.Find(Directory.GetFiles(folder), f => Path.GetFileNameWithoutExtension(f) == name) : null;
+                if (file == null) return null;
+                made = new TextAsset { name = name, text = File.ReadAllText(file) };
+            }
+            else if (type == typeof(GameObject) || type == typeof(Object) || typeof(Component).IsAssignableFrom(type))
             {
                 GameObject prefab = Placeholder.Prefab(type == typeof(Object) ? typeof(GameObject) : type, name);
                 made = type == typeof(GameObject) || type == typeof(Object) ? prefab : prefab.GetComponent(type);

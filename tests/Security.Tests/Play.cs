@@ -12,7 +12,8 @@ public static class Play
 {
     public static string DataPath { get; private set; }
 
-    public static void Start(string language = "English", string identifier = "com.security.game", bool keepData = false)
+    /// <summary>Starts the player; saved runs what an earlier run left in PlayerPrefs.</summary>
+    public static void Start(string language = "English", string identifier = "com.security.game", bool keepData = false, Action saved = null)
     {
         if (!keepData || DataPath == null)
             DataPath = Path.Combine(Path.GetTempPath(), "security-tests", Guid.NewGuid().ToString("N"));
@@ -21,8 +22,41 @@ public static class Play
         Environment.SetEnvironmentVariable("SECURITY_LANGUAGE", language);
         Environment.SetEnvironmentVariable("SECURITY_IDENTIFIER", identifier);
         Engine.Reset();
+        if (saved != null)
+        {
+            saved();
+            PlayerPrefs.Save();
+            Engine.Reset();
+        }
         Engine.Boot();
     }
+
+    /// <summary>Starts the player and goes to the home menu, past its first frame.</summary>
+    public static void Home(Action saved = null, string language = "English", bool keepData = false)
+    {
+        Start(language, keepData: keepData, saved: saved);
+        Load(2);
+        Engine.Frame();
+    }
+
+    /// <summary>What the game wrote to standard output while the action ran.</summary>
+    public static string Output(Action action)
+    {
+        TextWriter console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+
+    public static string Text(string name) => Find(name).GetComponent<UnityEngine.UI.Text>().text;
 
     /// <summary>Loads a scene as the scripts do and runs the frame that completes the load.</summary>
     public static void Load(int scene)
@@ -33,8 +67,13 @@ public static class Play
 
     public static int Scene => SceneManager.GetActiveScene().buildIndex;
 
-    /// <summary>The scene object of that name, active or not.</summary>
-    public static GameObject Find(string name) => Engine.AllObjects().First(g => g.name == name);
+    /// <summary>The scene object of that name, active or not; "a/b" is the child b of the first a.</summary>
+    public static GameObject Find(string path)
+    {
+        string[] names = path.Split('/', 2);
+        GameObject found = Engine.AllObjects().First(g => g.name == names[0]);
+        return names.Length == 1 ? found : found.transform.Find(names[1]).gameObject;
+    }
 
     /// <summary>Runs a command of the Host, as a player's finger would.</summary>
     public static void Do(string command) => Host.Program.Run(command, TextWriter.Null);

@@ -42,6 +42,11 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
+    public class ScrollRect : UIBehaviour
+    {
+        public float verticalNormalizedPosition;
+    }
+
     public class InputField : Selectable
     {
         public string text = "";

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Enums
+{
+    /// <summary>
+    /// A row of the trap handbook.
+    /// </summary>
+    public class IndexTrapItem : MonoBehaviour
+    {
+    }
+}

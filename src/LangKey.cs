@@ -1,0 +1,23 @@
+/// <summary>
+/// Keys of the texts in LangValue's maps.
+/// </summary>
+public enum LangKey
+{
+    UI_CODE_WANKA,
+    TORNADO_SCROLL_FAILED,
+    GONG_OPEN_FAILED,
+    GOLD_NOT_ENOUGH_TITLE,
+    GOLD_NOT_ENOUGH_MSG,
+    SUB_CONFIRM,
+    ADD_CRISTAL_2,
+    ADD_CRISTAL_3,
+    UI_CANCEL,
+    LOTTERY_FREE_TIMES,
+    TOTAL_ADS,
+    SHARE_SUCCESS_TIPS,
+    CHECK_VERSION_ERROR,
+    SHARE_COUNTDOWN_TIP,
+    SHARE_NO_ADS,
+    CRISTAL_NOT_ENOUGH_SERIAL,
+    OUT_TOP_TIP
+}

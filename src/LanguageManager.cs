@@ -1,0 +1,12 @@
+using Events.Data;
+
+/// <summary>
+/// Texts by name, from LangData.
+/// </summary>
+public static class LanguageManager
+{
+    public static string GetName(string key)
+    {
+        return LangData.instance.GetStringByKey(key);
+    }
+}

@@ -1,0 +1,7 @@
+public static class ResPath
+{
+    public static string GetPrefabPath(string name)
+    {
+        return "UI/Prefabs/" + name;
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine.UI;
+
+/// <summary>
+/// A level's detail: its name and stars, and the button that starts it.
+/// </summary>
+public class SceneDetailIndex : BaseIndex
+{
+    public Text levelNameText;
+
+    public Text starText;
+
+    public int level;
+
+    public void Init(int level)
+    {
+        this.level = level;
+        this.levelNameText.text = Events.Data.LangData.instance.GetStringByKey("level_" + level);
+        this.starText.text = Events.Data.LangData.instance.GetStringByKey("star_" + DBManager.instance.storys[level]);
+        this.OpenIndex();
+    }
+
+    public void StartLevel()
+    {
+        ToGameManager.instance.ToPlaceGame(this.level);
+    }
+}

@@ -1,0 +1,31 @@
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// The part of the task manager that the home screen uses: the award badge and the mastery
+/// level. (TaskManager.cs joins the build later; its Awake then sets instance.)
+/// </summary>
+public partial class TaskManager : MonoBehaviour
+{
+    public static TaskManager instance;
+
+    public GameObject getAwardImage;
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    public void ShowGetAwardImage(bool show)
+    {
+        this.getAwardImage.SetActive(show);
+    }
+
+    /// <summary>
+    /// One level of mastery for each level that has stars.
+    /// </summary>
+    public int GetMasteryLevel()
+    {
+        return DBManager.instance.storys.Count(s => s > 0);
+    }
+}

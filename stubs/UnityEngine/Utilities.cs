@@ -1,0 +1,35 @@
+// Stand-in for Unity's Mathf, Random and JsonUtility. JsonUtility serializes public fields (and
+// [SerializeField] ones) with System.Text.Json.
+using System;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+    public static class Mathf
+    {
+        public static float Abs(float f) => Math.Abs(f);
+
+        public static float Sin(float f) => MathF.Sin(f);
+    }
+
+    public static class Random
+    {
+        private static System.Random generator = new System.Random();
+
+        /// <summary>The same seed gives the same run (InitState).</summary>
+        public static void InitState(int seed) => generator = new System.Random(seed);
+
+        public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
+
+        public static float Range(float min, float max) => min + (float)generator.NextDouble() * (max - min);
+    }
+
+    public static class JsonUtility
+    {
+        private static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+
+        public static string ToJson(object obj) => JsonSerializer.Serialize(obj, obj.GetType(), options);
+
+        public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
+    }
+}
