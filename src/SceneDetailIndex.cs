@@ -1,3 +1,4 @@
+using Events.Data;
 using UnityEngine.UI;
 
 /// <summary>
@@ -14,8 +15,8 @@ public class SceneDetailIndex : BaseIndex
     public void Init(int level)
     {
         this.level = level;
-        this.levelNameText.text = Events.Data.LangData.instance.GetStringByKey("level_" + level);
-        this.starText.text = Events.Data.LangData.instance.GetStringByKey("star_" + DBManager.instance.storys[level]);
+        this.levelNameText.text = LangData.instance.GetStringByKey("level_" + level);
+        this.starText.text = LangData.instance.GetStringByKey("star_" + DBManager.instance.storys[level]);
         this.OpenIndex();
     }
 

@@ -3,16 +3,7 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
-        public float volume = 1f;
         public bool mute;
-        public bool loop;
-
-        public bool isPlaying { get; private set; }
-
-        public void Play() => isPlaying = clip != null;
-
-        public void Stop() => isPlaying = false;
 
         public void PlayOneShot(AudioClip shot)
         {

@@ -30,8 +30,6 @@ namespace UnityEngine
             set => owner.tag = value;
         }
 
-        public bool CompareTag(string t) => owner.tag == t;
-
         public T GetComponent<T>() => owner.GetComponent<T>();
 
         public Component GetComponent(Type type) => owner.GetComponent(type);
@@ -45,8 +43,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
-
-        public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
 
         public void SendMessage(string methodName) => owner.SendMessage(methodName);
 
@@ -96,8 +92,5 @@ namespace UnityEngine
 
         public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
 
-        public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
-
-        public static void print(object message) => Debug.Log(message);
     }
 }

@@ -28,9 +28,6 @@ namespace UnityEngine
         /// <summary>Runs once a frame after Update and the coroutines (the tweens hook in here).</summary>
         public static event Action AfterUpdate;
 
-        /// <summary>Runs once when the player quits.</summary>
-        public static event Action Quitting;
-
         /// <summary>Runs the [RuntimeInitializeOnLoadMethod] methods once, then loads scene 0.</summary>
         public static void Boot()
         {
@@ -57,17 +54,12 @@ namespace UnityEngine
             pendingScene = null;
             batch = 0;
             AfterUpdate = null;
-            Quitting = null;
             Time.Reset();
             PlayerPrefs.Reload();
             SceneManager.active = default;
         }
 
-        public static void Quit()
-        {
-            Quitting?.Invoke();
-            PlayerPrefs.Save();
-        }
+        public static void Quit() => PlayerPrefs.Save();
 
         public static void Frames(int count)
         {
@@ -313,7 +305,6 @@ namespace UnityEngine
                     WaitForSecondsRealtime _ => Time.realtimeAsDouble >= co.resumeAt - 1e-6,
                     CustomYieldInstruction c => !c.keepWaiting,
                     Coroutine other => other.done,
-                    AsyncOperation op => op.isDone,
                     _ => true
                 };
                 if (ready) Advance(co);
@@ -335,8 +326,6 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour owner, string method) =>
             invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method) => invokes.Any(i => i.owner == owner && i.method == method);
 
         private static void RunInvokes()
         {
@@ -419,11 +408,6 @@ namespace UnityEngine
                     made = copy.transform;
                     copy.transform.localPosition = from.localPosition;
                     copy.transform.localScale = from.localScale;
-                    if (from is RectTransform fr && made is RectTransform mr)
-                    {
-                        mr.anchoredPosition = fr.anchoredPosition;
-                        mr.sizeDelta = fr.sizeDelta;
-                    }
                 }
                 else made = copy.AddComponent(c.GetType());
                 map[c] = made;

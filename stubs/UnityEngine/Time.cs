@@ -14,17 +14,9 @@ namespace UnityEngine
 
         public static float deltaTime => Engine.FrameTime * scale;
 
-        public static float unscaledDeltaTime => Engine.FrameTime;
-
-        public static float fixedDeltaTime => Engine.FrameTime;
-
         public static float time => (float)now;
 
         public static double timeAsDouble => now;
-
-        public static float unscaledTime => (float)real;
-
-        public static float realtimeSinceStartup => (float)real;
 
         internal static double realtimeAsDouble => real;
 

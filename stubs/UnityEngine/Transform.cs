@@ -60,22 +60,6 @@ namespace UnityEngine
             return t;
         }
 
-        public void SetAsLastSibling()
-        {
-            if (parentTransform == null) return;
-            parentTransform.children.Remove(this);
-            parentTransform.children.Add(this);
-        }
-
-        public int GetSiblingIndex() => parentTransform == null ? 0 : parentTransform.children.IndexOf(this);
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.parentTransform)
-                if (t == p) return true;
-            return false;
-        }
-
         public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
 
         /// <summary>This transform and all below it, depth first.</summary>
@@ -100,8 +84,5 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Vector2 anchoredPosition { get; set; }
-
-        public Vector2 sizeDelta { get; set; }
     }
 }

@@ -14,21 +14,15 @@ namespace UnityEngine
 
     public static class Random
     {
-        private static System.Random generator = new System.Random();
-
-        /// <summary>The same seed gives the same run (InitState).</summary>
-        public static void InitState(int seed) => generator = new System.Random(seed);
+        private static readonly System.Random generator = new System.Random();
 
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
 
-        public static float Range(float min, float max) => min + (float)generator.NextDouble() * (max - min);
     }
 
     public static class JsonUtility
     {
         private static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
-
-        public static string ToJson(object obj) => JsonSerializer.Serialize(obj, obj.GetType(), options);
 
         public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
     }
