@@ -74,7 +74,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
 
         public Coroutine StartCoroutine(string methodName, object value) =>
-            Engine.StartCoroutine(this, (IEnumerator)Engine.Call(this, methodName, value, true), methodName);
+            Engine.StartCoroutine(this, (IEnumerator)Engine.Call(this, methodName, value), methodName);
 
         public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, c => c.methodName == methodName);
 

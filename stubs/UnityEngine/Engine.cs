@@ -75,7 +75,7 @@ namespace UnityEngine
             {
                 if (mb.started || !mb.isActiveAndEnabled) continue;
                 mb.started = true;
-                if (Call(mb, "Start", null, true) is IEnumerator routine) StartCoroutine(mb, routine, null);
+                if (Call(mb, "Start", null) is IEnumerator routine) StartCoroutine(mb, routine, null);
             }
             if (Time.timeScale > 0f) Send("FixedUpdate");
             Send("Update");
@@ -216,7 +216,7 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a script's method by name, as Unity sends its messages; an exception is logged, not thrown.</summary>
-        internal static object Call(MonoBehaviour mb, string name, object arg, bool wantResult = false)
+        internal static object Call(MonoBehaviour mb, string name, object arg)
         {
             MethodInfo m = Method(mb.GetType(), name, arg == null ? 0 : 1);
             if (m == null && arg != null) m = Method(mb.GetType(), name, 0);
@@ -365,10 +365,9 @@ namespace UnityEngine
             if (obj is null || obj.destroyed) return;
             if (obj is GameObject go)
             {
-                var states = ActiveStates(go);
                 foreach (Transform t in go.transform.Walk().Reverse())
                 {
-                    foreach (Component c in t.gameObject.components.ToArray()) Finish(c, states[t.gameObject]);
+                    foreach (Component c in t.gameObject.components.ToArray()) Finish(c);
                     t.gameObject.destroyed = true;
                 }
                 if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
@@ -376,15 +375,15 @@ namespace UnityEngine
             }
             else if (obj is Component c && obj is not Transform)
             {
-                Finish(c, c.gameObject.activeInHierarchy);
+                Finish(c);
                 c.gameObject.components.Remove(c);
             }
             else obj.destroyed = true;
         }
 
-        private static void Finish(Component c, bool wasActive)
+        private static void Finish(Component c)
         {
-            if (wasActive) Sleep(c);
+            Sleep(c);
             coroutines.RemoveAll(co => co.owner == c);
             if (c is MonoBehaviour mb && mb.awoken) Call(mb, "OnDestroy", null);
             c.destroyed = true;
@@ -423,11 +422,10 @@ namespace UnityEngine
             if (from is Transform) return;
             for (Type t = from.GetType(); t != null && t != typeof(Component) && t != typeof(object); t = t.BaseType)
             {
-                bool engineType = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
+                bool own = Placeholder.IsOwn(t);
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!engineType && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
-                    if (f.IsInitOnly || f.IsNotSerialized) continue;
+                    if (own ? !Placeholder.Serialized(f) : f.IsInitOnly || f.IsNotSerialized) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }

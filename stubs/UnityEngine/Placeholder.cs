@@ -10,10 +10,10 @@ namespace UnityEngine
 {
     public static class Placeholder
     {
-        private static bool Serialized(FieldInfo f) =>
+        internal static bool Serialized(FieldInfo f) =>
             (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null) && !f.IsInitOnly && !f.IsNotSerialized && !f.IsLiteral;
 
-        private static bool IsOwn(Type t) => t.Namespace == null || !t.Namespace.StartsWith("UnityEngine");
+        internal static bool IsOwn(Type t) => t.Namespace == null || !t.Namespace.StartsWith("UnityEngine");
 
         internal static void Defaults(object target)
         {
