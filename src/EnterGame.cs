@@ -40,16 +40,14 @@ public class EnterGame : MonoBehaviour
         {
             EncryptHashTable.Init();
             bstrName = EncryptHashTable.GetiPhoneLanguage();
-            // Splits on '-' and rejoins all parts but the first, dropping the first separator;
-            // "zh-Hans-CN" becomes "zhHans-CN".
+            // Splits on '-' and rejoins all parts but the last, the region;
+            // "zh-Hans-CN" becomes "zh-Hans".
             var _String1 = bstrName.Split("-"[0]);
             bstrNameBuffer.Append(_String1[0]);
             for (var i = 1; i < _String1.Length; i++)
             {
-                if (i == (_String1.Length - 1))
-                    bstrNameBuffer.Append(_String1[i]);
-                else
-                    bstrNameBuffer.Append(_String1[i] + "-");
+                if (i != (_String1.Length - 1))
+                    bstrNameBuffer.Append("-" + _String1[i]);
             }
 
             bstrName = bstrNameBuffer.ToString();

@@ -25,6 +25,8 @@ public class EnterGoodGame : MonoBehaviour
         liangxinIcon.gameObject.SetActive(true);
         hykbIcon.localScale = Vector3.zero;
         liangxin2Icon.localScale = Vector3.zero;
+        hykbIcon.gameObject.SetActive(true);
+        liangxin2Icon.gameObject.SetActive(true);
         // The second icon begins scaling only after the first finishes, about 2 s in total.
         hykbIcon.transform.DOScale(Vector3.one, 1f).SetEase(Ease.OutBack).OnComplete(() =>
             liangxin2Icon.DOScale(Vector3.one, 1f).SetEase(Ease.OutBack));

@@ -13,7 +13,7 @@ public class IndexTineng : BaseIndex
     public ScrollRect scroRect;
     private string prefabObj = ResPath.GetPrefabPath("IndexTinengItem");
     public LangTextCls[] langTexts;
-    private List<IndexTinengItem> items;
+    private List<IndexTinengItem> items = new List<IndexTinengItem>();
 
     public override void OpenIndex()
     {
@@ -38,6 +38,15 @@ public class IndexTineng : BaseIndex
                         break;
                     }
                 }
+            }
+
+            items.ForEach(i => Destroy(i.gameObject));
+            items.Clear();
+            foreach (TinengChange change in System.Enum.GetValues(typeof(TinengChange)))
+            {
+                IndexTinengItem item = Instantiate(Resources.Load<IndexTinengItem>(prefabObj), grid);
+                items.Add(item);
+                item.ShowTineng((int)change);
             }
 
             StartCoroutine(LazySelectTop());
@@ -83,5 +92,6 @@ public class IndexTineng : BaseIndex
             string s = LangData.instance.GetStringById(obj.index);
             obj.gameObject.GetComponent<Text>().text = s;
         }
+        items.ForEach(i => i.ShowTinengText());
     }
 }

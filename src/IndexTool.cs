@@ -14,7 +14,7 @@ public class IndexTool : BaseIndex
     public ScrollRect scroRect;
     private string prefabObj = ResPath.GetPrefabPath("IndexToolItem");
     public LangTextCls[] langTexts;
-    private List<IndexToolItem> items;
+    private List<IndexToolItem> items = new List<IndexToolItem>();
     private BuildThing[] btList;
 
     public override void OpenIndex()
@@ -25,6 +25,16 @@ public class IndexTool : BaseIndex
 
             RectTransform rectTran = GetComponent<RectTransform>();
             rectTran.localPosition = new Vector3(0.0F, 0.0F, 0.0F);
+
+            items.ForEach(i => Destroy(i.gameObject));
+            items.Clear();
+            btList = new List<int>(Axt_toolCfg.configs.Keys).ConvertAll(cid => (BuildThing)cid).ToArray();
+            foreach (BuildThing bt in btList)
+            {
+                IndexToolItem item = Instantiate(Resources.Load<IndexToolItem>(prefabObj), grid);
+                items.Add(item);
+                item.ShowTool(bt);
+            }
 
             StartCoroutine(LazySelectTop());
             
@@ -69,5 +79,6 @@ public class IndexTool : BaseIndex
             string s = LangData.instance.GetStringById(obj.index);
             obj.gameObject.GetComponent<Text>().text = s;
         }
+        items.ForEach(i => i.ShowToolText());
     }
 }

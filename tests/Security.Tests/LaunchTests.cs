@@ -6,6 +6,7 @@ public class LaunchTests
     [Theory]
     [InlineData("English", "com.security.game", "androidObj", 2)]
     [InlineData("Chinese", "com.security.game", "androidCnObj", 2)]
+    [InlineData("ChineseSimplified", "com.security.game", "androidCnObj", 2)]
     [InlineData("English", "com.happy.goodgame", "androidObj", 3)]
     public void AndroidLaunchShowsItsScreenThenLoadsTheNextSceneAfterTwoAndAHalfSeconds(string language, string identifier, string screen, int next)
     {
@@ -29,6 +30,8 @@ public class LaunchTests
 
         Engine.Frame();
         Assert.True(Play.Find("liangxinIcon").activeSelf);
+        Assert.True(second.gameObject.activeSelf);
+        Assert.True(third.gameObject.activeSelf);
         Assert.Equal(Vector3.zero, third.localScale);
         Engine.Seconds(1f);
         Assert.Equal(Vector3.one, second.localScale);
