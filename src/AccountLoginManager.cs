@@ -83,6 +83,7 @@ public class AccountLoginManager: MonoBehaviour
     void Awake()
     {
         instance = this;
+        pageSource = GetComponent<AudioSource>();
         Init();
         lastLang = Net.Instance.langObj;
         ResetLangContext();
@@ -594,7 +595,7 @@ public class AccountLoginManager: MonoBehaviour
                     yield break;
                 }
             	
-
+                Init(); // logged in: the wait ends
                 while (posting)
                 {
                     yield return null;
@@ -710,7 +711,7 @@ public class AccountLoginManager: MonoBehaviour
                     break;
             }
 
-            if (code<1)
+            if (code!=1)
             {
                 ShowEmailErrorText(msg,false);
             }

@@ -1,4 +1,5 @@
 using System;
+using Events.Data;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -12,6 +13,10 @@ public static class HomeScene
     private static Transform canvas;
 
     private static SelectManager select;
+
+    private static AccountLoginManager loginBoard;
+
+    private static AndroidTipManager androidTip;
 
     public static void Build()
     {
@@ -74,7 +79,9 @@ public static class HomeScene
             MenuButton(menu, "rechargeBtn", select.OpenRechargeIndex, "充值", "Recharge"),
             MenuButton(menu, "rankingBtn", select.OpenRankingIndex, "排行", "Ranking"),
             MenuButton(menu, "settingsBtn", select.OpenSettingsIndex, "设置", "Settings"),
-            MenuButton(menu, "trainBtn", toGame.ToTrainGame, "训练", "Training")
+            MenuButton(menu, "trainBtn", toGame.ToTrainGame, "训练", "Training"),
+            MenuButton(menu, "accountBtn", OpenAccountBoard, "账号", "Account"),
+            MenuButton(menu, "exitBtn", () => androidTip.OpenBoard(), "退出", "Exit")
         };
         Transform taskButton = menu.Find("taskBtn");
         select.taskNumRect = GameScenes.Make<RectTransform>("taskNum", taskButton);
@@ -103,6 +110,8 @@ public static class HomeScene
         recharge.doubleItems = new IndexRechargeDoubleItem[] { Placeholder.Fill(GameScenes.Make<IndexRechargeDoubleItem>("doubleItem", recharge.transform)) };
         select.rechargeIndex = recharge;
         select.rankingIndex = Panel<BaseIndex>("rankingIndex");
+        AccountBoards();
+        CodeBoards();
         Placeholder.Fill(select);
         foreach (BaseIndex panel in canvas.GetComponentsInChildren<BaseIndex>(true))
         {
@@ -208,6 +217,7 @@ public static class HomeScene
         Button("yinsiBtn", panel, settings.OpenYinsiZhengce);
         settings.langTexts = new LangTextCls[]
         {
+            Labelled("bujiuBtn", panel, () => BujiuManager.instance.OpenBujiuBoard(), 1705),
             LangIndex(Text("title", panel, ""), 1009),
             LangIndex(Text("languageLabel", panel, ""), 1201),
             LangIndex(Text("soundLabel", panel, ""), 1202),
@@ -233,5 +243,120 @@ public static class HomeScene
     private static GameObject Check(Transform panel, string name, UnityAction onClick, string tick)
     {
         return GameScenes.Make<Image>(tick, Button(name, panel, onClick).transform, false).gameObject;
+    }
+
+    /// <summary>A labelled button whose label follows the language (LangTextCls.WriteContent).</summary>
+    private static LangTextCls Labelled(string name, Transform parent, UnityAction onClick, int index)
+    {
+        return LangIndex(Text("label", Button(name, parent, onClick).transform, ""), index);
+    }
+
+    private static GameObject Page(string name, Transform parent, bool active)
+    {
+        return GameScenes.Make<RectTransform>(name, parent, active).gameObject;
+    }
+
+    /// <summary>The account button opens the account board on its first page, the choice of logging in or registering.</summary>
+    private static void OpenAccountBoard()
+    {
+        loginBoard.gameObject.SetActive(true);
+        loginBoard.choseObj.SetActive(true);
+        loginBoard.loginObj.SetActive(false);
+        loginBoard.newObj.SetActive(false);
+        loginBoard.resetPassObj.SetActive(false);
+    }
+
+    /// <summary>
+    /// The account board (HomeLoginBoardUI: choose, log in, register, forgotten password) and the
+    /// account panel with the last backup, a BackupItem a level; its close button closes the board.
+    /// </summary>
+    private static void AccountBoards()
+    {
+        canvas.gameObject.AddComponent<XmlManager>();
+        loginBoard = GameScenes.Make<AccountLoginManager>("HomeLoginBoardUI", canvas, false);
+        Transform board = loginBoard.transform;
+        board.gameObject.AddComponent<AudioSource>();
+        board.gameObject.AddComponent<LobbyBoard>().enabled = false;
+        loginBoard.isHome = true;
+        loginBoard.backImage = GameScenes.Make<Image>("backImage", board, false).gameObject;
+        loginBoard.choseObj = Page("choseObj", board, true);
+        loginBoard.loginObj = Page("loginObj", board, false);
+        loginBoard.newObj = Page("newObj", board, false);
+        loginBoard.resetPassObj = Page("resetPassObj", board, false);
+        Transform login = loginBoard.loginObj.transform, register = loginBoard.newObj.transform, reset = loginBoard.resetPassObj.transform;
+        loginBoard.loginInputUserName = GameScenes.Make<InputField>("loginUserName", login);
+        loginBoard.loginInputPassWord = GameScenes.Make<InputField>("loginPassWord", login);
+        loginBoard.loginLoadingImage = GameScenes.Make<Image>("loginLoadingImage", login).gameObject;
+        loginBoard.loginInputErrorText = GameScenes.Make<Text>("loginInputErrorText", login);
+        loginBoard.newInputUserName = GameScenes.Make<InputField>("newUserName", register);
+        loginBoard.newInputPassWord = GameScenes.Make<InputField>("newPassWord", register);
+        loginBoard.newInputNickName = GameScenes.Make<InputField>("newNickName", register);
+        loginBoard.newLoadingImage = GameScenes.Make<Image>("newLoadingImage", register).gameObject;
+        loginBoard.newInputErrorText = GameScenes.Make<Text>("newInputErrorText", register);
+        loginBoard.bindEmailInput = GameScenes.Make<InputField>("bindEmail", reset);
+        loginBoard.emailLoadingImage = GameScenes.Make<Image>("emailLoadingImage", reset).gameObject;
+        loginBoard.emailErrorText = GameScenes.Make<Text>("emailErrorText", reset);
+        loginBoard.emailErrorText.gameObject.AddComponent<HasColorDifferent>();
+        loginBoard.langTexts = new LangTextCls[]
+        {
+            Labelled("loginPageBtn", loginBoard.choseObj.transform, loginBoard.OpenLogin, 1701),
+            Labelled("newPageBtn", loginBoard.choseObj.transform, loginBoard.OpenNew, 1702),
+            Labelled("forgetBtn", board, loginBoard.OpenResetBoard, 1703),
+            Labelled("loginBtn", login, loginBoard.LoginAccount, 1701),
+            Labelled("registerBtn", register, loginBoard.RegisterAccount, 1702),
+            Labelled("bindEmailBtn", reset, loginBoard.SubmitBindEmail, 1704)
+        };
+        Button("boardCloseBtn", board, loginBoard.CloseBoard);
+        Placeholder.Fill(loginBoard);
+
+        AccountDetailHolder holder = GameScenes.Make<AccountDetailHolder>("accountDetail", canvas);
+        holder.panel = Page("accountPanel", holder.transform, false);
+        Transform panel = holder.panel.transform;
+        holder.titleText = Text("titleText", panel, "");
+        AccountBackupManager backup = holder.panel.AddComponent<AccountBackupManager>();
+        backup.nameText = Text("nameText", panel, "");
+        backup.lastBackupTimeObj = Page("lastBackupTimeObj", panel, true);
+        backup.lastBackupTimeText = Text("lastBackupTimeText", backup.lastBackupTimeObj.transform, "");
+        backup.backGoldText = Text("backGoldText", panel, "");
+        backup.myGoldBox = GameScenes.Make<Image>("myGoldBox", panel).rectTransform;
+        backup.myGoldText = Text("myGoldText", backup.myGoldBox, "");
+        backup.backupGrid = GameScenes.Make<RectTransform>("backupGrid", panel);
+        holder.backupManager = backup;
+        holder.backupItems = new BackupItem[12];
+        for (int i = 0; i < holder.backupItems.Length; i++)
+        {
+            holder.backupItems[i] = Placeholder.Fill(GameScenes.Make<BackupItem>("backupItem" + (i + 1), backup.backupGrid));
+        }
+        Button("boardCloseBtn", panel, () =>
+        {
+            loginBoard.gameObject.SetActive(true);
+            loginBoard.CloseBoard();
+            holder.panel.SetActive(false);
+        });
+    }
+
+    /// <summary>The code board (opened from settings), the board of what a code gave, and the exit tip.</summary>
+    private static void CodeBoards()
+    {
+        BujiuManager bujiu = GameScenes.Make<BujiuManager>("bujiu", canvas);
+        Transform board = Page("bujiuBoard", bujiu.transform, false).transform;
+        bujiu.board = board.gameObject;
+        bujiu.inputText = GameScenes.Make<InputField>("bujiuInput", board);
+        Button("bujiuSendBtn", board, bujiu.SendData);
+        Button("bujiuCloseBtn", board, bujiu.CloseBujiuBoard);
+        bujiu.infoText = GameScenes.Make<Text>("infoText", board, false);
+        bujiu.infoText.gameObject.AddComponent<HasColorDifferent>();
+        bujiu.sendingText = GameScenes.Make<Text>("sendingText", board, false);
+
+        MyLib.TempBoardObj temp = GameScenes.Make<MyLib.TempBoardObj>("tempBoard", canvas);
+        temp.board = Page("tempBoardBox", temp.transform, false);
+        temp.infoText = Text("tempInfoText", temp.board.transform, "");
+        Button("tempBoardCloseBtn", temp.board.transform, () => temp.board.SetActive(false));
+
+        androidTip = GameScenes.Make<AndroidTipManager>("androidTip", canvas);
+        androidTip.board = Page("exitBoard", androidTip.transform, false);
+        Text("exitTipText", androidTip.board.transform, LangData.instance.GetStringById(1706));
+        Button("exitKnowBtn", androidTip.board.transform, androidTip.KnowItNow);
+        Button("exitCloseBtn", androidTip.board.transform, androidTip.CloseBoard);
     }
 }

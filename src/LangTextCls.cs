@@ -1,4 +1,5 @@
 using System;
+using Events.Data;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -28,5 +29,13 @@ public class LangTextCls
 		public void SetLang()
 		{
 			LightUtils.SetText(this.text, LangUtil.GetValue(this.langKey));
+		}
+
+		/// <summary>
+		/// Shows the text of index in LangData, in the current language.
+		/// </summary>
+		public void WriteContent()
+		{
+			LightUtils.SetText(this.gameObject.GetComponent<Text>(), LangData.instance.GetStringById(this.index));
 		}
 }

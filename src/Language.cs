@@ -9,4 +9,5 @@ public enum Language
     CN = Chinese,
     EN = English,
     CN_FANTI = ChineseFt,
+    cht = ChineseFt,
 }

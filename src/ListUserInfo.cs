@@ -11,4 +11,28 @@ public class ListUserInfo
     public string nickName;
     public string addDate;
     public int beFrozen;
+
+    public int uid
+    {
+        get { return id; }
+        set { id = value; }
+    }
+
+    public string user
+    {
+        get { return userName; }
+        set { userName = value; }
+    }
+
+    public string nickname
+    {
+        get { return nickName; }
+        set { nickName = value; }
+    }
+
+    public string registertime
+    {
+        get { return addDate; }
+        set { addDate = value; }
+    }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the Unity player on a phone: boots the engine stand-in, loads scene 0, then reads
+// Stand-in for the Unity player on a phone: starts the game server stand-in (stubs/GameServer),
+// boots the engine stand-in, loads scene 0, then reads
 // commands from standard input, one a line, the way a player's fingers would act:
 //   frames N | seconds S | click NAME | type NAME TEXT | press NAME X Y | drag NAME X Y |
 //   release NAME | show | quit
@@ -17,6 +18,8 @@ namespace Host
     {
         public static void Main()
         {
+            // The game's server runs beside the player, unless one already answers at its address.
+            using Server.GameServer server = Server.GameServer.StartFromSettings();
             Engine.Boot();
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -24,7 +27,7 @@ namespace Host
             Engine.Quit();
         }
 
-        /// <summary>Runs one command; false when it is quit.</summary>
+        /// <summary>Runs one command; false when it is quit or the game ended the run.</summary>
         public static bool Run(string line, TextWriter output)
         {
             string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -61,7 +64,7 @@ namespace Host
                     output.WriteLine("unknown command: " + words[0]);
                     break;
             }
-            return true;
+            return !Application.quitting;
         }
 
         private static GameObject dragging;

@@ -47,6 +47,11 @@ namespace UnityEngine
 
         public static int targetFrameRate { get; set; } = -1;
 
+        internal static bool quitting;
+
+        /// <summary>Ends the run: the Host stops reading commands, and PlayerPrefs are saved.</summary>
+        public static void Quit() => quitting = true;
+
         /// <summary>The phone would open the address in its browser; the stand-in prints it.</summary>
         public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
     }

@@ -5,6 +5,10 @@ namespace UnityEngine
     {
         public bool mute;
 
+        public void Play()
+        {
+        }
+
         public void PlayOneShot(AudioClip shot)
         {
         }

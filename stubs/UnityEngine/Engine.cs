@@ -55,6 +55,7 @@ namespace UnityEngine
             batch = 0;
             AfterUpdate = null;
             Time.Reset();
+            Application.quitting = false;
             PlayerPrefs.Reload();
             SceneManager.active = default;
         }

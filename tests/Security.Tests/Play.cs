@@ -56,6 +56,23 @@ public static class Play
         return output.ToString();
     }
 
+    /// <summary>
+    /// A game server of the test's own on a free port, which the game is pointed at; json, when
+    /// given, is the first content of its data file.
+    /// </summary>
+    public static Server.GameServer Server(string json = null, string file = null)
+    {
+        file ??= Path.Combine(Path.GetTempPath(), "security-tests", Guid.NewGuid().ToString("N") + ".json");
+        if (json != null)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, json);
+        }
+        var server = global::Server.GameServer.OnFreePort(file);
+        Environment.SetEnvironmentVariable("SECURITY_SERVER", server.host);
+        return server;
+    }
+
     public static string Text(string name) => Find(name).GetComponent<UnityEngine.UI.Text>().text;
 
     /// <summary>Loads a scene as the scripts do and runs the frame that completes the load.</summary>

@@ -1,0 +1,5 @@
+public enum TempBoardType
+{
+    BUJIUMEGAGOT,
+    BUJIUNOVAGOT
+}
