@@ -71,7 +71,9 @@ public class BaseCaijiWupi : BaseWupi {
 	private void OnTriggerExit(UnityEngine.Collider collider) { }
 	
 	// RVA: 0xE67214 Offset: 0xE67214 VA: 0xE67214 Slot: 12
-	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) { }
+	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) {
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+	}
 	
 	// RVA: 0xE6824C Offset: 0xE6824C VA: 0xE6824C
 	public BaseCaijiWupi() { }
@@ -179,10 +181,14 @@ public class BaseHomeWupi : BaseWupi {
 	private void Start() { }
 	
 	// RVA: 0xE6A6D0 Offset: 0xE6A6D0 VA: 0xE6A6D0 Slot: 12
-	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) { }
+	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) {
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+	}
 	
 	// RVA: 0xE6BDD4 Offset: 0xE6BDD4 VA: 0xE6BDD4 Slot: 13
-	public override void BeHidden() { }
+	public override void BeHidden() {
+		base.BeHidden();
+	}
 	
 	// RVA: 0xE6BE94 Offset: 0xE6BE94 VA: 0xE6BE94
 	public void SetAnimalAttack() { }
@@ -289,7 +295,9 @@ public class BaseStayWupi : BaseWupi {
 	// Methods
 	
 	// RVA: 0xE6D4B4 Offset: 0xE6D4B4 VA: 0xE6D4B4 Slot: 12
-	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) { }
+	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) {
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+	}
 	
 	// RVA: 0xE6D5B0 Offset: 0xE6D5B0 VA: 0xE6D5B0
 	public BaseStayWupi() { }

@@ -90,4 +90,44 @@ public abstract class BasePlace
 	}
 
 	protected string[] newObjDatas;
+
+	/// <summary>
+	/// 0 by day, 1 by night.
+	/// </summary>
+	public int dayNight;
+
+	public int weather;
+
+	/// <summary>
+	/// The tags of a family's things, each between two '|', as "|a|b|"; empty for none.
+	/// </summary>
+	public string familyData = "";
+
+	/// <summary>
+	/// 1 while a big, middle or attacking creature, or a mudiao, waits for the next first build.
+	/// </summary>
+	public int ifBig;
+
+	public int ifMiddle;
+
+	public int ifAttack;
+
+	public int ifMudiao;
+
+	protected Dictionary<Wuping, float> plainPlantsSeedCome = new Dictionary<Wuping, float>();
+
+	protected string[] NormalGetterList()
+	{
+		return new string[0];
+	}
+
+	protected string[] NormalPotList()
+	{
+		return new string[0];
+	}
+
+	protected string[] NormalOutsetList()
+	{
+		return new string[0];
+	}
 }

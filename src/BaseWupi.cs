@@ -75,23 +75,40 @@ public abstract class BaseWupi : MonoBehaviour
 	// Token: 0x06001878 RID: 6264 RVA: 0x00FD63A8 File Offset: 0x00FD63A8
 	public virtual void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
+		base.transform.position = pos;
+		base.transform.localScale = new Vector3(scal, scal, scal);
+		this.nameTag = tag;
+		base.tag = tag;
+		this.gameDisPos = pos;
+		this.showed = true;
+		this.cleaned = false;
+		base.gameObject.SetActive(true);
 	}
 
 	// Token: 0x06001879 RID: 6265 RVA: 0x00FD679C File Offset: 0x00FD679C
 	public virtual void BeHidden()
 	{
+		this.showed = false;
+		base.gameObject.SetActive(false);
 	}
 
 	// Token: 0x0600187A RID: 6266 RVA: 0x00FD6838 File Offset: 0x00FD6838
 	public virtual PlaceSave GetPlaceSave()
 	{
-		// Objects that do not override this return null, so callers must handle a null save.
-		return null;
+		Vector3 position = base.transform.position;
+		return new PlaceSave
+		{
+			wpName = this.nameTag,
+			x = position.x,
+			y = position.y,
+			z = position.z
+		};
 	}
 
 	// Token: 0x0600187B RID: 6267 RVA: 0x00FD6840 File Offset: 0x00FD6840
 	public virtual void RebuildSaveData(PlaceSave data)
 	{
+		base.transform.position = new Vector3(data.x, data.y, data.z);
 	}
 
 	// Token: 0x0600187C RID: 6268 RVA: 0x00FD6844 File Offset: 0x00FD6844
@@ -106,4 +123,84 @@ public abstract class BaseWupi : MonoBehaviour
 	public virtual void BeShowPlant(PlacePlantParam plantParam)
 	{
 	}
+
+	public virtual void Init(bool canCaiji)
+	{
+	}
+
+	public virtual void CheckFamilyState(bool isHome)
+	{
+	}
+
+	/// <summary>
+	/// Hides the thing when it is out of the player's reach; ShowObjs shows it again.
+	/// </summary>
+	public void CleanSelf()
+	{
+		this.BeHidden();
+		this.cleaned = true;
+	}
+
+	/// <summary>
+	/// A cleaned thing that ShowObjs turns on again is shown and counted among the live ones.
+	/// </summary>
+	private void OnEnable()
+	{
+		if (this.cleaned)
+		{
+			this.showed = true;
+			this.cleaned = false;
+			PlaceManager.instance.AddGameObj(this);
+		}
+	}
+
+	/// <summary>
+	/// Keeps the thing's save with its cell, its prefab type and its level, as the level's place
+	/// data restores it.
+	/// </summary>
+	public void RefreshDataToMapDic()
+	{
+		this.placeSave = this.GetPlaceSave();
+		this.placeSave.xMin = this.placeSave.xMax = (int)base.transform.position.x;
+		this.placeSave.zMin = this.placeSave.zMax = (int)base.transform.position.z;
+		this.placeSave.prefabType = (int)this.prefabType;
+		this.placeSave.level = (int)this.level;
+	}
+
+	public PrefabType prefabType;
+
+	public WupiLevelType level;
+
+	public string masterTag;
+
+	public string mergeData;
+
+	public float showMoveType;
+
+	/// <summary>
+	/// Restored from a save that covered a single cell.
+	/// </summary>
+	public bool ifOnly;
+
+	/// <summary>
+	/// Where the thing was shown; CleanObjs cleans it once it is far from there.
+	/// </summary>
+	public Vector3 gameDisPos;
+
+	public int lastX;
+
+	public int lastZ;
+
+	/// <summary>
+	/// Whether CleanObjs may clean it.
+	/// </summary>
+	public bool clean = true;
+
+	public bool cleaned;
+
+	public bool showed;
+
+	public bool repaired;
+
+	public PlaceSave placeSave;
 }

@@ -124,4 +124,13 @@ public enum BuildThing
     CookBaimuerShala,
     CookShechiKaochuan,
     CookShibanMoguRou,
+    TongjingTrap, SoilChameleon, BirdTrap2, FishingBoat3, BirdTrap, BigFlamingoTrap, SmallFrogTrap,
+    WaterFlowerTrap, FishingHutTrap, FishingBoat2, IceFishingHut, StoneFish1, StoneShoreFlower,
+    StoneSand, MapleChameleon, MapleSnakeTrap, RabbitTrap, FishingHut, ToadTrap, FishingBoat,
+    IceTrap, SnowRabbitTrap, PigeonTrap, RainbowTrap, Table, Pottery, Cupboard, Wall, House, Trunk,
+    FreezeCabinet, Well, DecorateShow, Stool, Bin, ShellTool, ToolBox, Door, StoneFurnace, Furnace,
+    FlowerPottery, Tube, FlowerGuan, FlowerBigvase, Lamp, Hut, DryRack, Jewel, Torch, Stand, Shelf,
+    Caveller, YujiBox, Statue, BambooGate, Tomb, BambooDoor, HutDoor, TreeSquare, MusicGarden, Hips,
+    Waterfall, LightTrap, WallHole, CupboardStone, Box, Cabinet, duizhou, YaoGan, dunzi, yingdi,
+    trap1, zhuchapit, trapShipkalshan
 }

@@ -65,7 +65,7 @@ public class Constants
 	/// <summary>
 	/// Defaults to the Google Play store value until something reassigns it.
 	/// </summary>
-	public static AndroidFrom androidFrom = AndroidFrom.GOOGLEPLAY;
+	public static AndroidFrom androidFrom = AndroidFrom.GooglePlay;
 
 	/// <summary>
 	/// Not tied to Physics.gravity here; it applies only where game code reads this field.

@@ -7,6 +7,8 @@ public class EventManager : EventManagerBase
 {
     private static Dictionary<int, List<EventManagerBase.OnEvent>> handlers = new Dictionary<int, List<EventManagerBase.OnEvent>>();
 
+    public static EventManager instance = new EventManager();
+
     public static void AddHandler(int id, EventManagerBase.OnEvent handler)
     {
         List<EventManagerBase.OnEvent> list;
@@ -33,5 +35,13 @@ public class EventManager : EventManagerBase
                 handler();
             }
         }
+    }
+
+    /// <summary>
+    /// Raises a game event: the handlers added for its number run.
+    /// </summary>
+    public void DispatchEvent(GameEvent gameEvent, params object[] args)
+    {
+        OnEvent((int)gameEvent);
     }
 }

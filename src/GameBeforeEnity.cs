@@ -16,10 +16,14 @@ public class GameBeforeEnity : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		// totalTime only counts down; no branch here sets m to 2.
+		// totalTime counts down; once it is out, the wait (1) moves on to 2.
 		if (this.m != 2 && this.totalTime > 0f)
 		{
 			this.totalTime -= Time.deltaTime;
+		}
+		else if (this.m == 1)
+		{
+			this.m = 2;
 		}
 		else if (this.m == 2)
 		{

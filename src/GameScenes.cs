@@ -12,8 +12,7 @@ public static class GameScenes
     public static void Register()
     {
         SceneManager.Register(0, "Enter", BuildEnter);
-        // The level scene; its content comes with the world.
-        SceneManager.Register(1, "GameScene", () => { });
+        SceneManager.Register(1, "GameScene", LevelScene.Build);
         SceneManager.Register(2, "home", HomeScene.Build);
         SceneManager.Register(3, "EnterGoodGame", BuildEnterGoodGame);
     }

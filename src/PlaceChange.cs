@@ -10,4 +10,7 @@ public class PlaceChange
     public int beRelifeNextDay;
     public Vector3 newPos;
     public int status;
+    public float type;
+    public string tag;
+    public Vector3[] poss;
 }

@@ -1,6 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Il2CppDummyDll;
-using Town;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -51,17 +52,82 @@ public class PlaceConstants
 public class PlaceUtil : MonoBehaviour
 {
 	/// <summary>
-	/// Returns null for any id, so callers must null-check before using the place.
+	/// The place of level id, the class PlaceN; null where the level has none.
 	/// </summary>
 	public static BasePlace LoadPlaceData(int id)
 	{
-		return null;
+		Type type = Type.GetType("Place" + id);
+		return type == null ? null : (BasePlace)Activator.CreateInstance(type);
 	}
 
 	/// <summary>
-	/// Has an empty body, so none of the inputs are read, including a null datas or birdPoints.
+	/// Each ListNewObjDatas entry is a day, whose rows are read from
+	/// Resources/Data/PlaceN/day.txt: datas[day][i * 100 + j] holds each row whose range covers the
+	/// cell (i, j). With initBird, birdPoints takes the place's bird paths.
 	/// </summary>
 	public static void BuildAllThings(Dictionary<int, Dictionary<int, List<PlaceParam>>> datas, Dictionary<float, Vector3[]> birdPoints, BasePlace basePlace, bool initBird)
 	{
+		string[] days = basePlace.ListNewObjDatas() ?? new string[0];
+		foreach (string day in days)
+		{
+			int dayCount = int.Parse(day);
+			if (!datas.ContainsKey(dayCount))
+			{
+				datas[dayCount] = new Dictionary<int, List<PlaceParam>>();
+			}
+			string[] lines = GameDataFileUtil.ReadPlaceDataFile(Path.Combine(Application.dataPath, "Resources", "Data", basePlace.GetType().Name, day + ".txt")) ?? new string[0];
+			foreach (string line in lines)
+			{
+				PlaceParam param = ReadPlaceParam(line);
+				if (param == null)
+				{
+					continue;
+				}
+				for (int i = param.xMin; i <= param.xMax; i++)
+				{
+					for (int j = param.zMin; j <= param.zMax; j++)
+					{
+						if (!datas[dayCount].ContainsKey(i * 100 + j))
+						{
+							datas[dayCount][i * 100 + j] = new List<PlaceParam>();
+						}
+						datas[dayCount][i * 100 + j].Add(param);
+					}
+				}
+			}
+		}
+		Dictionary<float, Vector3[]> birds = initBird ? basePlace.ListBirdPoints() : null;
+		foreach (KeyValuePair<float, Vector3[]> bird in birds ?? new Dictionary<float, Vector3[]>())
+		{
+			birdPoints[bird.Key] = bird.Value;
+		}
+	}
+
+	/// <summary>
+	/// A row "xMin xMax zMin zMax level kind:percent ...": each cell of the range makes one thing,
+	/// picked by percent. Null for an empty or "#" line.
+	/// </summary>
+	private static PlaceParam ReadPlaceParam(string line)
+	{
+		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+		if (words.Length == 0 || words[0].StartsWith("#"))
+		{
+			return null;
+		}
+		PlaceParam param = new PlaceParam
+		{
+			xMin = int.Parse(words[0]),
+			xMax = int.Parse(words[1]),
+			zMin = int.Parse(words[2]),
+			zMax = int.Parse(words[3]),
+			level = Enum.Parse<WupiLevelType>(words[4]),
+			prefabKinds = new List<WupiType>()
+		};
+		for (int k = 5; k < words.Length; k++)
+		{
+			string[] kind = words[k].Split(':');
+			param.prefabKinds.Add(new WupiType { prefabType = Enum.Parse<PrefabType>(kind[0]), percent = int.Parse(kind[1]) });
+		}
+		return param;
 	}
 }

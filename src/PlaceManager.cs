@@ -184,9 +184,8 @@ public partial class PlaceManager : MonoBehaviour
             }
             return;
         }
-        // PlaceChange is assigned field by field without new, so every field has to be set before
-        // Add.
-        PlaceChange param;
+        // A new PlaceChange, filled field by field before Add.
+        PlaceChange param = new PlaceChange();
         param.tag = nameTag;
         param.type = type;
         param.poss = new Vector3[] { PoolManager.instance.nameTagToOb[nameTag].transform.position };
@@ -291,7 +290,7 @@ public partial class PlaceManager : MonoBehaviour
     /// </summary>
     private void LoadMyPlaceData()
     {
-        PlaceParam param;
+        PlaceParam param = new PlaceParam();
         if (myPlaceDatas != null && myPlaceDatas.Count > 0)
         {
             for (int i = myPlaceDatas.Count - 1; i >= 0; --i)
@@ -888,7 +887,7 @@ public partial class PlaceManager : MonoBehaviour
         }
     }
 
-    private void SaveMyPersonalData()
+    public void SaveMyPersonalData()
     {
         StartCoroutine(DelaySaveMyPersonalData());
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -11,4 +12,14 @@ public class PlaceParam
     public Vector3 pos;
     public float scale;
     public int status;
+    public int xMin;
+    public int xMax;
+    public int zMin;
+    public int zMax;
+    public List<WupiType> prefabKinds;
+    public WupiLevelType level;
+    public int showFace;
+    public string mergeData4;
+    public string masterTag;
+    public bool ifStackPrefab;
 }

@@ -11,4 +11,10 @@ public class PlaceSave
     public int lastPutDay;
     public int checkPutDay;
     public int isEnd;
+    public int xMin;
+    public int xMax;
+    public int zMin;
+    public int zMax;
+    public int prefabType;
+    public int level;
 }

@@ -8,5 +8,14 @@ public enum RankingParam
     CatchRanking,
     CookRanking,
     PlantRanking,
-    DieRanking
+    DieRanking,
+    WangguiWarm,
+    WangguiCold,
+    TongtianhuWarm,
+    TongtianhuCold,
+    MyAnimalCount,
+    AllAnimalCount,
+    NowStoreSet,
+    AllGetItemCount,
+    NowStoreAnimal
 }

@@ -18,4 +18,8 @@ public class TaskParam
     public int level;
     public long finishTime;
     public int waitNum;
+    public System.DateTime lastSaveTime;
+    public object taskParam;
+    public string parentDir;
+    public string fileName;
 }

@@ -25,5 +25,8 @@ public enum TaskType
     TrustWater,
     TrustTili,
     TrustHealth,
-    CatchThingByBaozhu
+    CatchThingByBaozhu,
+    DecorateShow, ToBurntreeA, GiveGift, HitStone, Yuji, Work, eatBall, checkStoneWall, readSign,
+    repeatBuild, guangyunLook, guangyunStay, suipianRead, shouweibingSilent, armerSilent,
+    funvSilent, fuchouSilent, eatBalling
 }

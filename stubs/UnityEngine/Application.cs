@@ -43,6 +43,9 @@ namespace UnityEngine
 
         public static string identifier => Setting("SECURITY_IDENTIFIER", "com.security.game");
 
+        /// <summary>The folder of the program, which holds Resources/ as a project's Assets folder does.</summary>
+        public static string dataPath => AppContext.BaseDirectory.TrimEnd('/');
+
         public static string persistentDataPath => Path.GetFullPath(Setting("SECURITY_DATA", "./data"));
 
         public static int targetFrameRate { get; set; } = -1;

@@ -65,6 +65,15 @@ namespace UnityEngine
             return (T)map[original];
         }
 
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            Engine.BeginBatch();
+            T copy = Instantiate(original, null);
+            (copy is Component c ? c.gameObject : copy as GameObject).transform.position = position;
+            Engine.EndBatch();
+            return copy;
+        }
+
         public static T FindObjectOfType<T>() where T : Object => Engine.Components<T>(false).FirstOrDefault();
     }
 

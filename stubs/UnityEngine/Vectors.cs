@@ -29,6 +29,8 @@ namespace UnityEngine
             this.z = z;
         }
 
+        public Vector3(float x, float y) : this(x, y, 0f) { }
+
         public static Vector3 zero => new Vector3(0f, 0f, 0f);
 
         public static Vector3 one => new Vector3(1f, 1f, 1f);
@@ -44,6 +46,8 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 
         public float sqrMagnitude => x * x + y * y + z * z;
+
+        public static float Distance(Vector3 a, Vector3 b) => MathF.Sqrt((a - b).sqrMagnitude);
 
         public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) => a + (b - a) * t;
 

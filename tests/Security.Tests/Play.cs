@@ -39,6 +39,14 @@ public static class Play
         Engine.Frame();
     }
 
+    /// <summary>Starts the player and enters the level as its start button does, past the frame that loads it.</summary>
+    public static void Level(int level, bool keepData = false)
+    {
+        Start(keepData: keepData);
+        DBManager.instance.ToLevel(level);
+        Engine.Frame();
+    }
+
     /// <summary>What the game wrote to standard output while the action ran.</summary>
     public static string Output(Action action)
     {

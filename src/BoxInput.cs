@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The placement box of a thing the player puts down.
+/// </summary>
+public class BoxInput : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Events that EventManager.DispatchEvent raises, by name.
+/// </summary>
+public enum GameEvent
+{
+    RefreshRankint,
+    SaveNewPlaceTypeHistoryData
+}
