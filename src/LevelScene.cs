@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// Builds the level scene (1) as its scene file would, for the level in GameData.gameLevel: the
 /// managers, the player's object door1 at the start of the level's place, and the opening curtain.
 /// </summary>
-public static class LevelScene
+public static partial class LevelScene
 {
     public static void Build()
     {
@@ -26,6 +26,8 @@ public static class LevelScene
         GameScenes.Make<Image>("gameBeforeImage", curtain);
         GameScenes.Make<Text>("gameBeforeText", curtain).text = Events.Data.LangData.instance.GetStringByKey("level_" + GameData.gameLevel);
         curtain.gameObject.AddComponent<GameBeforeEnity>();
+
+        BuildWeather(managers, gameManager.door1, canvas);
     }
 
     /// <summary>An object of the scene with these components, in order.</summary>

@@ -56,6 +56,7 @@ public class WeatherManager : MonoBehaviour
 	private void Awake()
 	{
 		WeatherManager.instance = this;
+		this.audioSouce = base.GetComponent<AudioSource>();
 	}
 
 	private void Start()
@@ -144,7 +145,7 @@ public class WeatherManager : MonoBehaviour
 	{
 		Vector3 position = Damon.instance.transform.position;
 		Vector3 position2 = this.snowObj.transform.position;
-		// Counts as in the snow zone only in a map1 level, within 300 units vertically and 450
+		// Counts as in the snow zone only in the level scene, within 300 units vertically and 450
 		// horizontally of snowObj, and not past the area limits.
 		if (Math.Abs(position.y - position2.y) > 300f)
 		{
@@ -162,7 +163,7 @@ public class WeatherManager : MonoBehaviour
 		{
 			return false;
 		}
-		if (!Application.loadedLevelName.StartsWith("map1"))
+		if (!Application.loadedLevelName.StartsWith("GameScene"))
 		{
 			return false;
 		}
@@ -191,7 +192,7 @@ public class WeatherManager : MonoBehaviour
 
 	private void CheckShowWeather()
 	{
-		if (!Application.loadedLevelName.StartsWith("map1"))
+		if (!Application.loadedLevelName.StartsWith("GameScene"))
 		{
 			this.snowObj.SetActive(false);
 			this.rainObj.SetActive(false);
@@ -213,7 +214,7 @@ public class WeatherManager : MonoBehaviour
 				this.rainObj.SetActive(true);
 				// Snow appears only after 3 s of weather, while the player's z is below 5.
 				this.snowObj.SetActive(this.time > 3f);
-				if (this.time > 3f && Farm.instance.gameDay >= 19 && Level.youmingDead < 7 && this.YoumingInSnowZone() && !this.hasSpeakYuji)
+				if (this.time > 3f && GameManager.instance.dayCount >= 19 && Level.youmingDead < 7 && this.YoumingInSnowZone() && !this.hasSpeakYuji)
 				{
 					this.hasSpeakYuji = true;
 				}

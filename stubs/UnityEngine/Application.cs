@@ -48,6 +48,8 @@ namespace UnityEngine
 
         public static string persistentDataPath => Path.GetFullPath(Setting("SECURITY_DATA", "./data"));
 
+        public static string loadedLevelName => SceneManagement.SceneManager.GetActiveScene().name;
+
         public static int targetFrameRate { get; set; } = -1;
 
         internal static bool quitting;

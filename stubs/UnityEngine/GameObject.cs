@@ -91,6 +91,9 @@ namespace UnityEngine
                 if (c is MonoBehaviour mb) Engine.Call(mb, methodName, value);
         }
 
+        public static GameObject FindGameObjectWithTag(string tag) =>
+            Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
+
         public static GameObject Find(string name)
         {
             foreach (GameObject root in Engine.Roots())

@@ -13,6 +13,13 @@ namespace UnityEngine
 
     public class AudioClip : Object
     {
+        /// <summary>Seconds of sound.</summary>
+        public float length { get; private set; }
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) =>
+            new AudioClip { name = name, length = (float)lengthSamples / frequency };
+
+        public bool LoadAudioData() => true;
     }
 
     public class TextAsset : Object

@@ -18,6 +18,8 @@ namespace UnityEngine
 
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
 
+        public static float Range(float min, float max) => min + (float)generator.NextDouble() * (max - min);
+
     }
 
     public static class JsonUtility

@@ -31,6 +31,14 @@ namespace UnityEngine
 
         public Vector3(float x, float y) : this(x, y, 0f) { }
 
+        public float this[int index] => index switch
+        {
+            0 => x,
+            1 => y,
+            2 => z,
+            _ => throw new IndexOutOfRangeException("Invalid Vector3 index!")
+        };
+
         public static Vector3 zero => new Vector3(0f, 0f, 0f);
 
         public static Vector3 one => new Vector3(1f, 1f, 1f);

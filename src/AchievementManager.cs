@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's achievements: each one reached is kept in PlayerPrefs.
+/// </summary>
+public class AchievementManager : MonoBehaviour
+{
+    public static AchievementManager instance;
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    public void JudgeAchievement(AchievementType type)
+    {
+        PlayerPrefs.SetInt("achievement_" + type, 1);
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Counts of the level being played.
+/// </summary>
+public static class Level
+{
+    public static int youmingDead;
+}

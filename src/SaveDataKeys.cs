@@ -1,0 +1,8 @@
+/// <summary>
+/// The names of the level's saved values (SaveDataManager).
+/// </summary>
+public enum SaveDataKeys
+{
+    RainNextLevel,
+    TodoWaterCult
+}
