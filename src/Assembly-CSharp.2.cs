@@ -19,6 +19,12 @@ public class AccountInfo
     [Il2CppDummyDll.FieldOffset(Offset = "0x20")]
     [Il2CppDummyDll.Token(Token = "0x40005C9")]
     public string sign;
+    /// <summary>
+    /// The account's key on the ranking server, and the skin and title the player wears.
+    /// </summary>
+    public string uniqueId;
+    public string skinId;
+    public string titleId;
 }
 
 /// <summary>

@@ -5,9 +5,9 @@ using UnityEngine;
 /// <summary>
 /// Global game settings: the current language as the device names it, and the pay config.
 /// </summary>
-public static class GAME
+public static partial class GAME
 {
-    public static class GLOBAL
+    public static partial class GLOBAL
     {
         /// <summary>
         /// The pay config; db_payCost is the gold that one pay gives (5 when unset).

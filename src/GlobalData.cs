@@ -4,7 +4,7 @@ using System.Linq;
 /// <summary>
 /// The item lists of the handbook panels, built from the items' data.
 /// </summary>
-public static class GlobalData
+public static partial class GlobalData
 {
     /// <summary>
     /// The seeds of the plant handbook and the nets of the catch handbook.

@@ -109,7 +109,7 @@ public static class HomeScene
         RechargeIndex recharge = Panel<RechargeIndex>("rechargeIndex");
         recharge.doubleItems = new IndexRechargeDoubleItem[] { Placeholder.Fill(GameScenes.Make<IndexRechargeDoubleItem>("doubleItem", recharge.transform)) };
         select.rechargeIndex = recharge;
-        select.rankingIndex = Panel<BaseIndex>("rankingIndex");
+        select.rankingIndex = RankingPanel();
         AccountBoards();
         CodeBoards();
         Placeholder.Fill(select);
@@ -190,6 +190,77 @@ public static class HomeScene
             shop.shopItems[i] = item;
         }
         return shop;
+    }
+
+    /// <summary>
+    /// The ranking panel: a tab a map under grid, my row and eight rows of the others under
+    /// contentGrid, each opening the closed detail popup.
+    /// </summary>
+    private static IndexRanking RankingPanel()
+    {
+        IndexRanking ranking = ListPanel<IndexRanking>("rankingIndex");
+        Transform panel = ranking.transform;
+        ranking.grid = GameScenes.Make<RectTransform>("grid", panel);
+        for (int i = 0; i < 7; i++)
+        {
+            int level = i;
+            IndexRankingTitle title = Button("rankTab" + level, ranking.grid, () => ranking.LoadMyRanking(level)).gameObject.AddComponent<IndexRankingTitle>();
+            title.myLevel = level;
+            title.otherImages = new Image[] { GameScenes.Make<Image>("otherImage", title.transform) };
+            Placeholder.Fill(title);
+        }
+        ranking.selectThis = ranking.grid.GetChild(0).GetComponent<IndexRankingTitle>();
+        ranking.waitText = GameScenes.Make<Text>("waitText", panel, false);
+        ranking.contentGrid = GameScenes.Make<RectTransform>("contentGrid", panel);
+        ranking.myRankingContent = RankRow("myRankRow", ranking.contentGrid);
+        ranking.otherRankingList = new System.Collections.Generic.List<IndexRankingContent>();
+        for (int i = 1; i <= 8; i++)
+        {
+            ranking.otherRankingList.Add(RankRow("rankRow" + i, ranking.contentGrid));
+        }
+        ranking.XunzhangIcons = new Sprite[8];
+        for (int i = 0; i < ranking.XunzhangIcons.Length; i++)
+        {
+            ranking.XunzhangIcons[i] = new Sprite { name = "jiangbei" + (i / 2 + 1) + (i % 2 == 0 ? "_cn" : "_en") };
+        }
+
+        IndexRankingDetail detail = GameScenes.Make<IndexRankingDetail>("rankingDetail", panel, false);
+        Button("rankDetailCloseBtn", detail.transform, detail.CloseDetail);
+        RectTransform front = GameScenes.Make<RectTransform>("frontObj", detail.transform);
+        front.sizeDelta = new Vector2(600f, 400f);
+        detail.frontObj = front.gameObject;
+        detail.cookXunzhang = Medal("cookXunzhang", front);
+        detail.plantXunzhang = Medal("plantXunzhang", front);
+        detail.huntXunzhang = Medal("huntXunzhang", front);
+        detail.catchXunzhang = Medal("catchXunzhang", front);
+        Placeholder.Fill(detail);
+        ranking.rankingDetail = detail;
+        return ranking;
+    }
+
+    /// <summary>A ranking row, 600 wide, that opens its detail; its name is a template for the map's name.</summary>
+    private static IndexRankingContent RankRow(string name, Transform parent)
+    {
+        IndexRankingContent row = GameScenes.Make<IndexRankingContent>(name, parent, false);
+        ((RectTransform)row.transform).sizeDelta = new Vector2(600f, 80f);
+        row.backImageBox = row.gameObject.AddComponent<Image>();
+        row.gameObject.AddComponent<Button>().onClick.AddListener(row.OpenDetail);
+        Placeholder.Fill(row);
+        row.nameText.text = "（%replace%）";
+        return row;
+    }
+
+    /// <summary>A medal of the detail, with its five icons, each revealed by its hidden child.</summary>
+    private static IndexRankingDetailXunzhang Medal(string name, Transform parent)
+    {
+        IndexRankingDetailXunzhang medal = GameScenes.Make<IndexRankingDetailXunzhang>(name, parent);
+        medal.iconObjs = new GameObject[5];
+        for (int i = 0; i < medal.iconObjs.Length; i++)
+        {
+            medal.iconObjs[i] = GameScenes.Make<RectTransform>("iconObj" + i, medal.transform).gameObject;
+            GameScenes.Make<Image>("icon", medal.iconObjs[i].transform, false);
+        }
+        return Placeholder.Fill(medal);
     }
 
     private static IndexSettingsManager SettingsPanel()

@@ -74,6 +74,8 @@ public class IndexRanking : BaseIndex
 				this.langTexts[i].SetLang();
 			}
 		}
+		this.rankingTitles = new List<IndexRankingTitle>(this.grid.GetComponentsInChildren<IndexRankingTitle>(true));
+		this.rankingTitles.ForEach(title => title.SetRankingTitle(title.myLevel, this));
 	}
 
 	public void LoadMyRanking(int level)
@@ -134,7 +136,7 @@ public class IndexRanking : BaseIndex
 			form.AddField("sceneNum", level);
 			string to_md = MD5.md5(level + account.uniqueId + "SIGN_SALT_PLACEHOLDER");
 			form.AddField("to_md", to_md);
-			WWW request = new WWW("http://ranking.example/bear-api/ds/selectScore", form);
+			WWW request = new WWW(Net.Instance.host + "bear-api/ds/selectScore", form);
 			yield return request;
 			this.waitText.gameObject.SetActive(false);
 			data = new MyRankingInfo();
@@ -282,4 +284,21 @@ public class IndexRanking : BaseIndex
 	public ScrollRect scroContentRect;
 
 	public IndexRankingDetail rankingDetail;
+
+	/// <summary>
+	/// The trophies of the rows: pairs (simplified Chinese, other languages) for trophies 1 to 3,
+	/// then the pair for a row without a best cooking count.
+	/// </summary>
+	public Sprite[] XunzhangIcons;
+
+	/// <summary>
+	/// The level (map) of the chosen tab.
+	/// </summary>
+	public int CurLevel
+	{
+		get
+		{
+			return this.selectThis.myLevel;
+		}
+	}
 }

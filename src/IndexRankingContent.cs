@@ -19,15 +19,69 @@ public class IndexRankingContent : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Marks this row as the player's own.
+	/// </summary>
+	public void ShowMine()
+	{
+		this.backImageBox.color = this.myBackColor;
+	}
+
+	/// <summary>
+	/// The player's rank, so that the row of that rank is shown as theirs.
+	/// </summary>
+	public void SetMyRank(long ranking, string skinPath)
+	{
+		this.myRank = ranking;
+	}
+
+	/// <summary>
+	/// The player's own row; offline it is made from the saved description.
+	/// </summary>
+	public void InitData(MyRankingInfo data)
+	{
+		this.Load(data.myRanking, data.selfranking, data.description, true);
+	}
+
+	/// <summary>
+	/// The row of rank key, made from its description.
+	/// </summary>
+	public void InitData(string key, List<string> des, string physicall, string motion, string skinPath, Sprite icon, string scoreId)
+	{
+		long ranking = long.Parse(key);
+		this.backImageBox.color = ranking == this.myRank ? this.myBackColor : this.otherBackColor;
+		this.Load(null, ranking, des, ranking == this.myRank);
+	}
+
+	private void Load(RankingInfo rankingInfo, long ranking, List<string> des, bool isYou)
+	{
+		IndexRanking index = FindObjectOfType<IndexRanking>();
+		this.LoadTheData(rankingInfo ?? RankingInfo.FromDes(ranking, index.CurLevel, des), isYou, index);
+		this.InitXunzhang(this.selfRanking);
+	}
+
+	/// <summary>
+	/// A row of a player without an id shows no rank.
+	/// </summary>
+	public void SetNoRank()
+	{
+		this.rankingText.gameObject.SetActive(false);
+	}
+
+	public void SetCancel()
+	{
+		this.rankingText.gameObject.SetActive(true);
+	}
+
 	public void LoadTheData(RankingInfo rankingInfo, bool isYou, IndexRanking index)
 	{
 		this.indexRaning = index;
 		this.myIsYou = isYou;
 		this.rankingText.text = rankingInfo.Ranking.ToString();
+		this.nameTemplate = this.nameTemplate ?? this.nameText.text;
+		this.nameText.text = this.nameTemplate;
 		if (isYou)
 		{
-			// The name template is edited in place, so calling this twice on one row inserts the
-			// "you" suffix twice.
 			this.nameText.text = this.nameText.text.Replace("）", "，" + Utils.GetStringByKey("name_you") + "）");
 		}
 		int level = rankingInfo.Level;
@@ -59,6 +113,13 @@ public class IndexRankingContent : MonoBehaviour
 
 	public void WaitLoad(int level)
 	{
+		// A level of zero or less is shown as a dashed score and sized as level 10. For example,
+		// (10-1)*130+10 gives 1180.
+		if (level <= 0)
+		{
+			level = 10;
+			this.scoreText.text = "- - - - ";
+		}
 		// Layout runs only once per row. Later calls keep the first sizes even when the texts
 		// change.
 		if (this.hasWaitLoad)
@@ -72,13 +133,6 @@ public class IndexRankingContent : MonoBehaviour
 		int num2 = (int)((float)num + 20f + this.dayText.preferredWidth + 10f);
 		this.dayBox.sizeDelta = new Vector2((float)num2, this.dayBox.sizeDelta.y);
 		num2 = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
-		// A level of zero or less is shown as a dashed score and sized as level 10. For example,
-		// (10-1)*130+10 gives 1180.
-		if (level <= 0)
-		{
-			level = 10;
-			this.scoreText.text = "- - - - ";
-		}
 		// The score box is at least 60 wide. For example, level 3 gives (3-1)*130+10 = 270 when
 		// the text is narrower than that.
 		num2 = Mathf.Max(new int[]
@@ -201,4 +255,8 @@ public class IndexRankingContent : MonoBehaviour
 	private bool myIsYou;
 
 	private IndexRanking indexRaning;
+
+	private string nameTemplate;
+
+	private long myRank;
 }

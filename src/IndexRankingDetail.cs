@@ -46,23 +46,34 @@ public class IndexRankingDetail : MonoBehaviour
 		int num2 = (int)((float)num + 20f + this.dayText.preferredWidth + 10f);
 		this.dayBox.sizeDelta = new Vector2((float)num2, this.dayBox.sizeDelta.y);
 		num2 = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
-		// This writes Level = 10 back into the RankingInfo that was passed in, so the caller's
-		// object changes.
-		if (rankingInfo.Level <= 0)
+		int level = rankingInfo.Level;
+		if (level <= 0)
 		{
-			rankingInfo.Level = 10;
+			level = 10;
 			this.scoreText.text = "- - - - ";
 		}
 		num2 = Mathf.Max(new int[]
 		{
 			60,
 			num2,
-			(int)((float)(rankingInfo.Level - 1) * 130f + 10f)
+			(int)((float)(level - 1) * 130f + 10f)
 		});
 		this.scoreBox.sizeDelta = new Vector2((float)num2, this.scoreBox.sizeDelta.y);
 		// The chart and medals are set before the layout coroutine starts.
 		this.InitWangzhuangTu(rankingInfo);
 		base.StartCoroutine(this.LazyLoadBox());
+	}
+
+	public void InitInfo(RankingInfo rankingInfo, bool isYou)
+	{
+		this.ShowDetail(rankingInfo, isYou);
+	}
+
+	/// <summary>
+	/// Hides the player's skin; this popup shows none.
+	/// </summary>
+	public void CloseSkinShow()
+	{
 	}
 
 	private IEnumerator LazyLoadBox()

@@ -69,6 +69,28 @@ public class IndexRankingTitle : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Selecting a tab deselects the other tabs of its panel.
+	/// </summary>
+	public bool isSelect
+	{
+		set
+		{
+			if (value)
+			{
+				foreach (IndexRankingTitle title in this.indexRanking.grid.GetComponentsInChildren<IndexRankingTitle>(true))
+				{
+					title.NotSelect();
+				}
+				this.SelectThis();
+			}
+			else
+			{
+				this.NotSelect();
+			}
+		}
+	}
+
 	[SerializeField]
 	public Text dayText;
 

@@ -80,4 +80,6 @@ public partial class RankManager : MonoBehaviour
     private bool isUploading;
 
     public AudioSource uploadAudio;
+
+    public int maxDay;
 }

@@ -24,6 +24,10 @@ public class RoleController : MonoBehaviour
 
     public GameObject newRoleObj;
 
+    public string inUsedSkinID = "Skin_Default";
+
+    public string inUsedTitle = "ST01";
+
     private void Awake()
     {
         instance = this;

@@ -17,4 +17,13 @@ public static class Utils
     {
         return LangData.instance.GetStringByKey(key);
     }
+
+    /// <summary>
+    /// The text of the key in the current language, or the fallback when it has none.
+    /// </summary>
+    public static string GetStringByKey(string key, string fallback)
+    {
+        string text = GetStringByKey(key);
+        return text == key ? fallback : text;
+    }
 }

@@ -95,7 +95,7 @@ namespace Server
                 code = 1,
                 success = true,
                 msg = "",
-                data = new { userName = account.username, account = new { id = account.uid, nickName = account.nickname, sign = "" }, backup }
+                data = new { userName = account.username, account = new { id = account.uid, nickName = account.nickname, sign = "", uniqueId = account.uid.ToString() }, backup }
             };
         }
 

@@ -1,5 +1,5 @@
-// Stand-in for the game server's store: the accounts, their backups and the compensation codes,
-// written as JSON. SlotLoginBack is the answer of the account and code paths.
+// Stand-in for the game server's store: the accounts, their backups, the compensation codes and
+// the rankings, written as JSON. SlotLoginBack is the answer of the account and code paths.
 using System.Collections.Generic;
 using System.Text.Json;
 
@@ -10,6 +10,7 @@ namespace Server
         public int nextUid = 10001;
         public List<ServerAccount> accounts = new List<ServerAccount>();
         public List<ServerCode> codes = new List<ServerCode>();
+        public List<ServerRankRow> rankings = ServerRankRow.Seed();
 
         /// <summary>A new store holds one code of each kind: gold, tickets and a gold rate (x10).</summary>
         public static ServerData New()

@@ -1,6 +1,6 @@
 // Stand-in for Unity's Transform and RectTransform: the hierarchy (parent, children, Find by
-// path) and position and scale as plain data. A world position is the parent's plus the local
-// one; rotation and scale do not carry down.
+// path) and position, scale and a RectTransform's size as plain data. A world position is the
+// parent's plus the local one; rotation and scale do not carry down.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -89,7 +89,25 @@ namespace UnityEngine
         }
     }
 
+    public struct Rect
+    {
+        public float width, height;
+    }
+
+    /// <summary>A size as plain data: sizeDelta is the rect's size, anchors are not kept.</summary>
     public class RectTransform : Transform
     {
+        public enum Axis
+        {
+            Horizontal,
+            Vertical
+        }
+
+        public Vector2 sizeDelta;
+
+        public Rect rect => new Rect { width = sizeDelta.x, height = sizeDelta.y };
+
+        public void SetSizeWithCurrentAnchors(Axis axis, float size) =>
+            sizeDelta = axis == Axis.Horizontal ? new Vector2(size, sizeDelta.y) : new Vector2(sizeDelta.x, size);
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's Mathf, Random and JsonUtility. JsonUtility serializes public fields (and
 // [SerializeField] ones) with System.Text.Json.
 using System;
+using System.Linq;
 using System.Text.Json;
 
 namespace UnityEngine
@@ -10,6 +11,16 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
 
         public static float Sin(float f) => MathF.Sin(f);
+
+        public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
+
+        public static float Lerp(float a, float b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
+
+        public static float Min(float a, float b) => Math.Min(a, b);
+
+        public static int Min(int a, int b) => Math.Min(a, b);
+
+        public static int Max(params int[] values) => values.Max();
     }
 
     public static class Random

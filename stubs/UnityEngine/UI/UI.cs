@@ -1,5 +1,6 @@
 // Stand-in for Unity's UI components as plain data: Text, Image, Button (onClick), InputField.
 using System;
+using System.Linq;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -19,6 +20,9 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         public string text = "";
+
+        /// <summary>The width the text needs: a wide (CJK) character counts 14, any other 7.</summary>
+        public float preferredWidth => text.Sum(c => c < 0x2E80 ? 7f : 14f);
     }
 
     public class Image : MaskableGraphic
