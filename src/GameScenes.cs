@@ -42,6 +42,7 @@ public static class GameScenes
         audioManager.uiSource = root.AddComponent<AudioSource>();
         audioManager.playerSource = root.AddComponent<AudioSource>();
         root.AddComponent<MyAdManager>();
+        root.AddComponent<PolyAdsManager>();
         Transform canvas = Make<RectTransform>("Canvas", null);
         EnterGame enterGame = canvas.gameObject.AddComponent<EnterGame>();
         enterGame.iosObj = Make<Image>("iosObj", canvas, false).gameObject;

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// Builds the home menu (scene 2) as its scene file would: the gold, the island map with each
 /// level's button, the menu buttons and the panels they open, each button wired to its handler.
 /// </summary>
-public static class HomeScene
+public static partial class HomeScene
 {
     private static Transform canvas;
 
@@ -109,6 +109,7 @@ public static class HomeScene
         RechargeIndex recharge = Panel<RechargeIndex>("rechargeIndex");
         recharge.doubleItems = new IndexRechargeDoubleItem[] { Placeholder.Fill(GameScenes.Make<IndexRechargeDoubleItem>("doubleItem", recharge.transform)) };
         select.rechargeIndex = recharge;
+        PayBoards(recharge, menu);
         select.rankingIndex = Panel<BaseIndex>("rankingIndex");
         AccountBoards();
         CodeBoards();

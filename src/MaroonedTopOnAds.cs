@@ -90,6 +90,7 @@ public partial class MaroonedTopOnAds : BaseAds
 
 	public void onReward(object sender, ATAdEventArgs erg)
 	{
+		this.GiveReward();
 	}
 
 	public void onAdVideoClosedEvent(object sender, ATAdEventArgs erg)

@@ -130,6 +130,10 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 
 	public void OnUnityAdsShowComplete(string placementId, UnityAdsShowCompletionState showCompletionState)
 	{
+		if (showCompletionState == UnityAdsShowCompletionState.COMPLETED)
+		{
+			this.GiveReward();
+		}
 	}
 
 	private int adType;

@@ -1,7 +1,9 @@
+using System;
 using UnityEngine;
 
 /// <summary>
-/// Shows the game's ads. It lives on the launch scene's root object.
+/// Shows the game's ads. It lives on the launch scene's root object and makes the ad networks:
+/// Unity Ads (network 0) and TopOn (network 1).
 /// </summary>
 public class MyAdManager : MonoBehaviour
 {
@@ -12,9 +14,17 @@ public class MyAdManager : MonoBehaviour
         get { return instance; }
     }
 
+    public MaroonedUnityAds unityAds;
+
+    public MaroonedTopOnAds topOnAds;
+
     private void Awake()
     {
         instance = this;
+        this.unityAds = new MaroonedUnityAds(0);
+        this.topOnAds = new MaroonedTopOnAds(1);
+        this.unityAds.InitAds();
+        this.topOnAds.InitAds();
     }
 
     /// <summary>
@@ -23,5 +33,14 @@ public class MyAdManager : MonoBehaviour
     public void ShowHuobaad()
     {
         Debug.Log("Ad shown: huoba");
+    }
+
+    /// <summary>
+    /// Shows a loaded ad of the first network that has one; once it is watched, back runs. False
+    /// when no network has an ad loaded.
+    /// </summary>
+    public bool ShowRewardAds(Action back)
+    {
+        return this.unityAds.TryShowAds(back) || this.topOnAds.TryShowAds(back);
     }
 }

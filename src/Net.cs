@@ -7,7 +7,7 @@ using UnityEngine;
 /// version sent with each form, the current language, and the account of this phone (uid and
 /// playerId, kept in PlayerPrefs).
 /// </summary>
-public class Net
+public partial class Net
 {
     private static Net instance;
 

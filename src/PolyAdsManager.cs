@@ -48,9 +48,7 @@ public class PolyAdsManager : MonoBehaviour
         ad.belated = MaroonedAdsType.ActivityYearGuApplovinClose;
         myAdsMap.Add(MaroonedAdsType.YoutubeCloseActivityYearGu, ad);
 
-        // Entries stored under the same key as the RewardPlayVideo entries above replace them
-        // through Add. Because Add throws on a key that already exists, Awake stops at the first
-        // such key.
+        // Entries stored under the same key as the RewardPlayVideo entries above replace them.
         ad = new BaseAds();
         ad.Init();
         ad.video = true;
@@ -64,14 +62,14 @@ public class PolyAdsManager : MonoBehaviour
         ad.valid = MaroonedAdsType.YoutubeCloseDouble;
         ad.course = "double";
         ad.togetherShow = MaroonedAdsType.YoutubeCloseTogether;
-        myAdsMap.Add(MaroonedAdsType.YoutubeCloseDouble, ad);
+        myAdsMap[MaroonedAdsType.YoutubeCloseDouble] = ad;
         ad = new BaseAds();
         ad.Init();
         ad.video = true;
         ad.valid = MaroonedAdsType.YoutubeCloseGroupBat;
         ad.course = "groupBat";
         ad.togetherShow = MaroonedAdsType.YoutubeCloseTogether;
-        myAdsMap.Add(MaroonedAdsType.YoutubeCloseGroupBat, ad);
+        myAdsMap[MaroonedAdsType.YoutubeCloseGroupBat] = ad;
 
         ad = new BaseAds();
         ad.Init();
@@ -79,7 +77,7 @@ public class PolyAdsManager : MonoBehaviour
         ad.valid = MaroonedAdsType.SimpleBossYoutubeClose;
         ad.course = "SimpleBoss";
         ad.togetherShow = MaroonedAdsType.YoutubeCloseTogether;
-        myAdsMap.Add(MaroonedAdsType.YoutubeCloseSimpleBoss, ad);
+        myAdsMap[MaroonedAdsType.YoutubeCloseSimpleBoss] = ad;
         ad = new BaseAds();
         ad.Init();
         ad.valid = MaroonedAdsType.SimpleBossAppLovinClose;
@@ -94,7 +92,7 @@ public class PolyAdsManager : MonoBehaviour
         ad.valid = MaroonedAdsType.HardBossYoutubeClose;
         ad.course = "HardBoss";
         ad.togetherShow = MaroonedAdsType.YoutubeCloseTogether;
-        myAdsMap.Add(MaroonedAdsType.YoutubeCloseBoss, ad);
+        myAdsMap[MaroonedAdsType.YoutubeCloseBoss] = ad;
         ad = new BaseAds();
         ad.Init();
         ad.valid = MaroonedAdsType.HardBossAppLovinClose;

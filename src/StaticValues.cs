@@ -54,6 +54,8 @@ public class StaticValues
     public string BUJIU_TIMEERROR => Text("BUJIU_TIMEERROR");
     public string BUJIU_MEGA_GOT => Text("BUJIU_MEGA_GOT");
     public string BUJIU_NOVA_GOT => Text("BUJIU_NOVA_GOT");
+    public string MIGUAN_ORDER_ERROR => Text("MIGUAN_ORDER_ERROR");
+    public string PAY_SUCCESS => Text("PAY_SUCCESS");
 
     /// <summary>
     /// The gold gained, as it is announced.

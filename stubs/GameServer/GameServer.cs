@@ -1,6 +1,7 @@
 // Stand-in for the game's server: an HttpListener on 127.0.0.1 that answers the paths the scripts
 // call, each computed from the form that was sent, and keeps its data in a JSON file so a later
-// run sees it. Each path is one method marked [Path("name")] in a part of this class.
+// run sees it. Each path is one method marked [Path("name")] in a part of this class; a string
+// answer is sent as it is, any other as JSON.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -117,7 +118,7 @@ namespace Server
                 {
                     object answer = handler(form);
                     Save();
-                    text = JsonSerializer.Serialize(answer, answer.GetType(), json);
+                    text = answer as string ?? JsonSerializer.Serialize(answer, answer.GetType(), json);
                 }
                 Console.WriteLine("GameServer " + path + ": " + text);
             }

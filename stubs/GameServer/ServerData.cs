@@ -5,7 +5,7 @@ using System.Text.Json;
 
 namespace Server
 {
-    public class ServerData
+    public partial class ServerData
     {
         public int nextUid = 10001;
         public List<ServerAccount> accounts = new List<ServerAccount>();

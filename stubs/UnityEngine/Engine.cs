@@ -57,6 +57,8 @@ namespace UnityEngine
             Time.Reset();
             Application.quitting = false;
             PlayerPrefs.Reload();
+            Social.Reset();
+            Advertisements.Advertisement.Reset();
             SceneManager.active = default;
         }
 

@@ -11,6 +11,10 @@ namespace UnityEngine
     {
     }
 
+    public class Texture2D : Object
+    {
+    }
+
     public class AudioClip : Object
     {
     }

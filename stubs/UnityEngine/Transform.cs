@@ -91,5 +91,6 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
+        public Vector2 sizeDelta { get; set; }
     }
 }

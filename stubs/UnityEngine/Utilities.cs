@@ -10,6 +10,8 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
 
         public static float Sin(float f) => MathF.Sin(f);
+
+        public static float Lerp(float a, float b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
     }
 
     public static class Random

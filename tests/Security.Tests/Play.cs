@@ -13,12 +13,12 @@ public static class Play
     public static string DataPath { get; private set; }
 
     /// <summary>Starts the player; saved runs what an earlier run left in PlayerPrefs.</summary>
-    public static void Start(string language = "English", string identifier = "com.security.game", bool keepData = false, Action saved = null)
+    public static void Start(string language = "English", string identifier = "com.security.game", bool keepData = false, Action saved = null, string platform = "Android")
     {
         if (!keepData || DataPath == null)
             DataPath = Path.Combine(Path.GetTempPath(), "security-tests", Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("SECURITY_DATA", DataPath);
-        Environment.SetEnvironmentVariable("SECURITY_PLATFORM", "Android");
+        Environment.SetEnvironmentVariable("SECURITY_PLATFORM", platform);
         Environment.SetEnvironmentVariable("SECURITY_LANGUAGE", language);
         Environment.SetEnvironmentVariable("SECURITY_IDENTIFIER", identifier);
         Engine.Reset();

@@ -9,6 +9,8 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
 
+        public bool raycastTarget = true;
+
         public RectTransform rectTransform => transform as RectTransform;
     }
 

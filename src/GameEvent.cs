@@ -1,0 +1,7 @@
+/// <summary>
+/// Events that EventManager.DispatchEvent raises, by name.
+/// </summary>
+public enum GameEvent
+{
+    DemoteADVisible
+}

@@ -1,0 +1,20 @@
+// Stand-in for the TopOn ads SDK's client interfaces (ValdaVio.Common), which the SDK's platform
+// clients implement; the scripts call none of their members through them.
+namespace ValdaVio.Common
+{
+    public interface IATDownloadClient
+    {
+    }
+
+    public interface IATNativeBannerAdClient
+    {
+    }
+
+    public interface IATNativeAdEvents
+    {
+    }
+
+    public interface IHCommonEvents
+    {
+    }
+}
