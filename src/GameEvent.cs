@@ -4,5 +4,6 @@
 public enum GameEvent
 {
     RefreshRankint,
-    SaveNewPlaceTypeHistoryData
+    SaveNewPlaceTypeHistoryData,
+    DemoteADVisible
 }

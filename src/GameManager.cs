@@ -22,6 +22,8 @@ public class GameManager : MonoBehaviour
 
     public string playerTag = Tags.Player;
 
+    public bool enterNewBoss;
+
     private void Awake()
     {
         instance = this;
