@@ -1,4 +1,5 @@
 public enum AchievementType
 {
-    youyushu
+    youyushu,
+    shoushiancachenggong
 }

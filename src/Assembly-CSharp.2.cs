@@ -55,6 +55,25 @@ public class AnimalMap
     [Il2CppDummyDll.FieldOffset(Offset = "0x14")]
     [Il2CppDummyDll.Token(Token = "0x40013D1")]
     public Vector3 pos;
+
+    public string homeTag;
+
+    public string name;
+
+    /// <summary>
+    /// The range the animal roams, "-1" for none.
+    /// </summary>
+    public string circleRange;
+
+    public GameObject findDistance;
+
+    public AnimalMap(string homeTag, string name, Vector3 pos, string circleRange)
+    {
+        this.homeTag = homeTag;
+        this.name = name;
+        this.pos = pos;
+        this.circleRange = circleRange;
+    }
 }
 
 /// <summary>

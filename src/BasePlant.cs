@@ -34,4 +34,6 @@ public class BasePlant : MonoBehaviour
 
 	// Token: 0x040015C3 RID: 5571
 	public int lastCaijiNum;
+
+	public CalmGrow calmGrow;
 }

@@ -73,7 +73,7 @@ public class CailiaoItem : MonoBehaviour
 
 	public Text cailiaoNum;
 
-	public Wuping currentWp;
+	public Wuping? currentWp;
 
 	private int totalNum;
 

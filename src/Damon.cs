@@ -13,6 +13,11 @@ public class Damon : MonoBehaviour
 
     public bool isOnSname;
 
+    /// <summary>
+    /// The player faces left.
+    /// </summary>
+    public static bool isLeft;
+
     public static Vector3 position
     {
         get { return instance.transform.position; }

@@ -65,6 +65,7 @@ public class DetailItem : MonoBehaviour
 			LanguagesManager.Instance.GetValueByKey(wp.desc)
 		});
 		this.showTime = 1.5f;
+		this.addCailiao = true;
 	}
 
 	public void SetDetailLoseEnable(Wuping wp, int num)
@@ -87,7 +88,7 @@ public class DetailItem : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clears addCailiao but not costCailiao, so a cost once set stays set for later animations.
+	/// Clears both the gain and the cost, so a later loss notifies nothing.
 	/// </summary>
 	public void SetDetailDisable()
 	{
@@ -95,6 +96,7 @@ public class DetailItem : MonoBehaviour
 		this.detailText.text = string.Empty;
 		this.showTime = 0f;
 		this.addCailiao = false;
+		this.costCailiao = false;
 	}
 
 	/// <summary>

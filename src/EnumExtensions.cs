@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Events.Data;
 using UnityEngine;
 
@@ -10,6 +11,76 @@ public static class EnumExtensions
     extension(Wuping wp)
     {
         public int ID => WupingManager.instance.GetData(wp).id;
+
+        public int id => WupingManager.instance.GetData(wp).id;
+
+        /// <summary>
+        /// Other items that count as this one; none in the item table.
+        /// </summary>
+        public int[] ids => WupingManager.instance.GetData(wp).ids;
+
+        /// <summary>
+        /// The key of the item's name in the texts.
+        /// </summary>
+        public string desc => wp.ToString();
+
+        public object lArguments
+        {
+            get => WupingManager.instance.GetData(wp).lArguments;
+            set => WupingManager.instance.GetData(wp).lArguments = value;
+        }
+
+        public Dictionary<int, Wuping> huobaBukkVoters => WupingManager.instance.GetData(wp).huobaBukkVoters;
+
+        public HuobaBukk GetHuobaBukk()
+        {
+            return wp.lArguments as HuobaBukk;
+        }
+
+        /// <summary>
+        /// The item's key in the bag and the stores: its id.
+        /// </summary>
+        public int Model => WupingManager.instance.GetData(wp).id;
+
+        public WupingData wuping => WupingManager.instance.GetData(wp);
+
+        public int FenLei => WupingManager.instance.GetData(wp).fenLei;
+
+        public int isInClass => WupingManager.instance.GetData(wp).fenLei;
+
+        public int[] UsedCount => WupingManager.instance.GetData(wp).usedCount;
+
+        public string letterThing => WupingManager.instance.GetData(wp).letterThing;
+
+        public string mTag
+        {
+            get => WupingManager.instance.GetData(wp).mTag;
+            set => WupingManager.instance.GetData(wp).mTag = value;
+        }
+
+        public bool dontRecycle
+        {
+            get => WupingManager.instance.GetData(wp).dontRecycle;
+            set => WupingManager.instance.GetData(wp).dontRecycle = value;
+        }
+
+        public Wuping gangci
+        {
+            get => WupingManager.instance.GetData(wp).gangci;
+            set => WupingManager.instance.GetData(wp).gangci = value;
+        }
+
+        public int status => WupingManager.instance.GetData(wp).status;
+
+        public GameObject lastStayPlace => WupingManager.instance.GetData(wp).lastStayPlace;
+
+        /// <summary>
+        /// The item's coefficient of loss (isX: the first of the two) for its owner.
+        /// </summary>
+        public float GetCoe(object owner, bool isX = false)
+        {
+            return 0f;
+        }
 
         public string Types => WupingManager.instance.GetData(wp).types;
 
@@ -41,6 +112,11 @@ public static class EnumExtensions
         {
             return LangData.instance.GetStringByKey("week_" + WupingManager.instance.GetData(wp).week);
         }
+    }
+
+    extension(Wuping? wp)
+    {
+        public string desc => wp.Value.desc;
     }
 
     extension(ShopThing thing)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Events by number: handlers added for a number run, in order, when it is raised.
 /// </summary>
-public class EventManager : EventManagerBase
+public partial class EventManager : EventManagerBase
 {
     private static Dictionary<int, List<EventManagerBase.OnEvent>> handlers = new Dictionary<int, List<EventManagerBase.OnEvent>>();
 

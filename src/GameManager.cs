@@ -22,6 +22,11 @@ public class GameManager : MonoBehaviour
 
     public string playerTag = Tags.Player;
 
+    /// <summary>
+    /// The player's place kind: 1 where the player may store things.
+    /// </summary>
+    public int pindex;
+
     private void Awake()
     {
         instance = this;

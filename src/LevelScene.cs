@@ -4,7 +4,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Builds the level scene (1) as its scene file would, for the level in GameData.gameLevel: the
-/// managers, the player's object door1 at the start of the level's place, and the opening curtain.
+/// managers, the player's object door1 at the start of the level's place, the opening curtain, the
+/// weather, and the player with the camera and the HUD.
 /// </summary>
 public static partial class LevelScene
 {
@@ -28,6 +29,7 @@ public static partial class LevelScene
         curtain.gameObject.AddComponent<GameBeforeEnity>();
 
         BuildWeather(managers, gameManager.door1, canvas);
+        BuildPlayer(managers, gameManager.door1, canvas);
     }
 
     /// <summary>An object of the scene with these components, in order.</summary>

@@ -360,7 +360,7 @@ public partial class MapManager : MonoBehaviour
 		string wupingName = animal.wuping.name;
 		if (circleRange != "-1")
 		{
-			string wupingId = animal.id;
+			string wupingId = animal.id.ToString();
 			if (this.animalList.ContainsKey(animal.wuping.name))
 			{
 				// A repeat name gets "_id" added so a second animal does not overwrite the first;

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Shows the game's ads. It lives on the launch scene's root object.
 /// </summary>
-public class MyAdManager : MonoBehaviour
+public partial class MyAdManager : MonoBehaviour
 {
     public static MyAdManager instance;
 

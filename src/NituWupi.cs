@@ -691,7 +691,7 @@ public partial class NituWupi : BaseWupi
 				break;
 			}
 			// The chosen plant is stored as the drop's name (gangci).
-			this.agentWuping.gangci = randomPlant.ToString();
+			this.agentWuping.gangci = randomPlant;
 		}
 	}
 
@@ -1058,7 +1058,7 @@ public partial class NituWupi : BaseWupi
 			this.wormComeCd = plantParam.wormComeCd;
 			this.needWaterCd = plantParam.needWaterCd;
 			this.putShitCd = plantParam.putShitCd;
-			this.isDead = plantParam.isDead;
+			this.isDead = plantParam.isDead == 1;
 		}
 		else
 		{
@@ -1093,7 +1093,7 @@ public partial class NituWupi : BaseWupi
 			wormComeCd = this.wormComeCd,
 			needWaterCd = this.needWaterCd,
 			putShitCd = this.putShitCd,
-			isDead = this.isDead
+			isDead = this.isDead ? 1 : 0
 		};
 	}
 }

@@ -279,9 +279,12 @@ public class OnShootStayPressed : MonoBehaviour, IPointerDownHandler, IPointerUp
 		{
 			return;
 		}
-		// A release during the hold hides nothing and does not reset the shot; isDown stays true.
+		// A release during the hold cancels the shot: it never readies, and the arrow hides.
 		if (this.prePressDown)
 		{
+			this.prePressDown = false;
+			this.isDown = false;
+			this.moveArrow.gameObject.SetActive(false);
 			return;
 		}
 		this.moveArrow.gameObject.SetActive(false);

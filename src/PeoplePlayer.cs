@@ -317,6 +317,25 @@ public class PeoplePlayer : MonoBehaviour
 
     private void ToMove() { }
 
+    /// <summary>
+    /// The joystick's step: the player faces the way it goes and, while it can move, goes by move
+    /// (its y scaled by yScale) times speed a second, in the plane of its parent.
+    /// </summary>
+    public void SetMoveAndFaceYScale(Vector3 move, float yScale)
+    {
+        this.moveX = move.x;
+        this.moveY = move.y * yScale;
+        if (move.x != 0f)
+        {
+            this.faceRight = move.x > 0f;
+            Damon.isLeft = !this.faceRight;
+        }
+        if (this.canMove)
+        {
+            base.transform.localPosition += new Vector3(this.moveX, this.moveY, 0f) * (this.speed * Time.deltaTime);
+        }
+    }
+
     public bool GetFaceRight() { return false; }
 
     public void SetFaceRight(bool right) { }

@@ -13,6 +13,8 @@ public class PlacePlantParam
     public float scale;
     public int status;
     public int isDead;
+    public int plantState;
+    public Wuping lastPlantWater;
     public int pickNum;
     public int serviceDay;
     public int nextLevelDay;

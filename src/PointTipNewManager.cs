@@ -1,15 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public enum PointTipTime
-{
-    OPEN_DELETE_IN_TAKEBACK,
-    OPEN_INFO_RINGTONE_MAIN,
-    OPEN_BREAK_IN_TAKEBACK,
-    CHANGE_FACE_BREAK,
-    CHANGE_FACE_DIE,
-    SET_IN_RINGTONE_MAIN
-}
 public class PointTipNewManager : MonoBehaviour
 {
     public static PointTipNewManager instance;

@@ -4,5 +4,6 @@
 public enum SaveDataKeys
 {
     RainNextLevel,
-    TodoWaterCult
+    TodoWaterCult,
+    FireAllCount
 }

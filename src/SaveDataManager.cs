@@ -16,6 +16,11 @@ public static class SaveDataManager
         PlayerPrefs.SetFloat(Key(key), value);
     }
 
+    public static int GetInt(SaveDataKeys key, int defaultValue)
+    {
+        return PlayerPrefs.GetInt(Key(key), defaultValue);
+    }
+
     public static void SetInt(SaveDataKeys key, int value)
     {
         PlayerPrefs.SetInt(Key(key), value);

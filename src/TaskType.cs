@@ -28,5 +28,5 @@ public enum TaskType
     CatchThingByBaozhu,
     DecorateShow, ToBurntreeA, GiveGift, HitStone, Yuji, Work, eatBall, checkStoneWall, readSign,
     repeatBuild, guangyunLook, guangyunStay, suipianRead, shouweibingSilent, armerSilent,
-    funvSilent, fuchouSilent, eatBalling
+    funvSilent, fuchouSilent, eatBalling, PICTURE_BOOK
 }

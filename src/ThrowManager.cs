@@ -174,9 +174,9 @@ public class ThrowManager : MonoBehaviour
 	{
 		this.bloodBoxTran.gameObject.SetActive(true);
 		this.bloodBoxTran.position = targetPos + new Vector3(0f, 40f, 0f);
-		// The ratio is applied here and again for the front bar, so at half health the back is
-		// 0.35 wide and the front 0.175. A totalblood of zero gives infinity or NaN sizes.
-		this.bloodBoxMax = 0.7f * (float)nowblood / (float)totalblood;
+		// The back bar is the full 0.7 wide and the front bar the share of blood left, so at half
+		// health the front is 0.35. A totalblood of zero gives infinity or NaN sizes.
+		this.bloodBoxMax = 0.7f;
 		this.bloodBoxBack.size = new Vector2(this.bloodBoxMax, this.bloodBoxBack.size.y);
 		this.bloodBoxFront.size = new Vector2(this.bloodBoxMax * (float)nowblood / (float)totalblood, this.bloodBoxFront.size.y);
 		this.bloodBoxTime = 1.5f;

@@ -23,6 +23,9 @@ public class TinengChangeManager : MonoBehaviour
 	private void Awake()
 	{
 		TinengChangeManager.instance = this;
+		this.tinengList = new List<TinengChangeEnity>();
+		this.mouseTran = new GameObject("mouseTran").transform;
+		this.mouseTran.SetParent(base.transform, false);
 	}
 
 	private void Start()

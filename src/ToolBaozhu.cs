@@ -50,6 +50,18 @@ public class ToolBaozhu : MonoBehaviour
 		return default(bool);
 	}
 
+	/// <summary>
+	/// The baozhu tool shows while it is the tool in hand.
+	/// </summary>
+	public void StartShow()
+	{
+		this.ifShow = true;
+	}
+
+	public bool ifShow;
+
+	public bool ifCanGet;
+
 	// Token: 0x040015E4 RID: 5604
 	public Image image;
 

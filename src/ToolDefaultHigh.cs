@@ -24,6 +24,11 @@ public class ToolDefaultHigh : MonoBehaviour
 	{
 	}
 
+	public void Open()
+	{
+		base.gameObject.SetActive(true);
+	}
+
 	// Token: 0x040015E9 RID: 5609
 	public Image loadImage;
 

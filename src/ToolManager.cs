@@ -47,11 +47,7 @@ public class ToolManager : MonoBehaviour
 		switch (id)
 		{
 		case 0:
-			if (MoleMole.FireCtrl.instance.huoBaLv == 5)
-			{
-				MoleMole.FireCtrl.instance.huoBaLv = 4;
-				MoleMole.FireCtrl.instance.Switch(4);
-			}
+			this.LowerHuoba();
 			this.toolGong.Hide();
 			this.toolStone.ifShow = false;
 			this.toolHuoba.SwitchHuoBa(false);
@@ -92,6 +88,7 @@ public class ToolManager : MonoBehaviour
 				this.toolFish.Hide();
 			}
 			LayerManager.instance.Change2ThrowLayer();
+			this.LowerHuoba();
 			this.toolHuoba.Hide(false);
 			this.toolZuzi.Hide();
 			this.toolGong.Hide();
@@ -130,11 +127,7 @@ public class ToolManager : MonoBehaviour
 				this.toolFish.Hide();
 			}
 			LayerManager.instance.Change2ThrowLayer();
-			if (MoleMole.FireCtrl.instance.huoBaLv == 5)
-			{
-				MoleMole.FireCtrl.instance.huoBaLv = 4;
-				MoleMole.FireCtrl.instance.Switch(4);
-			}
+			this.LowerHuoba();
 			this.toolHuoba.Hide(false);
 			this.toolZuzi.Hide();
 			this.toolGong.Show();
@@ -187,6 +180,18 @@ public class ToolManager : MonoBehaviour
 		else
 		{
 			this.ifShowHuoba(false);
+		}
+	}
+
+	/// <summary>
+	/// Putting the torch away lowers its fire from 5 back to 4.
+	/// </summary>
+	private void LowerHuoba()
+	{
+		if (MoleMole.FireCtrl.instance.huoBaLv == 5)
+		{
+			MoleMole.FireCtrl.instance.huoBaLv = 4;
+			MoleMole.FireCtrl.instance.Switch(4);
 		}
 	}
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// One item's row of Resources/Data/Wuping.txt.
@@ -18,4 +20,21 @@ public class WupingData
     public float x;
     public float y;
     public float z;
+    public int[] ids = new int[0];
+    public object lArguments;
+    public Dictionary<int, Wuping> huobaBukkVoters = new Dictionary<int, Wuping>();
+    public int fenLei;
+    public int[] usedCount = new int[2];
+    public string letterThing = "";
+    public string mTag = "";
+    public bool dontRecycle;
+    public Wuping gangci;
+    public int status;
+    public int type;
+    public GameObject itemObject;
+    public GameObject lastStayPlace;
+
+    public string name => wuping.ToString();
+
+    public Transform transform => itemObject.transform;
 }

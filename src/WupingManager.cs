@@ -45,6 +45,27 @@ public class WupingManager
         }
     }
 
+    /// <summary>
+    /// The items by id.
+    /// </summary>
+    public Dictionary<int, Wuping> dicWupings
+    {
+        get { return this.ids; }
+    }
+
+    /// <summary>
+    /// The items of the level, with their counts.
+    /// </summary>
+    public Dictionary<Wuping, int> currentWupings = new Dictionary<Wuping, int>();
+
+    /// <summary>
+    /// The item as one held by the player.
+    /// </summary>
+    public Wuping GetWupingIns(Wuping wp)
+    {
+        return wp;
+    }
+
     public WupingData GetData(Wuping wp)
     {
         WupingData data;

@@ -32,11 +32,13 @@ namespace DG.Tweening
     {
     }
 
-    internal sealed class VectorTweener : Tweener
+    /// <summary>A tween of a value from where it stands when it begins to the end value.</summary>
+    internal sealed class ValueTweener<T> : Tweener
     {
-        internal Func<Vector3> getter;
-        internal Action<Vector3> setter;
-        internal Vector3 from, to;
+        internal Func<T> getter;
+        internal Action<T> setter;
+        internal Func<T, T, float, T> lerp;
+        internal T from, to;
         internal bool begun;
 
         internal override void Apply(float t)
@@ -46,7 +48,7 @@ namespace DG.Tweening
                 begun = true;
                 from = getter();
             }
-            setter(Vector3.LerpUnclamped(from, to, t));
+            setter(lerp(from, to, t));
         }
     }
 
@@ -84,10 +86,29 @@ namespace DG.Tweening
     public static class ShortcutExtensions
     {
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) =>
-            DOTween.Add(new VectorTweener
+            DOTween.Add(new ValueTweener<Vector3>
             {
-                target = target, duration = duration, to = endValue,
+                target = target, duration = duration, to = endValue, lerp = Vector3.LerpUnclamped,
                 getter = () => target.localScale, setter = v => target.localScale = v
+            });
+    }
+
+    public static class DOTweenModuleUI
+    {
+        public static Tweener DOFade(this UnityEngine.UI.Graphic target, float endValue, float duration) =>
+            DOTween.Add(new ValueTweener<float>
+            {
+                target = target, duration = duration, to = endValue, lerp = (a, b, t) => a + (b - a) * t,
+                getter = () => target.color.a,
+                setter = a => target.color = new Color(target.color.r, target.color.g, target.color.b, a)
+            });
+
+        public static Tweener DOAnchorPosY(this RectTransform target, float endValue, float duration) =>
+            DOTween.Add(new ValueTweener<float>
+            {
+                target = target, duration = duration, to = endValue, lerp = (a, b, t) => a + (b - a) * t,
+                getter = () => target.anchoredPosition.y,
+                setter = y => target.anchoredPosition = new Vector2(target.anchoredPosition.x, y)
             });
     }
 

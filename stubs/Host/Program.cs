@@ -75,7 +75,10 @@ namespace Host
             if (target == null) return;
             var data = new PointerEventData { pointerPress = target };
             if (words.Length > 3)
+            {
                 data.position = new Vector2(float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture));
+                Input.mousePosition = data.position;
+            }
             if (words[0] == "press")
                 foreach (var h in target.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
             else if (words[0] == "drag")

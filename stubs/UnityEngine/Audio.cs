@@ -1,5 +1,6 @@
 // Stand-in for Unity's audio and camera components as plain state: nothing is played or drawn.
-// A source plays from Play until Stop.
+// A source plays from Play until Stop. A camera is orthographic: it sees orthographicSize units
+// above and below its middle, along its own x and y.
 using System.Linq;
 
 namespace UnityEngine
@@ -30,6 +31,19 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public Color backgroundColor;
+
+        public float orthographicSize = 5f;
+
+        private float PixelsPerUnit => Screen.height / (2f * orthographicSize);
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 local = transform.InverseTransformPoint(position);
+            return new Vector3(Screen.width / 2f + local.x * PixelsPerUnit, Screen.height / 2f + local.y * PixelsPerUnit, local.z);
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position) =>
+            transform.TransformPoint(new Vector3((position.x - Screen.width / 2f) / PixelsPerUnit, (position.y - Screen.height / 2f) / PixelsPerUnit, position.z));
 
         /// <summary>The first enabled camera tagged MainCamera.</summary>
         public static Camera main => Engine.Components<Camera>(false).FirstOrDefault(c => c.enabled && c.tag == "MainCamera");

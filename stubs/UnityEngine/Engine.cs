@@ -404,9 +404,10 @@ namespace UnityEngine
                 Component made;
                 if (c is Transform from)
                 {
-                    if (from is RectTransform) copy.AddComponent(typeof(RectTransform));
+                    if (from is RectTransform rect) ((RectTransform)copy.AddComponent(typeof(RectTransform))).sizeDelta = rect.sizeDelta;
                     made = copy.transform;
                     copy.transform.localPosition = from.localPosition;
+                    copy.transform.localRotation = from.localRotation;
                     copy.transform.localScale = from.localScale;
                 }
                 else made = copy.AddComponent(c.GetType());

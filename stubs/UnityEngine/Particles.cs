@@ -1,4 +1,5 @@
-// Stand-in for Unity's ParticleSystem as plain state: nothing is emitted or drawn. As in Unity, a
+// Stand-in for Unity's ParticleSystem as plain state: nothing is emitted or drawn; a system plays
+// from Play. As in Unity, a
 // module (emission, main) is a view of its system: what is set on a copy of it writes through.
 namespace UnityEngine
 {
@@ -19,6 +20,14 @@ namespace UnityEngine
         public float emissionRate { get; set; } = 10f;
 
         public bool enableEmission { get; set; } = true;
+
+        public bool isPlaying { get; private set; }
+
+        public void Play() => isPlaying = true;
+
+        public void Clear()
+        {
+        }
 
         public EmissionModule emission => new EmissionModule { system = this };
 

@@ -14,6 +14,8 @@ namespace UnityEngine
 
         public static float deltaTime => Engine.FrameTime * scale;
 
+        public static float fixedDeltaTime => Engine.FrameTime;
+
         public static float time => (float)now;
 
         public static double timeAsDouble => now;

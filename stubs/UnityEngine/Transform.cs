@@ -1,6 +1,6 @@
 // Stand-in for Unity's Transform and RectTransform: the hierarchy (parent, children, Find by
-// path) and position and scale as plain data. A world position is the parent's plus the local
-// one; rotation and scale do not carry down.
+// path), position, rotation and scale. A world position is the parent's plus the local one turned
+// by the parent's rotation; scale does not carry down. A RectTransform's size is its sizeDelta.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -15,11 +15,36 @@ namespace UnityEngine
 
         public Vector3 localScale { get; set; } = Vector3.one;
 
+        public Quaternion localRotation { get; set; } = Quaternion.identity;
+
         public Vector3 position
         {
-            get => parentTransform == null ? localPosition : parentTransform.position + localPosition;
-            set => localPosition = parentTransform == null ? value : value - parentTransform.position;
+            get => parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition);
+            set => localPosition = parentTransform == null ? value : parentTransform.InverseTransformPoint(value);
         }
+
+        public Quaternion rotation
+        {
+            get => parentTransform == null ? localRotation : parentTransform.rotation * localRotation;
+            set => localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
+        }
+
+        public Vector3 localEulerAngles
+        {
+            get => localRotation.eulerAngles;
+            set => localRotation = Quaternion.Euler(value);
+        }
+
+        public Vector3 eulerAngles
+        {
+            get => rotation.eulerAngles;
+            set => rotation = Quaternion.Euler(value);
+        }
+
+        /// <summary>A point of this transform's space in the world (scale left out, as it does not carry down).</summary>
+        public Vector3 TransformPoint(Vector3 point) => position + rotation * point;
+
+        public Vector3 InverseTransformPoint(Vector3 point) => Quaternion.Inverse(rotation) * (point - position);
 
         public Transform parent
         {
@@ -83,6 +108,7 @@ namespace UnityEngine
             parentTransform = old.parentTransform;
             children = old.children;
             localPosition = old.localPosition;
+            localRotation = old.localRotation;
             localScale = old.localScale;
             foreach (Transform c in children) c.parentTransform = this;
             if (parentTransform != null) parentTransform.children[parentTransform.children.IndexOf(old)] = this;
@@ -91,5 +117,15 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
+        public Vector2 sizeDelta;
+
+        public Vector2 anchoredPosition
+        {
+            get => localPosition;
+            set => localPosition = new Vector3(value.x, value.y, localPosition.z);
+        }
+
+        /// <summary>The rectangle round the pivot (the middle), sizeDelta wide and high.</summary>
+        public Rect rect => new Rect(-sizeDelta.x / 2f, -sizeDelta.y / 2f, sizeDelta.x, sizeDelta.y);
     }
 }

@@ -10,6 +10,20 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
 
         public static float Sin(float f) => MathF.Sin(f);
+
+        public static float Cos(float f) => MathF.Cos(f);
+
+        public static float Atan2(float y, float x) => MathF.Atan2(y, x);
+
+        public static float Floor(float f) => MathF.Floor(f);
+
+        public static int CeilToInt(float f) => (int)MathF.Ceiling(f);
+
+        public static float Min(float a, float b) => a < b ? a : b;
+
+        public static float Max(float a, float b) => a > b ? a : b;
+
+        public static float Lerp(float a, float b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
     }
 
     public static class Random

@@ -1,4 +1,5 @@
-// Stand-in for Unity's Vector2, Vector3 and Color value types, with the members the scripts use.
+// Stand-in for Unity's Vector2, Vector3 and Color value types (a Vector2 and a Vector3 convert
+// into each other), with the members the scripts use.
 using System;
 
 namespace UnityEngine
@@ -13,6 +14,24 @@ namespace UnityEngine
             this.x = x;
             this.y = y;
         }
+
+        public static Vector2 zero => new Vector2(0f, 0f);
+
+        public float magnitude => MathF.Sqrt(x * x + y * y);
+
+        public Vector2 normalized => magnitude > 1e-5f ? this * (1f / magnitude) : zero;
+
+        public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
+
+        public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
+
+        public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
+
+        public static float Distance(Vector2 a, Vector2 b) => (a - b).magnitude;
+
+        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
+
+        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 
         public override string ToString() => $"({x:F2}, {y:F2})";
     }
@@ -54,6 +73,17 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 
         public float sqrMagnitude => x * x + y * y + z * z;
+
+        public float magnitude => MathF.Sqrt(sqrMagnitude);
+
+        public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
+
+        /// <summary>The angle in degrees between the two, 0 to 180.</summary>
+        public static float Angle(Vector3 from, Vector3 to)
+        {
+            float d = MathF.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
+            return d < 1e-15f ? 0f : MathF.Acos(Math.Clamp(Dot(from, to) / d, -1f, 1f)) * 57.29578f;
+        }
 
         public static float Distance(Vector3 a, Vector3 b) => MathF.Sqrt((a - b).sqrMagnitude);
 

@@ -20,6 +20,11 @@ namespace UnityEngine.EventSystems
         void OnPointerUp(PointerEventData eventData);
     }
 
+    public interface IPointerExitHandler : IEventSystemHandler
+    {
+        void OnPointerExit(PointerEventData eventData);
+    }
+
     public interface IPointerClickHandler : IEventSystemHandler
     {
         void OnPointerClick(PointerEventData eventData);
@@ -49,5 +54,7 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
 
         public GameObject pointerPress { get; set; }
+
+        public Camera pressEventCamera { get; set; }
     }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// A storage box of the camp.
+/// </summary>
+public class BaseStoreYingdiWupi : BaseYingdiWupi
+{
+}

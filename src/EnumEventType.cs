@@ -1,0 +1,7 @@
+/// <summary>
+/// Events published by name.
+/// </summary>
+public enum EnumEventType
+{
+    SHOUQUAN_CHANGE
+}

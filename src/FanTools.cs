@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// The colour of an item's class in lists.
+/// </summary>
+public static class FanTools
+{
+    public static Color GetColorById(int classId)
+    {
+        return Color.white;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections;
+
+public partial class FishingEnter
+{
+	private IEnumerator FishingCatchIt(object bait)
+	{
+		yield break;
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// A signpost in an area.
+/// </summary>
+public class Lubiao : MonoBehaviour
+{
+    public int lubiaoId;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The camp's money in an area.
+/// </summary>
+public class Money : MonoBehaviour
+{
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The player's bag of items, by item id and count; the managers that read the player's items
+/// read this one.
+/// </summary>
+public class PlayerDataManager
+{
+    public static PlayerDataManager instance = new PlayerDataManager();
+
+    public Dictionary<int, int> handThings = new Dictionary<int, int>();
+
+    /// <summary>
+    /// How many of the item the player holds.
+    /// </summary>
+    public int hasBuildWuping(int id)
+    {
+        int num;
+        return this.handThings.TryGetValue(id, out num) ? num : 0;
+    }
+
+    public void removeTaskEnable(TaskType type)
+    {
+    }
+}

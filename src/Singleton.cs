@@ -1,0 +1,7 @@
+/// <summary>
+/// The one instance of a class.
+/// </summary>
+public class Singleton<T> where T : class, new()
+{
+    public static T instance = new T();
+}

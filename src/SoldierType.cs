@@ -1,0 +1,10 @@
+/// <summary>
+/// The player's kind of fighter; None throws zuzi.
+/// </summary>
+public enum SoldierType
+{
+    None,
+    Slinger,
+    Thrower,
+    Bomber
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The stone tool; ifShow says whether the tool in hand shows it.
+/// </summary>
+public class ToolStone : MonoBehaviour
+{
+    public bool ifShow;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// How a zuzi is thrown.
+/// </summary>
+public enum ZuziType
+{
+    Normal,
+    High
+}
