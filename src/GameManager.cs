@@ -24,6 +24,11 @@ public class GameManager : MonoBehaviour
 
     public bool enterNewBoss;
 
+    /// <summary>
+    /// The player's place kind: 1 where the player may store things.
+    /// </summary>
+    public int pindex;
+
     private void Awake()
     {
         instance = this;

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Shows the game's ads. It lives on the launch scene's root object and makes the ad networks:
 /// Unity Ads (network 0) and TopOn (network 1).
 /// </summary>
-public class MyAdManager : MonoBehaviour
+public partial class MyAdManager : MonoBehaviour
 {
     public static MyAdManager instance;
 

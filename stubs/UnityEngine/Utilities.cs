@@ -12,11 +12,21 @@ namespace UnityEngine
 
         public static float Sin(float f) => MathF.Sin(f);
 
-        public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
+        public static float Cos(float f) => MathF.Cos(f);
+
+        public static float Atan2(float y, float x) => MathF.Atan2(y, x);
+
+        public static float Floor(float f) => MathF.Floor(f);
+
+        public static int CeilToInt(float f) => (int)MathF.Ceiling(f);
+
+        public static float Min(float a, float b) => a < b ? a : b;
+
+        public static float Max(float a, float b) => a > b ? a : b;
 
         public static float Lerp(float a, float b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
 
-        public static float Min(float a, float b) => Math.Min(a, b);
+        public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
 
         public static int Min(int a, int b) => Math.Min(a, b);
 
