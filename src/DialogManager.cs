@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The level's dialogs: the material view of each difficulty.
 /// </summary>
-public class DialogManager : MonoBehaviour
+public partial class DialogManager : MonoBehaviour
 {
     public static DialogManager instance;
 

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// A frog wanders within about 10 to 20 units of its home and goes idle far out.
 /// </summary>
-public class FrogAI : BaseAI
+public partial class FrogAI : BaseAI
 {
 	public void SetTrainFrogPosition(UnityEngine.Vector3 pos)
 	{

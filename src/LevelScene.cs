@@ -30,6 +30,11 @@ public static partial class LevelScene
 
         BuildWeather(managers, gameManager.door1, canvas);
         BuildPlayer(managers, gameManager.door1, canvas);
+        // The training level.
+        if (GameData.gameLevel == 13)
+        {
+            BuildTrain(managers, canvas);
+        }
     }
 
     /// <summary>An object of the scene with these components, in order.</summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The stage being played: order is its difficulty, 0 easy to 3 hard.
 /// </summary>
-public class StageManager : MonoBehaviour
+public partial class StageManager : MonoBehaviour
 {
     public static StageManager instance;
 

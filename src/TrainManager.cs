@@ -620,7 +620,7 @@ public partial class TrainManager : MonoBehaviour
 				if (!transform.gameObject.name.Contains("WaterFire"))
 				{
 					WupingItem component = transform.GetComponent<WupingItem>();
-					Wuping wuping = (component != null) ? StageGameData.getWupingCfg(component.id) : null;
+					Wuping wuping = (component != null) ? StageGameData.getWupingCfg(component.id) : default(Wuping);
 					if (component != null && wuping.Type == "PackageOpen" && wuping.construct_order <= 0)
 					{
 						transform.gameObject.SetActive(true);
@@ -675,10 +675,9 @@ public partial class TrainManager : MonoBehaviour
 												}
 												else
 												{
-													// Running average, e.g. with one point at (0,0) and
-													// a new one at (6,0): (0·12 + 6)/24 = 0.25. The new
-													// point counts as 1 against the accumulated weight.
-													result = (result * num + transform.position) / (num + 12f);
+													// Running average, each point weighing 12: one point at
+													// (0,0) and a new one at (6,0) give (0·12 + 6·12)/24 = 3.
+													result = (result * num + transform.position * 12f) / (num + 12f);
 													num += 12f;
 												}
 											}

@@ -41,6 +41,9 @@ namespace UnityEngine
             set => rotation = Quaternion.Euler(value);
         }
 
+        /// <summary>The transform's own y axis in the world.</summary>
+        public Vector3 up => rotation * new Vector3(0f, 1f, 0f);
+
         /// <summary>A point of this transform's space in the world (scale left out, as it does not carry down).</summary>
         public Vector3 TransformPoint(Vector3 point) => position + rotation * point;
 

@@ -68,6 +68,8 @@ namespace UnityEngine
 
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 
+        public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
+
         public static bool operator ==(Vector3 a, Vector3 b) => (a - b).sqrMagnitude < 1e-10f;
 
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
@@ -75,6 +77,8 @@ namespace UnityEngine
         public float sqrMagnitude => x * x + y * y + z * z;
 
         public float magnitude => MathF.Sqrt(sqrMagnitude);
+
+        public Vector3 normalized => magnitude > 1e-5f ? this / magnitude : zero;
 
         public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
