@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The player's achievements: each one reached is kept in PlayerPrefs.
 /// </summary>
-public class AchievementManager : MonoBehaviour
+public partial class AchievementManager : MonoBehaviour
 {
     public static AchievementManager instance;
 

@@ -1,5 +1,7 @@
 public enum AchievementType
 {
     youyushu,
-    shoushiancachenggong
+    shoushiancachenggong,
+    longWaiting,
+    saveQuit
 }

@@ -49,7 +49,7 @@ public enum AndroidFrom
 }
 
 [Il2CppDummyDll.Token(Token = "0x200022C")]
-public class AnimalMap
+public class AnimalMap : MonoBehaviour
 {
     [Il2CppDummyDll.FieldOffset(Offset = "0x10")]
     [Il2CppDummyDll.Token(Token = "0x40013D0")]
@@ -72,6 +72,10 @@ public class AnimalMap
     public string circleRange;
 
     public GameObject findDistance;
+
+    public AnimalMap()
+    {
+    }
 
     public AnimalMap(string homeTag, string name, Vector3 pos, string circleRange)
     {

@@ -103,12 +103,12 @@ public class DituManager : MonoBehaviour
         dituBtnNum.text = "x" + freeMapTime;
     }
     /// <summary>
-    /// tempTime is never decreased in this method, so this branch only runs when tempTime is set to
-    /// zero or below somewhere else.
+    /// Counts the temporary map down; when it ends the button shows the free uses left, or the lock.
     /// </summary>
     void Update()
     {
         if(tempTime!=0f) {
+            tempTime -= Time.deltaTime;
             // Zero is the idle value, so the outer check keeps the reset from running every frame.
             if(tempTime<=0) {
                 tempTime = 0f;

@@ -171,7 +171,9 @@ public class ExitManager : MonoBehaviour
                 saving = false;
                 if (myProcess >= 0)
                 {
-                    if (!ifAutoSave)
+                    if (!ifAutoSave && ifQuit)
+                        StartCoroutine(QuitSuccess());
+                    else if (!ifAutoSave)
                         SaveGameSuccess();
                     else
                         AutoSaveGameSuccess();
@@ -180,9 +182,9 @@ public class ExitManager : MonoBehaviour
                 }
                 else
                 {
-                    // On timeout a manual save still runs the quit sequence, whether or not a quit
-                    // was requested; an auto save gets no message.
-                    if (!ifAutoSave)
+                    // On timeout a manual save that quits still runs the quit sequence; an auto
+                    // save gets no message.
+                    if (!ifAutoSave && ifQuit)
                         StartCoroutine(QuitSuccess());
                 }
             }
@@ -506,6 +508,13 @@ public class ExitManager : MonoBehaviour
         Debug.Log("AutosaveGame");
         // Returns at once, so the auto-save coroutines below are never started from here.
         return;
+    }
+    /// <summary>
+    /// Cancels a pending auto save: StartAutoSaveGameNow checks ifAutoSave again after its wait.
+    /// </summary>
+    public void CancleAutoSave()
+    {
+        ifAutoSave = false;
     }
     IEnumerator StartAutoSaveGame(float time)
     {

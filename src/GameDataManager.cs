@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// The level's data as the map reads it: the items the player owns, the map's things by name and
 /// kind, the player's animals and the quest.
 /// </summary>
-public class GameDataManager
+public partial class GameDataManager
 {
     public static GameDataManager instance = new GameDataManager();
 

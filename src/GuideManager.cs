@@ -5,7 +5,7 @@ using UnityEngine;
 /// The level's guide: it records each action the HUD reports to it (the action and its outcome or
 /// value), in order, and keeps the guide steps that are open.
 /// </summary>
-public class GuideManager : MonoBehaviour
+public partial class GuideManager : MonoBehaviour
 {
     public static GuideManager instance;
 

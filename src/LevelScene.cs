@@ -30,6 +30,7 @@ public static partial class LevelScene
 
         BuildWeather(managers, gameManager.door1, canvas);
         BuildPlayer(managers, gameManager.door1, canvas);
+        BuildExit(managers, gameManager.door1, canvas);
     }
 
     /// <summary>An object of the scene with these components, in order.</summary>

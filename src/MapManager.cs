@@ -11,6 +11,7 @@ public partial class MapManager : MonoBehaviour
 		MapManager.instance = this;
 		for (int i = 0; i < this.itemParent.childCount; i++)
 		{
+			this.icons[this.itemParent.GetChild(i).name] = this.itemParent.GetChild(i).GetComponent<ItemShowIcon>();
 			// Only the child whose name matches startSceneMapData survives, and only when
 			// startScene is 0; otherwise every child is hidden.
 			if (ProjectData.startScene != 0 || this.itemParent.GetChild(i).name != ProjectData.startSceneMapData)
@@ -436,7 +437,7 @@ public partial class MapManager : MonoBehaviour
 
 	public RectTransform rightBottomPoint;
 
-	public Dictionary<string, ItemShowIcon> icons;
+	public Dictionary<string, ItemShowIcon> icons = new Dictionary<string, ItemShowIcon>();
 
 	private float myWidth;
 

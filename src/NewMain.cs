@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The level's HUD root: its canvas, and the controls that follow the touch.
 /// </summary>
-public class NewMain : MonoBehaviour
+public partial class NewMain : MonoBehaviour
 {
     public static NewMain instance;
 

@@ -13,4 +13,7 @@ public class PlaceFood
     public int contribute;
     public int contributeDay;
     public int isUnlock;
+    public int scene;
+    public int days;
+    public int foodnumber;
 }

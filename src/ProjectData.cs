@@ -15,4 +15,12 @@ public static class ProjectData
     public static string startSceneMapData = "";
 
     public static Vector3 mapPositionInLocal;
+
+    /// <summary>
+    /// The language's column of the texts: 0 simplified Chinese, 1 traditional, 2 English.
+    /// </summary>
+    public static int languageType
+    {
+        get { return Events.Data.LangData.instance.langNum; }
+    }
 }

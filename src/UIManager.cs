@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Mirrors hideAfterBtn: each frame every entry in objs takes its active state.
 /// </summary>
-public class UIManager : MonoBehaviour
+public partial class UIManager : MonoBehaviour
 {
 	
 	public GameObject hideAfterBtn;

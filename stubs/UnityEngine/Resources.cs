@@ -37,7 +37,7 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
-        public static Object Load(string path) => Load(path, typeof(Object));
+        public static Object Load(string path) => Load(path, typeof(GameObject));
 
         public static Object Load(string path, Type type)
         {

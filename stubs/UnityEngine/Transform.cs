@@ -58,6 +58,8 @@ namespace UnityEngine
 
         public Transform GetChild(int index) => children[index];
 
+        public int GetSiblingIndex() => parentTransform == null ? 0 : parentTransform.children.IndexOf(this);
+
         public void SetAsLastSibling()
         {
             if (parentTransform == null) return;

@@ -1,9 +1,21 @@
-// Stand-in for Unity's event-system interfaces and PointerEventData. The Host's press, drag and
-// release commands call these handlers on the object named.
+// Stand-in for Unity's event-system interfaces, PointerEventData and the scene's EventSystem (the
+// selected object). The Host's press, drag and release commands call these handlers on the object
+// named.
 namespace UnityEngine.EventSystems
 {
     public class UIBehaviour : MonoBehaviour
     {
+    }
+
+    public class EventSystem : UIBehaviour
+    {
+        public static EventSystem current { get; set; }
+
+        public GameObject currentSelectedGameObject { get; private set; }
+
+        private void OnEnable() => current = this;
+
+        public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
     }
 
     public interface IEventSystemHandler

@@ -1,0 +1,8 @@
+/// <summary>
+/// How the game is played: normally, or in child mode (the settings' child mode switch).
+/// </summary>
+public enum GameType
+{
+    Normal,
+    ChildMode
+}

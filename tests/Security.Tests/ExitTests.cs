@@ -1,0 +1,374 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ExitTests
+{
+    private static FieldInfo TempTime => typeof(DituManager).GetField("tempTime", BindingFlags.Instance | BindingFlags.NonPublic);
+
+    private static bool Active(string name) => Play.Find(name).activeSelf;
+
+    /// <summary>Enters level 1 and runs its first second.</summary>
+    private static void Level()
+    {
+        Play.Level(1);
+        Engine.Seconds(1);
+    }
+
+    /// <summary>Opens the pause popup and clicks one of its buttons.</summary>
+    private static void Pause(string button)
+    {
+        Play.Do("click exitBtn");
+        Play.Do("click " + button);
+    }
+
+    [Fact]
+    public void TheExitButtonOpensThePausePopupAndResumeClosesItUnderTheChapterIcon()
+    {
+        Level();
+        Assert.Equal("Island 1", Play.Text("SceneIconRef(Clone)/sceneName"));
+        Play.Do("click exitBtn");
+        Assert.Contains("Canvas/pausePop(Clone)/saveAndBackBtn", Play.Screen());
+
+        Play.Do("click resumeBtn");
+        Engine.Frame();
+        Assert.Empty(UIManager.instance.popList);
+        Assert.DoesNotContain("pausePop", Play.Screen());
+    }
+
+    [Fact]
+    public void SaveAndBackWritesTheSaveShowsTheMessageAndGoesHomeAboutThreeSecondsLater()
+    {
+        Level();
+        Pause("saveAndBackBtn");
+        Engine.Frame();
+        Assert.Equal("Saved!", Play.Text("savePopText"));
+        Assert.True(Active("savePopBox"));
+        Engine.Seconds(2.8f);
+        Assert.Equal(1, Play.Scene);
+        Engine.Seconds(0.4f);
+        Assert.Equal(2, Play.Scene);
+
+        Play.Start(keepData: true);
+        Assert.Equal("{\"scene\":1,\"days\":1,\"wupings\":[]}", PlayerPrefs.GetString("save_1"));
+    }
+
+    [Theory]
+    [InlineData("saveBtn", 1, true)]
+    [InlineData("backBtn", 2, false)]
+    [InlineData("restartBtn", 1, false)]
+    public void SaveStaysWithTheMessageBackGoesHomeUnsavedAndRestartReloadsTheLevel(string button, int scene, bool saved)
+    {
+        Level();
+        ExitManager before = ExitManager.instance;
+        Pause(button);
+        Engine.Frame();
+        if (saved) Assert.Equal("Saved!", Play.Text("savePopText"));
+        Engine.Seconds(4);
+
+        Assert.Equal(scene, Play.Scene);
+        Assert.Equal(saved, PlayerPrefs.HasKey("save_1"));
+        Assert.Equal(saved, before != null && ExitManager.instance == before);
+    }
+
+    [Theory]
+    [InlineData("saveBtn", 1)]
+    [InlineData("saveAndBackBtn", 2)]
+    public void WithNobodyDeadAndSixWarningsSaveDoesNothingAndSaveAndBackGoesHomeUnsaved(string button, int scene)
+    {
+        Level();
+        for (int i = 0; i < 6; i++) GameDataManager.Instance.ifGetWarningMsg[i * 4] = true;
+        Pause(button);
+        Engine.Frame();
+        if (scene == 1) Assert.False(ExitManager.instance.saving || Active("savePopBox"));
+        Engine.Seconds(1);
+
+        Assert.Equal(scene, Play.Scene);
+        Assert.False(PlayerPrefs.HasKey("save_1"));
+    }
+
+    [Theory]
+    [InlineData(true, 2)]
+    [InlineData(false, 1)]
+    public void ASaveWithNoProgressEndsAfterFiveSecondsAndGoesHomeOnlyIfItQuits(bool quit, int scene)
+    {
+        Level();
+        if (quit) ExitManager.instance.SaveGameAndQuit();
+        else ExitManager.instance.SaveGame();
+        ExitManager.instance.GetSaveProcess(-1);
+        Engine.Seconds(4.9f);
+        Assert.True(ExitManager.instance.saving);
+        Engine.Seconds(0.2f);
+        Assert.False(ExitManager.instance.saving);
+        Assert.Equal(quit, Active("savePopBox"));
+        Engine.Seconds(3.2f);
+
+        Assert.Equal(scene, Play.Scene);
+    }
+
+    [Theory]
+    [InlineData(1, 1, false, 0, true)]
+    [InlineData(1, 0, false, 6, false)]
+    [InlineData(0, 0, false, 0, false)]
+    [InlineData(1, 1, true, 0, false)]
+    public void GameOverHidesTheSaveButtonsOrGreysThemAndAGreyOneSaysItCantSave(int dieCount, int dead, bool childMode, int warnings, bool grey)
+    {
+        Level();
+        PlayerPrefs.SetString("setting_childMode", childMode ? "1" : "0");
+        PeopleLifeManager.instance.dieCount = dieCount;
+        if (dead > 0) GameDataManager.Instance.peopleDead.Add("people_0");
+        for (int i = 0; i < warnings; i++) GameDataManager.Instance.ifGetWarningMsg[i] = true;
+        ExitManager.instance.OpenGameOver();
+
+        Assert.True(Active("gameOver"));
+        Assert.False(Active("saveBtnObj") || Active("saveAndBackBtnObj"));
+        Assert.Equal(grey, Active("saveGrayBtnObj"));
+        Assert.Equal(grey, Active("saveAndBackGrayBtnObj"));
+        if (!grey) return;
+        Play.Do("click saveGrayBtnObj");
+        Assert.Equal("The game can't be saved now.", Play.Text("savePopText"));
+    }
+
+    [Fact]
+    public void GameOverTellsTheLastDeathsCauseByItsPlaceAmongTheDangers()
+    {
+        Level();
+        Transform dangers = new GameObject("dangers").transform;
+        for (int i = 0; i < 5; i++) new GameObject("danger" + i).transform.SetParent(dangers);
+        PeopleLifeManager.instance.dieCount = 2;
+        PeopleLifeManager.instance.deadType.AddRange(new[] { dangers.GetChild(2).gameObject, dangers.GetChild(4).gameObject });
+        JiuHuManager.instance.whereStop = 5;
+        ExitManager.instance.OpenGameOver();
+
+        Assert.Equal("pausepop_danger_3", Play.Text("whyDieText"));
+        Assert.True(GameDataManager.Instance.ifGetWarningMsg[6] && GameDataManager.Instance.ifGetWarningMsg[17]);
+        Assert.False(GameDataManager.Instance.ifGetWarningMsg[4]);
+    }
+
+    private static Building Building(string type, float x, float y, params (int, int)[] slots)
+    {
+        Building building = new GameObject(type + "House").AddComponent<Building>();
+        building.buildingType = type;
+        building.transform.localPosition = new Vector3(x, y, 0f);
+        building.houseSlots.AddRange(slots);
+        WFC_Core.instance.buildingsList.Add(building);
+        return building;
+    }
+
+    private static string[] DituIcons() =>
+        Play.Find("dituIcons").GetComponentsInChildren<Image>(true).Where(i => i.transform.parent.name == "dituIcons").Select(i => i.name).ToArray();
+
+    [Fact]
+    public void TheMapShowsAnIconForEachBuildingNotVisitedCentredOnThePlayerAndCloses()
+    {
+        Level();
+        Building("tree", 3f, 4f);
+        Building("well", 5f, 6f);
+        UnlockAllPlayer.instance.visitedDituMaps.Add("wellHouse");
+        GameObject tile = new GameObject("tile");
+        tile.transform.localPosition = new Vector3(7f, 8f, 0f);
+        Map.instance.connerTiles = new[] { new[] { new GameObject("tile0"), tile } };
+        Building("fleshhut", 0f, 0f, (0, 1));
+        Building("ccouch", 0f, 0f, (0, 0));
+        UnlockAllPlayer.instance.dituBuildMaps["0_0"] = true;
+        Building("broken_machine2", 0f, 0f, (0, 1));
+        WifiMapsManager.instance.unlockPoint.Add("0_1");
+        GameManager.instance.door1.transform.position = new Vector3(2f, 0f, 10f);
+        Engine.Frame();
+
+        Play.Do("click dituBtn");
+        Assert.Equal(new[] { "tree_3_4", "fleshhut_7_8" }, DituIcons());
+        Assert.Equal(new Vector3(-2f, -6f, 0f), Play.Find("dituPanel").transform.localPosition);
+        Assert.Contains("Canvas/dituPanel/dituMengban/dituIcons/tree_3_4: [image tree]", Play.Screen());
+        Play.Do("click dituCloseBtn");
+        Engine.Frame();
+        Assert.False(Active("dituMengban"));
+        Assert.Empty(DituIcons());
+    }
+
+    [Fact]
+    public void WithFreeUsesTheTemporaryMapRunsThirtyMinutesThenTheButtonShowsTheUsesAgain()
+    {
+        Level();
+        DituManager.instance.freeMapTime = 2;
+        DituManager.instance.FirstRechargeLockDitu();
+        Assert.False(Active("dituLock"));
+        UIManager.instance.OpenPop("pops/dituBuyPop");
+        Play.Do("click tempBtn");
+        Engine.Frame();
+
+        Assert.True(Active("dituMengban") && Active("dituBtnNum"));
+        Assert.Equal("x2", Play.Text("dituBtnNum"));
+        Assert.Equal("gridicon_temp_on", Play.Find("dituBtn").GetComponent<Image>().sprite.name);
+        Assert.Empty(UIManager.instance.popList);
+        Assert.InRange((float)TempTime.GetValue(DituManager.instance), 1799.9f, 1800f);
+        TempTime.SetValue(DituManager.instance, 0.1f);
+        Engine.Seconds(0.2f);
+        Assert.Equal(0f, TempTime.GetValue(DituManager.instance));
+        Assert.Equal("gridicon_temp_off", Play.Find("dituBtn").GetComponent<Image>().sprite.name);
+        Assert.True(Active("dituBtnNum"));
+        Assert.False(Active("dituLock"));
+    }
+
+    [Theory]
+    [InlineData("tempBtn")]
+    [InlineData("foreverBtn")]
+    public void WithNoUsesTheLockShowsAndItsBuyPopupOnlyOpensTheMap(string button)
+    {
+        Level();
+        Play.Do("click dituBtn");
+        DituManager.instance.FirstRechargeLockDitu();
+        Assert.True(Active("dituLock"));
+        Play.Do("click dituLock");
+        Play.Do("click " + button);
+        Engine.Frame();
+
+        Assert.True(Active("dituMengban"));
+        Assert.False(Active("dituBtnNum"));
+        Assert.Equal(0f, TempTime.GetValue(DituManager.instance));
+        Assert.Empty(UIManager.instance.popList);
+    }
+
+    private static Dictionary<string, MapWupingData> MapDatas =>
+        (Dictionary<string, MapWupingData>)typeof(GameDataManager).GetField("mapWupingDatas", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(GameDataManager.instance);
+
+    /// <summary>The player owns the item, which the map knows under that name and tag.</summary>
+    private static void Own(Wuping wp, string name, string tag)
+    {
+        GameDataManager.instance.myWuping.Add(wp);
+        MapDatas[wp.ToString()] = new MapWupingData { name = name, tag = tag, pos = new Vector3(1f, 0f, 1f) };
+    }
+
+    [Fact]
+    public void TheTipOpensWhenThePanelSizesDownListingEachFoundThingOnceAndSwallowsAQuickClose()
+    {
+        Level();
+        Own(Wuping.DUOBAOXIANG, "宝箱", "box");
+        GameDataManager.instance.myWuping.Add(Wuping.DUOBAOXIANG);
+        Own(Wuping.BAOXIANG, "游戏机1", "game_win");
+        Own(Wuping.MARBLE_BOX, "游戏机2", "game_win");
+        Own(Wuping.HUANGJINBAOXIANG, "阿玛", "game_ama");
+        WuDingPanel panel = UIManager.instance.OpenPop("pops/wudingPanel").AddComponent<WuDingPanel>();
+        Engine.Frame();
+        Assert.False(Active("tipBox"));
+        panel.state = WuDingPanel.State.SIZEDOWN;
+        Engine.Frame();
+
+        Assert.True(Active("tipBox"));
+        Assert.Equal(new[] { "宝箱", "游戏机1" }, Play.Find("tipItems").GetComponentsInChildren<ShowFind>().Select(r => r.texts.text));
+        Assert.Equal("Found: 2", Play.Text("tipItems"));
+        Play.Do("click tipCloseBtn");
+        Engine.Seconds(0.4f);
+        Play.Do("click tipCloseBtn");
+        Engine.Frame();
+        Assert.True(Active("tipBox"));
+        Engine.Seconds(0.5f);
+        Play.Do("click tipCloseBtn");
+        Engine.Frame();
+        Assert.False(Active("tipBox"));
+        Assert.Empty(UIManager.instance.popList);
+    }
+
+    /// <summary>A minimap slot for the tag prefix.</summary>
+    private static void Slot(string prefix)
+    {
+        GameObject slot = new GameObject(prefix);
+        slot.transform.SetParent(MapManager.instance.itemParent);
+        MapManager.instance.icons[prefix] = slot.AddComponent<ItemShowIcon>();
+    }
+
+    private static string[] Tags(string prefix) =>
+        MapManager.instance.icons[prefix].GetComponentsInChildren<BackGroundTag>(true).Select(t => t.tag).ToArray();
+
+    private static Transform InArea(string name, Vector3 position)
+    {
+        Transform thing = new GameObject(name).transform;
+        thing.SetParent(AreaManager.instance.currentArea.transform);
+        thing.position = position;
+        return thing;
+    }
+
+    [Fact]
+    public void TheMinimapShowsTheCampsMoneySignpostsAndTheItemsAndAnimalsPresent()
+    {
+        Level();
+        InArea("money", new Vector3(1f, 0f, 2f)).gameObject.AddComponent<Money>();
+        InArea("lubiao", Vector3.zero).gameObject.AddComponent<Lubiao>().lubiaoId = 3;
+        Slot("宝箱");
+        Slot("a");
+        MapDatas["chest"] = new MapWupingData { name = "宝箱", pos = new Vector3(4f, 0f, 5f), findObject = new GameObject("chest") };
+        GameObject gone = new GameObject("gone");
+        gone.SetActive(false);
+        MapDatas["gone"] = new MapWupingData { name = "走了", findObject = gone };
+        WupingData fish = Wuping.FISH_GOLD.wuping;
+        fish.letterThing = "a";
+        fish.itemObject = new GameObject("fish");
+        AnimalMap animal = fish.itemObject.AddComponent<AnimalMap>();
+        animal.findDistance = new GameObject("findDistance");
+        animal.findDistance.transform.position = new Vector3(6f, 0f, 7f);
+        GameDataManager.instance.animalHelper.animals["fish"] = Wuping.FISH_GOLD;
+        MapManager.instance.ReCountMapThingPos();
+
+        Assert.Equal(new[] { "0FFF", "LubiaoMapUntagged_3" }, Tags("0FFF"));
+        Assert.Equal(new[] { "宝箱" }, Tags("宝箱"));
+        Assert.Equal(new[] { "a_" + fish.id }, Tags("a"));
+        Assert.Equal(new Vector3(6f, 0f, 7f), MapManager.instance.icons["a"].transform.GetChild(0).localPosition);
+    }
+
+    [Fact]
+    public void ANewIconPutsTheRefreshOneSecondOffAndThenTheIconOfTheSameTagMoves()
+    {
+        Level();
+        Money money = InArea("money", new Vector3(1f, 0f, 2f)).gameObject.AddComponent<Money>();
+        MapManager.instance.BuildNewItemShowIcon("0FFF", money.transform.position, 3, null);
+        Transform icon = MapManager.instance.icons["0FFF"].transform.GetChild(0);
+        money.transform.position = new Vector3(3f, 0f, 4f);
+        Engine.Seconds(0.9f);
+        Assert.Equal(new Vector3(1f, 0f, 2f), icon.localPosition);
+        Engine.Seconds(0.2f);
+
+        Assert.Equal(new Vector3(3f, 0f, 4f), icon.localPosition);
+        Assert.Single(Tags("0FFF"));
+    }
+
+    [Fact]
+    public void WithShowWhereOffOnlyTheBathOfQuest1080IsMarked()
+    {
+        Level();
+        PlayerPrefs.SetInt("fill_showWhere", 0);
+        InArea("money", Vector3.one).gameObject.AddComponent<Money>();
+        InArea("bath", new Vector3(5f, 0f, 5f));
+        GameDataManager.instance.questData.currentQuestTag = "quest1080";
+        MapManager.instance.ReCountMapThingPos();
+
+        Assert.Empty(Tags("0FFF"));
+        Assert.Equal(new[] { "TixingMap10801_ba" }, Tags("TixingMap10801"));
+    }
+
+    [Fact]
+    public void TheGuideMapShowsOnlyTheGuideTargetsAndTheOwnedItems()
+    {
+        Level();
+        PlayerPrefs.SetInt("player_useGuideMap", 1);
+        GuideManager.instance.ActivePassType("1318GETA");
+        Transform parent = InArea("anquangwuceshi (1)", Vector3.zero);
+        foreach (string name in new[] { "guidemessages", "ATN", "message" })
+        {
+            Transform child = new GameObject(name).transform;
+            child.SetParent(parent);
+            parent = child;
+        }
+        Slot("宝箱");
+        Slot("世界");
+        Own(Wuping.DUOBAOXIANG, "宝箱", "box");
+        MapDatas["world"] = new MapWupingData { name = "世界", findObject = new GameObject("world") };
+        MapManager.instance.ReCountMapThingPos();
+
+        Assert.Equal(new[] { "guideThing_ATN" }, Tags("guideThing"));
+        Assert.Equal(new[] { "宝箱" }, Tags("宝箱"));
+        Assert.Empty(Tags("世界"));
+    }
+}
