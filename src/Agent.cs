@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// A thing that drops into the world: its kind and counts.
 /// </summary>
-public class Agent : MonoBehaviour
+public partial class Agent : MonoBehaviour
 {
     public int agentType;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Plays the game's sounds from Resources/Audio, as the sound setting allows (0 on, 1 off). It
 /// lives on the launch scene's root object.
 /// </summary>
-public class AudioManager : MonoBehaviour
+public partial class AudioManager : MonoBehaviour
 {
     public static AudioManager instance;
 

@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 /// A treasure chest: walking near it shows its prompt, and OpenBaoxiang starts a 6 second countdown
 /// that ends by opening it.
 /// </summary>
-public class BaoxiangWupi : BaseWupi
+public partial class BaoxiangWupi : BaseWupi
 {
     private void OnTriggerEnter(Collider collider)
     {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// A barrier that gains one food for each elapsed unit of day + gameHour, up to barrMaxDay, and can
 /// be upgraded for 10 materials.
 /// </summary>
-public class BarriorWupi : BaseYingdiWupi
+public partial class BarriorWupi : BaseYingdiWupi
 {
     private void Awake()
     {
@@ -38,14 +38,13 @@ public class BarriorWupi : BaseYingdiWupi
         {
             this.currentTime = (int)(GameSysManager.instance.day + (long)GameSysManager.instance.gameHour);
         }
-        // Food grows by the elapsed units, capped at 480; checkPutDay moves forward only while
-        // food stays at or below 480, so food can keep rising past that limit. For example,
-        // elapsed 3 with food 478 gives 481 and checkPutDay stays where it was.
+        // Food grows by the elapsed units, capped at 480, and checkPutDay moves forward. For
+        // example, elapsed 3 with food 478 gives 480.
         if (this.currentTime - this.checkPutDay >= 1)
         {
             TaskService.instance.Task("送堡桑伯昨天走了", false);
             int num = Mathf.Min(this.currentTime - this.checkPutDay, this.barrMaxDay);
-            this.currentFood += num;
+            this.currentFood = Mathf.Min(this.currentFood + num, this.barrMaxDay);
             if (this.currentFood <= this.barrMaxDay)
             {
                 this.checkPutDay = this.currentTime;
@@ -75,7 +74,7 @@ public class BarriorWupi : BaseYingdiWupi
                 break;
             }
         }
-        if (SceneManager.GetActiveScene().name == "Game")
+        if (SceneManager.GetActiveScene().name == "GameScene")
         {
             if (flag)
             {

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// An alert to the player.
 /// </summary>
@@ -9,6 +7,6 @@ public class BaseAlert
 
     public void ShowAlert(string msg)
     {
-        Debug.Log(msg);
+        TestToast.Show(msg, 3f);
     }
 }

@@ -6,7 +6,7 @@ using Foundation.Tasks;
 /// A placeable box that the player can collect; GetBoxUp adds it to the inventory according to
 /// ENDcoli and then removes it.
 /// </summary>
-public class BaseBoxWupi : BaseWupi
+public partial class BaseBoxWupi : BaseWupi
 {
     private void Awake()
     {

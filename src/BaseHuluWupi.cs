@@ -8,7 +8,7 @@ using UnityEngine;
 /// <summary>
 /// Base for gourds: shows a faint marker in the huluEye panel and shakes when a jewel lands on it.
 /// </summary>
-public class BaseHuluWupi : BaseWupi
+public partial class BaseHuluWupi : BaseWupi
 {
 	protected void BaseTriggerEnter(Collider collider)
 	{
@@ -100,20 +100,35 @@ public class BaseHuluWupi : BaseWupi
 		huluRotation.to = new Vector3(0f, 0f, -10f);
 		huluScale.PlayForward();
 		huluRotation.PlayForward();
+		base.StartCoroutine(EndShakeTheHulu());
     }
 
+	/// <summary>
+	/// After a second of shaking the gourd stands as before and speaks.
+	/// </summary>
 	private IEnumerator EndShakeTheHulu()
 	{
-		yield break;
+		yield return new WaitForSeconds(1f);
+		huluObj.localScale = huluScale.from;
+		huluObj.localEulerAngles = Vector3.zero;
+		UnityEngine.Object.Destroy(huluScale);
+		UnityEngine.Object.Destroy(huluRotation);
+		ExtraHuluEndShake();
 	}
 
+	/// <summary>
+	/// A hidden gourd that the player reaches is found: it shows fully, with its marker.
+	/// </summary>
 	protected void SuccessGetHulu()
 	{
+		base.StartCoroutine(EndSuccessGetHulu());
     }
 
 	private IEnumerator EndSuccessGetHulu()
 	{
-		yield break;
+		yield return new WaitForSeconds(0.5f);
+		wuping.allVisible = true;
+		Init();
 	}
 
 	public virtual void ExtraHuluPutOne()

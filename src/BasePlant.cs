@@ -6,6 +6,11 @@ public class BasePlant : MonoBehaviour
 	// Token: 0x060015F5 RID: 5621
 	public void SetPlantStatus(int status, bool isDead, bool isWorm, bool canCaiji)
 	{
+		// Each state object of the plant shows its part of the look.
+		foreach (PlantState plantState in this.plantStates)
+		{
+			plantState.SetPlantState(canCaiji, isDead, isWorm, status);
+		}
 	}
 
 	// Token: 0x040015BB RID: 5563

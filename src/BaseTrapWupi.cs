@@ -230,6 +230,8 @@ public class BaseTrapWupi : BaseWupi
 		}
 		if (thing != null && thing.getEnd() != null && !this.CheckTrapInWrongZone(thing, base.gameObject.transform.position) && this.CheckIfNearPeople() && this.CommCatchThing(thing, 1, base.gameObject.transform.position))
 		{
+			// The catch shows on the HUD's trap strip.
+			TrapShowManager.instance.AddAnimal(this.trapType, base.transform.position, new Dictionary<Wuping, int> { { thing.getEnd().Value, 1 } });
 			this.ShowThingsInTrap();
 		}
 	}

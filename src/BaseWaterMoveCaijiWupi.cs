@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // Token: 0x020002B8 RID: 696
-public class BaseWaterMoveCaijiWupi : BaseCaijiWupi
+public partial class BaseWaterMoveCaijiWupi : BaseCaijiWupi
 {
 	// Token: 0x04001814 RID: 6164
 	private bool shakeStart;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // Token: 0x020002BA RID: 698
-public abstract class BaseWupi : MonoBehaviour
+public abstract partial class BaseWupi : MonoBehaviour
 {
 	// Token: 0x0400181E RID: 6174
 	public string nameTag;

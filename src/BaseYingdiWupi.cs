@@ -1,15 +1,22 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
 /// A thing of the player's camp that keeps items: what it stores (by item id and count), its room,
 /// its kind (Wid: 0 storage, 2 cujin) and its cell.
 /// </summary>
-public class BaseYingdiWupi : BaseWupi
+public partial class BaseYingdiWupi : BaseWupi
 {
     public int Wid;
 
-    public int NowCanStoreNum;
+    /// <summary>
+    /// Room left: the most it holds less what it holds.
+    /// </summary>
+    public int NowCanStoreNum
+    {
+        get { return this.CanStoreNumMax - this.storeWupings.Values.Sum(); }
+    }
 
     public int CanStoreNumMax;
 
@@ -26,6 +33,12 @@ public class BaseYingdiWupi : BaseWupi
     /// </summary>
     public int StoreSomeThing(Wuping wp, int num)
     {
-        return 0;
+        int stored = Mathf.Min(num, this.NowCanStoreNum);
+        if (stored > 0)
+        {
+            this.storeWupings.TryGetValue(wp.Model, out int now);
+            this.storeWupings[wp.Model] = now + stored;
+        }
+        return stored;
     }
 }

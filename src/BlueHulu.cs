@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 
-public class BlueHulu : BaseHuluWupi
+public partial class BlueHulu : BaseHuluWupi
 {
 	public override void ExtraHuluEndShake()
 	{

@@ -72,5 +72,5 @@ public class BlueHuluHideEnity : MonoBehaviour
 
 	public AudioSource blueHuluHideSound;
 
-	private List<Vector3> hidePos;
+	private List<Vector3> hidePos = new List<Vector3>();
 }

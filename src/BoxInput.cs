@@ -3,6 +3,6 @@ using UnityEngine;
 /// <summary>
 /// The placement box of a thing the player puts down.
 /// </summary>
-public class BoxInput : MonoBehaviour
+public partial class BoxInput : MonoBehaviour
 {
 }

@@ -8,6 +8,6 @@ public static class CalucationAllOtherUtil
     /// </summary>
     public static int GetCoeCountRandom(float coeX, float coeY)
     {
-        return 0;
+        return UnityEngine.Mathf.RoundToInt(UnityEngine.Random.Range(coeX, coeY));
     }
 }

@@ -10,4 +10,13 @@ public static class ComponentTools
         T component = go.GetComponent<T>();
         return component != null ? component : go.AddComponent<T>();
     }
+
+    public static void RemoveComponent<T>(GameObject go) where T : Component
+    {
+        T component = go.GetComponent<T>();
+        if (component != null)
+        {
+            Object.Destroy(component);
+        }
+    }
 }

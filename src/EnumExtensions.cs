@@ -114,6 +114,24 @@ public static class EnumExtensions
         }
     }
 
+    extension(Wuping wp)
+    {
+        /// <summary>
+        /// The item's name, as the build things name their items.
+        /// </summary>
+        public string Name => wp.ToString();
+
+        /// <summary>
+        /// 1 for a trap (an item of the traps' kind), else 0.
+        /// </summary>
+        public int isTrap => WupingManager.instance.GetData(wp).fenLei == 3 ? 1 : 0;
+
+        /// <summary>
+        /// Whether the item is only had by selling it; none in the item table.
+        /// </summary>
+        public bool onlyGetWhensell => false;
+    }
+
     extension(Wuping? wp)
     {
         public string desc => wp.Value.desc;
@@ -132,5 +150,37 @@ public static class EnumExtensions
     extension(BuildThing bt)
     {
         public int cid => (int)bt;
+
+        public string Name => BuildThingManager.instance.GetData(bt).code;
+
+        public BuildThingType type => BuildThingManager.instance.GetData(bt).type;
+
+        public int keepTime => BuildThingManager.instance.GetData(bt).keepTime;
+
+        public float putCdTime => BuildThingManager.instance.GetData(bt).putCdTime;
+
+        /// <summary>
+        /// The item a trap takes for each catch.
+        /// </summary>
+        public Wuping getBorn()
+        {
+            return BuildThingManager.instance.GetData(bt).born ?? default(Wuping);
+        }
+
+        /// <summary>
+        /// The item a trap gives for each catch; null for none.
+        /// </summary>
+        public Wuping? getEnd()
+        {
+            return BuildThingManager.instance.GetData(bt).end;
+        }
+
+        /// <summary>
+        /// The item that stands for the thing.
+        /// </summary>
+        public Wuping GetLogicWuping()
+        {
+            return System.Enum.Parse<Wuping>(BuildThingManager.instance.GetData(bt).code);
+        }
     }
 }

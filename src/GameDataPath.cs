@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -5,9 +7,23 @@ using UnityEngine;
 /// </summary>
 public static class GameDataPath
 {
+    /// <summary>
+    /// The item's drop: a thing of the world (layer WupiLayer) that the player takes by walking
+    /// onto it.
+    /// </summary>
     public static GameObject GetPrefabFromName(Wuping wp)
     {
-        return WupingManager.instance.GetWupingObject(wp);
+        GameObject prefab = WupingManager.instance.GetWupingObject(wp);
+        if (prefab.GetComponent<Agent>() == null)
+        {
+            prefab.layer = LayerMask.NameToLayer("WupiLayer");
+            prefab.AddComponent<ItemW>();
+            prefab.AddComponent<Agent>().wuping = wp;
+            prefab.AddComponent<SpriteRenderer>();
+            prefab.AddComponent<BoxCollider>().size = new Vector3(1f, 3f, 1f);
+            prefab.AddComponent<Rigidbody>();
+        }
+        return prefab;
     }
 
     /// <summary>
@@ -15,6 +31,14 @@ public static class GameDataPath
     /// </summary>
     public static GameObject GetTall(Wuping wp, float scale, int max, int min)
     {
-        return WupingManager.instance.GetWupingObject(wp);
+        return Resources.Load<BasePlant>("Plant/" + wp).gameObject;
+    }
+
+    /// <summary>
+    /// Every item of the item table, in its order.
+    /// </summary>
+    public static List<Wuping> GetAllDrug2()
+    {
+        return WupingManager.instance.GetAllDatas().Select(d => d.wuping).ToList();
     }
 }

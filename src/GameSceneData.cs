@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The level's scene data: the soil plots that hear of the day, the night and the weather.
 /// </summary>
-public class GameSceneData
+public partial class GameSceneData
 {
     public List<NituWupi> nituWupis = new List<NituWupi>();
 

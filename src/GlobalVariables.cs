@@ -5,7 +5,7 @@ using UnityEngine.Networking;
 /// What the handbook panels share: the player's role, the task controller, the catch tab
 /// colours, the logged-in account and the skins.
 /// </summary>
-public class GlobalVariables : MonoBehaviour
+public partial class GlobalVariables : MonoBehaviour
 {
     public static GlobalVariables instance;
 

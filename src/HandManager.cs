@@ -5,7 +5,11 @@ public class HandManager
 {
     public static HandManager instance = new HandManager();
 
+    /// <summary>
+    /// num of the item id go to the player's bag.
+    /// </summary>
     public void GetSomeThing(EquipModel equip, int type, int id, int num, bool show)
     {
+        PlayerDataManager.instance.ChangeThing(id, num);
     }
 }

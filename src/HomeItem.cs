@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// A thing of the player's home: its place, width and snow.
 /// </summary>
-public class HomeItem : MonoBehaviour
+public partial class HomeItem : MonoBehaviour
 {
     public bool isSnow;
 

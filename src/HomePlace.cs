@@ -1,6 +1,6 @@
 /// <summary>
 /// The place of a home thing.
 /// </summary>
-public class HomePlace
+public partial class HomePlace
 {
 }

@@ -13,7 +13,7 @@ public partial class HuluBaoshiEnity : MonoBehaviour
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags");
+		bool flag = collider.CompareTag("people");
 		if (flag)
 		{
 			InItemId v;
@@ -52,7 +52,7 @@ public partial class HuluBaoshiEnity : MonoBehaviour
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags");
+		bool flag = collider.CompareTag("people");
 		if (flag)
 		{
 			this.buttonObj.SetActive(false);

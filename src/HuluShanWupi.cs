@@ -49,7 +49,7 @@ public partial class HuluShanWupi : BaseWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags");
+		bool flag = collider.CompareTag("people");
 		if (flag)
 		{
 			this.putBtn.SetActive(true);
@@ -59,7 +59,7 @@ public partial class HuluShanWupi : BaseWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags");
+		bool flag = collider.CompareTag("people");
 		if (flag)
 		{
 			this.putBtn.SetActive(false);

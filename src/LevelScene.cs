@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Builds the level scene (1) as its scene file would, for the level in GameData.gameLevel: the
 /// managers, the player's object door1 at the start of the level's place, the opening curtain, the
-/// weather, and the player with the camera and the HUD.
+/// weather, the player with the camera and the HUD, and the things the player uses.
 /// </summary>
 public static partial class LevelScene
 {
@@ -30,6 +30,7 @@ public static partial class LevelScene
 
         BuildWeather(managers, gameManager.door1, canvas);
         BuildPlayer(managers, gameManager.door1, canvas);
+        BuildItems(managers, gameManager.door1, canvas);
     }
 
     /// <summary>An object of the scene with these components, in order.</summary>

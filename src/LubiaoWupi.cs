@@ -5,7 +5,7 @@ using UnityEngine;
 /// Signpost whose three blades turn in the wind; each in-game day one blade is chosen to stand
 /// still, unless the post belongs to a house or an altar.
 /// </summary>
-public class LubiaoWupi : BaseYingdiWupi
+public partial class LubiaoWupi : BaseYingdiWupi
 {
 	private int checkPutDay;
 
@@ -48,8 +48,8 @@ public class LubiaoWupi : BaseYingdiWupi
 			HomePlace placeParams = component.GetPlaceParams();
 			int cycleDays;
 			// A snowy placement uses a 5-day cycle, otherwise 2. The stop index is (day + 1) %
-			// cycle, so with 2 days only blades 0 and 1 are ever chosen, and with 5 days results 3
-			// and 4 fall past the three blades.
+			// cycle, so with 2 days only blades 0 and 1 are ever chosen; with 5 days results 3
+			// and 4 wrap round the three blades to 0 and 1.
 			if (placeParams != null && component.isSnow)
 			{
 				cycleDays = 5;
@@ -58,9 +58,9 @@ public class LubiaoWupi : BaseYingdiWupi
 			{
 				cycleDays = 2;
 			}
-			// Example: day 7 on a snowy spot gives (7 + 1) % 5 = 3; day 7 elsewhere gives 8 % 2 =
-			// 0.
-			int stopIndex = (dayNum + 1) % cycleDays;
+			// Example: day 7 on a snowy spot gives (7 + 1) % 5 = 3, blade 0; day 7 elsewhere gives
+			// 8 % 2 = 0.
+			int stopIndex = (dayNum + 1) % cycleDays % this.windSpeeds.Length;
 			// All three blades are reset to the same slow stop speed before one is set to zero, so
 			// yesterday's stopped blade starts moving again.
 			this.windSpeeds[0].stopSpeed = 0.0167f;

@@ -241,6 +241,7 @@ public partial class NituWupi : BaseWupi
 		// only after a rewarded ad comes back through its callback.
 		if (this.plantState == 1)
 		{
+			this.lastPlantWater = plant;
 			if (plant == Wuping.NituF0)
 			{
 				base.StartCoroutine(this.EndZhongzhi());
@@ -313,9 +314,10 @@ public partial class NituWupi : BaseWupi
 					gameObject.GetComponent<Agent>().SetParam(component.agentType, 10, 1);
 					gameObject.transform.position = new Vector3(0f, 1f, 0f) + base.transform.position;
 					gameObject.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
-					this.agentWuping = gameObject.GetComponent<Wuping>();
+					this.agentWuping = gameObject.GetComponent<Agent>();
 					this.agentWuping.mTag = this.BornObj.name;
 					this.agentWuping.dontRecycle = true;
+					this.pickNum++;
 				}
 			}
 		}
@@ -334,7 +336,7 @@ public partial class NituWupi : BaseWupi
 			gameObject.GetComponent<Agent>().SetParam(component.agentType, 1, 10);
 			gameObject.transform.position = base.transform.position + new Vector3(1f, -0.3f, 1f);
 			gameObject.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
-			this.agentWuping = gameObject.GetComponent<Wuping>();
+			this.agentWuping = gameObject.GetComponent<Agent>();
 			this.agentWuping.mTag = this.BornObj.name;
 			this.agentWuping.dontRecycle = true;
 			Wuping[] plantsF1 = HomeData.GetCondition_NituPlantsHave(Wuping.NituF1);
@@ -700,7 +702,7 @@ public partial class NituWupi : BaseWupi
 		string layerName = LayerMask.LayerToName(collider.gameObject.layer);
 		if (layerName.Equals("WupiLayer"))
 		{
-			Wuping component = collider.gameObject.GetComponent<Wuping>();
+			Agent component = collider.gameObject.GetComponent<Agent>();
 			// Any item that meets the state condition is recorded as the last plant offered when
 			// it enters. On exit it must also have status 0, carry the "nitu" tag, and have last
 			// stayed on this planter.
@@ -720,7 +722,7 @@ public partial class NituWupi : BaseWupi
 		string layerName = LayerMask.LayerToName(collider.gameObject.layer);
 		if (layerName.Equals("WupiLayer"))
 		{
-			Wuping component = collider.gameObject.GetComponent<Wuping>();
+			Agent component = collider.gameObject.GetComponent<Agent>();
 			if (HomeData.Condition_CheckNitu(component.gangci, this.plantState) && component.status == 0 && component.mTag.Equals("nitu") && component.lastStayPlace == base.gameObject)
 			{
 				this.lastPlantWater = component.gangci;

@@ -34,7 +34,7 @@ public partial class OrangeHulu : BaseHuluWupi
 	{
 		// The try tip shows only while hidden buttons are enabled and this gourd has not been
 		// touched yet.
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
 		if (flag)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
@@ -45,7 +45,7 @@ public partial class OrangeHulu : BaseHuluWupi
 	private void OnTriggerExit(Collider collider)
 	{
 		// The leave check skips the touched test, so the tip is always closed on exit.
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
 		if (flag)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();

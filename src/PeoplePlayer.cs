@@ -6,7 +6,7 @@ using UnityEngine;
 /// One component for the player character; it extends MonoBehaviour, so Unity drives Awake and
 /// FixedUpdate and can run the IEnumerator methods as coroutines.
 /// </summary>
-public class PeoplePlayer : MonoBehaviour
+public partial class PeoplePlayer : MonoBehaviour
 {
     /// <summary>
     /// A static field holds a single shared reference, so any code can reach the player through the

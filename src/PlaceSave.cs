@@ -1,7 +1,7 @@
 /// <summary>
 /// One saved placed object, with its position split into floats and its state kept in a string.
 /// </summary>
-public class PlaceSave
+public partial class PlaceSave
 {
     public string wpName;
     public float x;

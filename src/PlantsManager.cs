@@ -8,13 +8,23 @@ public class PlantsManager : MonoBehaviour
     private void Awake()
     {
         instance = this;
+        // The plots of the scene register with its data as they start.
+        nituWupis = Singleton<GameSceneData>.instance.nituWupis;
     }
 
     public void CheckDayNightChange()
     {
+        for (int i = 0; i < nituWupis.Count; i++)
+        {
+            nituWupis[i].CheckDayNightChange();
+        }
     }
     public void CheckWeatherChange(float weather)
     {
+        for (int i = 0; i < nituWupis.Count; i++)
+        {
+            nituWupis[i].CheckWeatherChange(weather);
+        }
     }
 
     /// <summary>

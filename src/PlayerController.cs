@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The player's counts in the level, such as the fires built.
 /// </summary>
-public class PlayerController : MonoBehaviour
+public partial class PlayerController : MonoBehaviour
 {
     public static PlayerController instance;
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// The player's bag of items, by item id and count; the managers that read the player's items
 /// read this one.
 /// </summary>
-public class PlayerDataManager
+public partial class PlayerDataManager
 {
     public static PlayerDataManager instance = new PlayerDataManager();
 

@@ -27,7 +27,7 @@ public partial class QingHulu : BaseHuluWupi
 	private void OnTriggerEnter(Collider collider)
 	{
 		// The tip opens only when hidden buttons are on and the gourd has not been touched.
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
 		if (flag)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
@@ -37,7 +37,7 @@ public partial class QingHulu : BaseHuluWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
 		// Exit closes the tip and clears the input target even after the gourd was touched.
 		if (flag)
 		{

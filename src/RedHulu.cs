@@ -112,7 +112,7 @@ public partial class RedHulu : BaseHuluWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
 		if (flag)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
@@ -122,7 +122,7 @@ public partial class RedHulu : BaseHuluWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
 		if (flag)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();

@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 /// Fence that breaks once enemies pile up against it. checkPutDay counts enemies currently inside:
 /// it goes up on enter and down on exit.
 /// </summary>
-public class ShanlanWupi : BaseYingdiWupi
+public partial class ShanlanWupi : BaseYingdiWupi
 {
 	public GameObject normalObj;
 
@@ -76,12 +76,13 @@ public class ShanlanWupi : BaseYingdiWupi
 		this.normalObj.SetActive(true);
 		this.brokenObj.SetActive(false);
 		this.isEnd = -1;
+		this.isExist = true;
 		// Building also drops one item from entry 19 next to the fence, with physics switched on.
 		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(GameDataPath.GetPrefabFromName(GameDataPath.GetAllDrug2()[19]));
 		gameObject.GetComponent<Agent>().SetParam(9, 1, 1);
 		gameObject.transform.position = this.itemTrans.position + new Vector3(0.5f, -1f, -0.5f);
 		gameObject.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
-		gameObject.GetComponent<Wuping>().EnableRigidComponent();
+		gameObject.GetComponent<Agent>().EnableRigidComponent();
 	}
 
 	public override void StartPick()

@@ -16,5 +16,7 @@ public class TinengItem : MonoBehaviour
     }
 
     public void SetTinengDisable(){
+        tinengImage.gameObject.SetActive(false);
+        tinengNum.text = string.Empty;
     }
 }

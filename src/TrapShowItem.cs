@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// showingTime stays zero because Update and ShowTrapAnimals are empty.
+/// A row of the trap strip: a trap kind's icon, how far its nearest trap is, and the first three
+/// things its traps caught; it shows for its time, then hides.
 /// </summary>
 public class TrapShowItem : MonoBehaviour
 {
@@ -17,8 +18,49 @@ public class TrapShowItem : MonoBehaviour
     float showingTime;
     void Update()
     {
+        showingTime -= Time.deltaTime;
+        if (showingTime <= 0f)
+        {
+            gameObject.SetActive(false);
+        }
+    }
+
+    public void ShowTrap(TrapShowing item)
+    {
+        ShowTrapAnimals(item, 4.2f);
     }
 
     public void ShowTrapAnimals(TrapShowing item,float showTime){
+        showingTime = showTime;
+        trapIcon.sprite = SpriteCache.Instance.LoadIconSprite(item.trapType.icon);
+        Vector3 player = GameManager.instance.door1.transform.position;
+        item.distance = float.MaxValue;
+        item.animals.Clear();
+        foreach (TrapShowing.TrapShowPosAndNum pos in item.posAndNum)
+        {
+            item.distance = Mathf.Min(item.distance, Vector3.Distance(pos.pos, player));
+            foreach (var ani in pos.anis)
+            {
+                item.animals.TryGetValue(ani.Key, out int num);
+                item.animals[ani.Key] = num + ani.Value;
+            }
+        }
+        distanceText.text = Mathf.RoundToInt(item.distance) + "m";
+        Image[] icons = { animalIcon1, animalIcon2, animalIcon3 };
+        int i = 0;
+        foreach (var ani in item.animals)
+        {
+            if (i < icons.Length)
+            {
+                icons[i].sprite = SpriteCache.Instance.LoadIconSprite(ani.Key.icon);
+                icons[i].gameObject.SetActive(true);
+                i++;
+            }
+        }
+        for (; i < icons.Length; i++)
+        {
+            icons[i].gameObject.SetActive(false);
+        }
+        gameObject.SetActive(true);
     }
 }

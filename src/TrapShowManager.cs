@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Gathers trap catches by trap type and shows them one per item slot, with a pause between rounds;
-/// this only runs in map1.
+/// this only runs in the level scene.
 /// </summary>
 public class TrapShowManager : MonoBehaviour
 {
@@ -36,7 +36,7 @@ public class TrapShowManager : MonoBehaviour
 
 	private void Update()
 	{
-		if (Application.loadedLevelName == "map1")
+		if (Application.loadedLevelName == "GameScene")
 		{
 			this.ShowAllTraps();
 		}

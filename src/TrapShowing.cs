@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public class TrapShowing {
+public partial class TrapShowing {
 	public BuildThing trapbt;
 	public Wuping trapwp;
 	/// <summary>

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Short messages to the player.
 /// </summary>
@@ -9,6 +7,6 @@ public class UiToastMgr
 
     public void ShowToastMessage(string msg, float time)
     {
-        Debug.Log(msg);
+        TestToast.Show(msg, time);
     }
 }

@@ -9,8 +9,11 @@ public class WeatherData
         RAIN
     }
 
+    /// <summary>
+    /// Rain while the level's weather runs.
+    /// </summary>
     public WeatherType GetCurWeatherType()
     {
-        return WeatherType.SUN;
+        return WeatherManager.instance != null && WeatherManager.instance.time > 0f ? WeatherType.RAIN : WeatherType.SUN;
     }
 }

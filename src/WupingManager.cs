@@ -9,6 +9,11 @@ using UnityEngine;
 /// </summary>
 public class WupingManager
 {
+    /// <summary>
+    /// The classes of the storage list (FenLei 1 to 4) by the item's kind; any other kind is 0.
+    /// </summary>
+    private static readonly string[] Classes = { "", "食物", "工具", "捕虫网", "材料" };
+
     public static WupingManager instance = new WupingManager();
 
     private Dictionary<Wuping, WupingData> datas = new Dictionary<Wuping, WupingData>();
@@ -38,7 +43,8 @@ public class WupingManager
                 week = int.Parse(c[8]),
                 x = float.Parse(c[9], CultureInfo.InvariantCulture),
                 y = float.Parse(c[10], CultureInfo.InvariantCulture),
-                z = float.Parse(c[11], CultureInfo.InvariantCulture)
+                z = float.Parse(c[11], CultureInfo.InvariantCulture),
+                fenLei = Math.Max(0, Array.IndexOf(Classes, c[2]))
             };
             this.datas[data.wuping] = data;
             this.ids[data.id] = data.wuping;

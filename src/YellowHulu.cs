@@ -22,7 +22,7 @@ public partial class YellowHulu : BaseHuluWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
 		if (flag)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
@@ -32,7 +32,7 @@ public partial class YellowHulu : BaseHuluWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("Tags") && Singleton<GameIn>.Instance.showHideButton;
+		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
 		if (flag)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();

@@ -1,6 +1,7 @@
 // Stand-in for DOTween (DG.Tweening): a tween moves its value from the start to the end over its
-// duration in the frame loop, then sets the end value and calls OnComplete. Eases are kept but
-// every tween moves linearly.
+// duration in the frame loop, then sets the end value and calls OnComplete; with loops it runs
+// again (a yoyo loop runs back). A sequence runs its tweens and callbacks one after another.
+// Tweens are killed by id or target. Eases are kept but every tween moves linearly.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -17,15 +18,75 @@ namespace DG.Tweening
         InOutBack, InBounce, OutBounce, InOutBounce, Flash, InFlash, OutFlash, InOutFlash
     }
 
+    public enum LoopType
+    {
+        Restart,
+        Yoyo
+    }
+
     public abstract class Tween
     {
         internal UnityEngine.Object target;
+        internal object id;
         internal float duration, elapsed;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
         internal bool killed;
+        internal int loops = 1;
+        internal LoopType loopType;
 
         internal abstract void Apply(float t);
+
+        /// <summary>Begins the next loop; a yoyo loop runs from the end back.</summary>
+        internal virtual void Loop()
+        {
+        }
+    }
+
+    /// <summary>Tweens and callbacks run one after another.</summary>
+    public sealed class Sequence : Tween
+    {
+        private readonly Queue<object> steps = new Queue<object>();
+
+        public Sequence Append(Tween tween)
+        {
+            DOTween.Remove(tween);
+            steps.Enqueue(tween);
+            return this;
+        }
+
+        public Sequence AppendCallback(TweenCallback callback)
+        {
+            steps.Enqueue(callback);
+            return this;
+        }
+
+        internal override void Apply(float t)
+        {
+        }
+
+        internal void Next()
+        {
+            while (!killed && steps.Count > 0)
+            {
+                object step = steps.Dequeue();
+                if (step is TweenCallback callback)
+                {
+                    callback();
+                    continue;
+                }
+                var tween = (Tween)step;
+                TweenCallback done = tween.onComplete;
+                tween.onComplete = () =>
+                {
+                    done?.Invoke();
+                    Next();
+                };
+                DOTween.Add(tween);
+                return;
+            }
+            if (!killed) onComplete?.Invoke();
+        }
     }
 
     public abstract class Tweener : Tween
@@ -50,6 +111,11 @@ namespace DG.Tweening
             }
             setter(lerp(from, to, t));
         }
+
+        internal override void Loop()
+        {
+            if (loopType == LoopType.Yoyo) (from, to) = (to, from);
+        }
     }
 
     public static class DOTween
@@ -64,19 +130,52 @@ namespace DG.Tweening
             return tween;
         }
 
+        internal static void Remove(Tween tween) => running.Remove(tween);
+
+        public static Sequence Sequence() => Add(new Sequence());
+
+        public static Tweener To(Func<Vector3> getter, Action<Vector3> setter, Vector3 endValue, float duration) =>
+            Add(new ValueTweener<Vector3> { duration = duration, to = endValue, lerp = Vector3.LerpUnclamped, getter = getter, setter = setter });
+
+        /// <summary>Kills the tweens whose id or target is idOrTarget.</summary>
+        public static int Kill(object idOrTarget, bool complete = false)
+        {
+            int count = 0;
+            foreach (Tween tween in running.ToArray())
+            {
+                if (!Equals(tween.id, idOrTarget) && !ReferenceEquals(tween.target, idOrTarget)) continue;
+                tween.killed = true;
+                running.Remove(tween);
+                count++;
+            }
+            return count;
+        }
+
         private static void Step()
         {
             foreach (Tween tween in running.ToArray())
             {
-                if (tween.killed || tween.target == null)
+                if (tween.killed || (tween.target is not null && !tween.target))
                 {
                     running.Remove(tween);
+                    continue;
+                }
+                if (tween is Sequence sequence)
+                {
+                    running.Remove(sequence);
+                    sequence.Next();
                     continue;
                 }
                 tween.elapsed += Time.deltaTime;
                 bool end = tween.elapsed >= tween.duration - 1e-6f;
                 tween.Apply(end ? 1f : tween.elapsed / tween.duration);
                 if (!end) continue;
+                if (--tween.loops != 0)
+                {
+                    tween.elapsed = 0f;
+                    tween.Loop();
+                    continue;
+                }
                 running.Remove(tween);
                 tween.onComplete?.Invoke();
             }
@@ -85,6 +184,13 @@ namespace DG.Tweening
 
     public static class ShortcutExtensions
     {
+        public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false) =>
+            DOTween.Add(new ValueTweener<Vector3>
+            {
+                target = target, duration = duration, to = endValue, lerp = Vector3.LerpUnclamped,
+                getter = () => target.localPosition, setter = v => target.localPosition = v
+            });
+
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) =>
             DOTween.Add(new ValueTweener<Vector3>
             {
@@ -123,6 +229,20 @@ namespace DG.Tweening
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onComplete = action;
+            return t;
+        }
+
+        public static T SetId<T>(this T t, object id) where T : Tween
+        {
+            t.id = id;
+            return t;
+        }
+
+        /// <summary>Runs the tween loops times (-1 for ever).</summary>
+        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
+        {
+            t.loops = loops;
+            t.loopType = loopType;
             return t;
         }
     }

@@ -1,6 +1,7 @@
 // Stand-in for outside namespaces that the scripts import without using any of their types:
 // Unity Ads (UnityEngine.Advertisements), Unity's serialization attributes
-// (UnityEngine.Serialization) and the Fan library (Fan).
+// (UnityEngine.Serialization), the Fan library (Fan), Foundation's tasks (Foundation.Tasks) and
+// UniTask (Cysharp.Threading.Tasks).
 namespace UnityEngine.Advertisements
 {
 }
@@ -10,5 +11,13 @@ namespace UnityEngine.Serialization
 }
 
 namespace Fan
+{
+}
+
+namespace Foundation.Tasks
+{
+}
+
+namespace Cysharp.Threading.Tasks
 {
 }

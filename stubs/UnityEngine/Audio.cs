@@ -23,6 +23,10 @@ namespace UnityEngine
         {
         }
 
+        public void PlayOneShot(AudioClip shot, float volumeScale)
+        {
+        }
+
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
         {
         }
@@ -33,6 +37,8 @@ namespace UnityEngine
         public Color backgroundColor;
 
         public float orthographicSize = 5f;
+
+        public float aspect => (float)Screen.width / Screen.height;
 
         private float PixelsPerUnit => Screen.height / (2f * orthographicSize);
 

@@ -5,6 +5,7 @@ namespace UnityEngine
 {
     public class Rigidbody : Component
     {
+        public Vector3 velocity;
     }
 
     public class CharacterController : Collider
@@ -13,6 +14,9 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
+        public void SetBool(string name, bool value)
+        {
+        }
     }
 
     public class Animation : Behaviour

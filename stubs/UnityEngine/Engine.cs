@@ -58,6 +58,7 @@ namespace UnityEngine
             Application.quitting = false;
             PlayerPrefs.Reload();
             Social.Reset();
+            Physics.Reset();
             Advertisements.Advertisement.Reset();
             SceneManager.active = default;
         }
@@ -80,7 +81,11 @@ namespace UnityEngine
                 mb.started = true;
                 if (Call(mb, "Start", null) is IEnumerator routine) StartCoroutine(mb, routine, null);
             }
-            if (Time.timeScale > 0f) Send("FixedUpdate");
+            if (Time.timeScale > 0f)
+            {
+                Send("FixedUpdate");
+                Physics.Step();
+            }
             Send("Update");
             RunInvokes();
             RunCoroutines(false);

@@ -9,7 +9,8 @@ namespace UnityEngine
         private static readonly string[] names =
         {
             "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "",
-            "Tree", "Button", "Frog", "Floor", "DropThing", "ThrowStone", "NPC", "WupiLayer", "ItemCollider"
+            "Tree", "Button", "Frog", "Floor", "DropThing", "ThrowStone", "NPC", "WupiLayer", "ItemCollider",
+            "EnemyCollider"
         };
 
         public static int NameToLayer(string layerName) => Array.IndexOf(names, layerName);

@@ -75,6 +75,8 @@ namespace UnityEngine
         }
 
         public static T FindObjectOfType<T>() where T : Object => Engine.Components<T>(false).FirstOrDefault();
+
+        public static T[] FindObjectsOfType<T>() where T : Object => Engine.Components<T>(false).ToArray();
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -1,4 +1,4 @@
-// Stand-in for Unity's SpriteRenderer, MeshRenderer, Collider and Quaternion. Nothing is drawn: a
+// Stand-in for Unity's SpriteRenderer, MeshRenderer and Quaternion. Nothing is drawn: a
 // SpriteRenderer marks a thing of the world (the Host's show lists it with its position). A
 // Quaternion turns vectors as Unity's does; Euler angles are in degrees, applied z, x, then y.
 using System;
@@ -10,13 +10,13 @@ namespace UnityEngine
         public Color color = Color.white;
 
         public Vector2 size = new Vector2(1f, 1f);
+
+        public Sprite sprite;
+
+        public int sortingOrder;
     }
 
     public class MeshRenderer : Component
-    {
-    }
-
-    public class Collider : Component
     {
     }
 

@@ -41,6 +41,13 @@ namespace UnityEngine
             set => rotation = Quaternion.Euler(value);
         }
 
+        /// <summary>The object's own up (y) in the world; setting it turns the object about z.</summary>
+        public Vector3 up
+        {
+            get => rotation * Vector3.up;
+            set => rotation = Quaternion.Euler(0f, 0f, Mathf.Atan2(-value.x, value.y) * 57.29578f);
+        }
+
         /// <summary>A point of this transform's space in the world (scale left out, as it does not carry down).</summary>
         public Vector3 TransformPoint(Vector3 point) => position + rotation * point;
 

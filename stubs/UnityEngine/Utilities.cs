@@ -20,6 +20,8 @@ namespace UnityEngine
 
         public static int CeilToInt(float f) => (int)MathF.Ceiling(f);
 
+        public static int RoundToInt(float f) => (int)MathF.Round(f, MidpointRounding.ToEven);
+
         public static float Min(float a, float b) => a < b ? a : b;
 
         public static float Max(float a, float b) => a > b ? a : b;

@@ -10,9 +10,9 @@ using Xunit;
 
 public class LevelTests
 {
-    /// <summary>The things of the place that are shown.</summary>
+    /// <summary>The things of the place that are shown (the level's own things are of no prefab type).</summary>
     private static List<BaseWupi> Shown() =>
-        Engine.AllObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<BaseWupi>()).Where(w => w != null).ToList();
+        Engine.AllObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<BaseWupi>()).Where(w => w != null && w.prefabType != PrefabType.None).ToList();
 
     private static BaseWupi At(float x, float z, PrefabType type) =>
         Shown().Single(w => w.prefabType == type && w.transform.position == new Vector3(x, 0f, z));

@@ -1,0 +1,6 @@
+/// <summary>
+/// The player's assistants on the island.
+/// </summary>
+public enum AssistantName
+{
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// The dialog lines of the chat: a line is shown as a toast.
+/// </summary>
+public class DialogManage
+{
+    public void SetDialogShowIntervalByChatChild(string text, float interval)
+    {
+        TestToast.instance.MakeToast(text, interval);
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The hidden quest's step.
+/// </summary>
+public class HideTaskSystem
+{
+    public static HideTaskSystem instance = new HideTaskSystem();
+
+    public int hideTaskStep;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// A guard of the camp: his house and the day he came.
+/// </summary>
+public class Human
+{
+    public Vector3 house;
+
+    public long day;
+}

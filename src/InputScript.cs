@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's input: busy while a thing takes it, and the pointer.
+/// </summary>
+public class InputScript
+{
+    public static InputScript instance = new InputScript();
+
+    public bool ifInBusy;
+
+    public Behaviour mouse;
+}

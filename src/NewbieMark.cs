@@ -1,0 +1,9 @@
+/// <summary>
+/// The newbie guide's marks.
+/// </summary>
+public enum NewbieMark
+{
+    none,
+    touzi,
+    fenying
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// A fork on fire.
+/// </summary>
+public class OnFireFork : MonoBehaviour
+{
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// A sleeping animal of the shop on a closed chest.
+/// </summary>
+public class ShopAnimal : MonoBehaviour
+{
+    public void StartSleepAnim()
+    {
+    }
+}

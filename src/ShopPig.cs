@@ -1,0 +1,6 @@
+/// <summary>
+/// A sleeping animal of the shop on a closed chest.
+/// </summary>
+public class ShopPig : ShopAnimal
+{
+}

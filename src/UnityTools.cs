@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Helpers for art.
+/// </summary>
+public static class UnityTools
+{
+    public static Sprite FindSprite2(string name)
+    {
+        return Resources.Load<Sprite>("Sprite/" + name);
+    }
+}

@@ -1,0 +1,126 @@
+// Stand-in for Unity's colliders and trigger messages. A collider is a box round its object's
+// position (its size times the object's own scale, not turned). At each FixedUpdate, two enabled
+// colliders of active objects that overlap, one of them a trigger and one with a Rigidbody on its
+// object or above (or a CharacterController), send OnTriggerEnter to the scripts of both objects,
+// and OnTriggerExit once they part; a pair that is switched off or destroyed is forgotten without
+// a message. 2D colliders are plain components.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class Collider : Component
+    {
+        private bool isEnabled = true;
+
+        public bool enabled
+        {
+            get => isEnabled;
+            set => isEnabled = value;
+        }
+
+        public bool isTrigger;
+
+        public Vector3 center;
+
+        internal virtual Vector3 Size => Vector3.one;
+
+        public Rigidbody attachedRigidbody
+        {
+            get
+            {
+                for (Transform t = transform; t != null; t = t.parent)
+                    if (t.gameObject.GetComponent<Rigidbody>() is Rigidbody body) return body;
+                return null;
+            }
+        }
+
+        public bool CompareTag(string tag) => gameObject.tag == tag;
+
+        internal bool Overlaps(Collider other)
+        {
+            Vector3 a = transform.position + center, b = other.transform.position + other.center;
+            Vector3 sa = Scaled(Size, transform.localScale), sb = Scaled(other.Size, other.transform.localScale);
+            return Mathf.Abs(a.x - b.x) * 2f < Mathf.Abs(sa.x) + Mathf.Abs(sb.x)
+                && Mathf.Abs(a.y - b.y) * 2f < Mathf.Abs(sa.y) + Mathf.Abs(sb.y)
+                && Mathf.Abs(a.z - b.z) * 2f < Mathf.Abs(sa.z) + Mathf.Abs(sb.z);
+        }
+
+        private static Vector3 Scaled(Vector3 size, Vector3 scale) => new Vector3(size.x * scale.x, size.y * scale.y, size.z * scale.z);
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 size = Vector3.one;
+
+        internal override Vector3 Size => size;
+    }
+
+    public class SphereCollider : Collider
+    {
+        public float radius = 0.5f;
+
+        internal override Vector3 Size => Vector3.one * (radius * 2f);
+    }
+
+    public class CapsuleCollider : Collider
+    {
+        public float radius = 0.5f;
+
+        public float height = 2f;
+
+        internal override Vector3 Size => new Vector3(radius * 2f, height, radius * 2f);
+    }
+
+    public class Collider2D : Behaviour
+    {
+    }
+
+    public class BoxCollider2D : Collider2D
+    {
+    }
+
+    public static class Physics
+    {
+        private static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+        internal static void Reset() => touching.Clear();
+
+        /// <summary>Sends the trigger messages of this step.</summary>
+        internal static void Step()
+        {
+            Collider[] all = Engine.Components<Collider>(false).Where(c => c.enabled).ToArray();
+            var now = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < all.Length; i++)
+                for (int j = i + 1; j < all.Length; j++)
+                {
+                    Collider a = all[i], b = all[j];
+                    Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+                    bool moving = ra != null || rb != null || a is CharacterController || b is CharacterController;
+                    if ((a.isTrigger || b.isTrigger) && moving && (ra == null || ra != rb) && a.Overlaps(b)) now.Add((a, b));
+                }
+            foreach (var pair in touching.ToArray())
+            {
+                if (now.Contains(pair)) continue;
+                touching.Remove(pair);
+                if (Live(pair.Item1) && Live(pair.Item2)) Send(pair, "OnTriggerExit");
+            }
+            foreach (var pair in now)
+                if (touching.Add(pair)) Send(pair, "OnTriggerEnter");
+        }
+
+        private static bool Live(Collider c) => !c.destroyed && c.enabled && c.gameObject.activeInHierarchy;
+
+        private static void Send((Collider a, Collider b) pair, string message)
+        {
+            Tell(pair.a, pair.b, message);
+            if (Live(pair.a) && Live(pair.b)) Tell(pair.b, pair.a, message);
+        }
+
+        private static void Tell(Collider to, Collider other, string message)
+        {
+            foreach (MonoBehaviour mb in to.gameObject.GetComponents<MonoBehaviour>())
+                if (mb.isActiveAndEnabled) Engine.Call(mb, message, other);
+        }
+    }
+}
