@@ -1,6 +1,7 @@
 /// <summary>
-/// The player's assistants on the island.
+/// The player's assistants on the island, each found by its object's name.
 /// </summary>
 public enum AssistantName
 {
+    laola
 }

@@ -17,7 +17,7 @@ public class HandWupingItem : MonoBehaviour
 
     private bool selected;
 
-    private void Start()
+    private void Awake()
     {
         this.btn.onClick.AddListener(this.Click);
     }

@@ -115,7 +115,7 @@ public static partial class LevelScene
     }
 
     /// <summary>
-    /// The storage list: free/max, its rows, its filters (food, traps, materials), the take and
+    /// The storage list: free/max, its rows, its filters (food, traps, all), the take and
     /// drop buttons of a picked row, and its close button.
     /// </summary>
     private static void StoreList(Transform canvas)
@@ -127,7 +127,7 @@ public static partial class LevelScene
         store.gridParent = GameScenes.Make<RectTransform>("gridParent", list);
         store.lookShiwuBtn = Button("lookShiwuBtn", list, () => store.SelectLookOne(1), true);
         store.lookTrapBtn = Button("lookTrapBtn", list, () => store.SelectLookOne(3), true);
-        store.lookOtherBtn = Button("lookOtherBtn", list, () => store.SelectLookOne(4), true);
+        store.lookOtherBtn = Button("lookOtherBtn", list, () => store.SelectLookOne(0), true);
         store.dropBtn = Button("dropBtn", list, store.SureOrNotDropYingdiThing, false);
         store.getBtn = Button("getBtn", list, store.GetLastSelectThing, false);
         Button("closeBtn", list, store.CloseStoreList, true);

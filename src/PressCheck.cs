@@ -1,10 +1,11 @@
 using System;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 /// <summary>
 /// A button of a thing of the world: a press runs its function.
 /// </summary>
-public class PressCheck : MonoBehaviour
+public class PressCheck : MonoBehaviour, IPointerDownHandler
 {
     public Transform checkRenderId;
 
@@ -13,5 +14,13 @@ public class PressCheck : MonoBehaviour
     public void SetFunction(Action function)
     {
         this.function = function;
+    }
+
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        if (this.function != null)
+        {
+            this.function();
+        }
     }
 }
