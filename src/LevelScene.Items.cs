@@ -7,8 +7,9 @@ public static partial class LevelScene
     /// <summary>
     /// The things the player opens, builds, stores, plants, traps and meets, in a row north of
     /// door1's start (4 apart, the way the joystick walks), a trap at the start, with the managers
-    /// and the HUD they reach, and the tags of the player's colliders. Each thing has a trigger round it and its parts as children named after
-    /// its fields; a button is named after its handler where no field names it.
+    /// and the HUD they reach, and the tags of the player's colliders. Each thing has a trigger
+    /// round it and its parts as children named after its fields; a button is named after its
+    /// handler where no field names it.
     /// </summary>
     private static void BuildItems(GameObject managers, GameObject door1, Transform canvas)
     {
