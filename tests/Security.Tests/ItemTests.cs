@@ -232,6 +232,17 @@ public class ItemTests
     }
 
     [Fact]
+    public void TheBarriersFoodGrowsWithTheHoursUpTo480()
+    {
+        Level();
+        BarriorWupi barrier = Thing<BarriorWupi>();
+        barrier.GetType().GetField("currentFood", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(barrier, 478);
+        GameManager.instance.dayCount += 3;
+        Engine.Seconds(0.1f);
+        Assert.Equal(480, Field<int>(barrier, "currentFood"));
+    }
+
+    [Fact]
     public void TheFenceCountsEnemiesAndBreaksTheSignpostStopsABladeAndBothRecycle()
     {
         Level();
