@@ -1,4 +1,4 @@
-// Stand-in for Unity's MeshFilter, Mesh, Bounds and BoxCollider as plain data: a mesh keeps only
+// Stand-in for Unity's MeshFilter, Mesh and Bounds as plain data: a mesh keeps only
 // its bounds (a unit box unless set), and nothing is drawn or simulated.
 namespace UnityEngine
 {
@@ -23,9 +23,5 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         public Mesh mesh = new Mesh();
-    }
-
-    public class BoxCollider : Collider
-    {
     }
 }
