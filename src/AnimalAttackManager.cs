@@ -45,11 +45,24 @@ public class AnimalAttackManager : MonoBehaviour
     private void Awake()
     {
         instance = this;
+        StartCoroutine(CheckStatusWhenAwake());
     }
 
+    /// <summary>
+    /// Takes the raid level chosen in the home menu, if one was, and reports it once the level is
+    /// awake.
+    /// </summary>
     private IEnumerator CheckStatusWhenAwake()
     {
-        yield break;
+        if (!PlayerPrefs.HasKey(AnimalAttackChose.AttackLevelKey))
+        {
+            yield break;
+        }
+        this.animalAttackLevel = PlayerPrefs.GetInt(AnimalAttackChose.AttackLevelKey);
+        PlayerPrefs.DeleteKey(AnimalAttackChose.AttackLevelKey);
+        PlayerPrefs.Save();
+        yield return null;
+        Debug.Log("Animal raid at level " + this.animalAttackLevel);
     }
 
     //将动物的移动隐藏

@@ -183,11 +183,13 @@ public class BaseHomeWupi : BaseWupi {
 	// RVA: 0xE6A6D0 Offset: 0xE6A6D0 VA: 0xE6A6D0 Slot: 12
 	public override void BeShow(UnityEngine.Vector3 pos, float scal, string tag, int status, bool isFirstBuild) {
 		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		this.baseAI.BeActive(this.home.position);
 	}
 	
 	// RVA: 0xE6BDD4 Offset: 0xE6BDD4 VA: 0xE6BDD4 Slot: 13
 	public override void BeHidden() {
 		base.BeHidden();
+		this.baseAI.BeHidden();
 	}
 	
 	// RVA: 0xE6BE94 Offset: 0xE6BE94 VA: 0xE6BE94

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// Every virtual member here has an empty body, so a subclass that does not override one gets a
-/// call that does nothing.
+/// Every virtual member here but BeCatch has an empty body, so a subclass that does not override
+/// one gets a call that does nothing.
 /// </summary>
 public class BaseAI : MonoBehaviour
 {
@@ -37,6 +37,7 @@ public class BaseAI : MonoBehaviour
 
 	public virtual void BeCatch()
 	{
+		this.isCatched = true;
 	}
 
 	public virtual void SetGone()
@@ -112,6 +113,39 @@ public class BaseAI : MonoBehaviour
 	{
 	}
 
+	/// <summary>
+	/// Walks to target in the given seconds through moveX and moveY, which are zero again there.
+	/// </summary>
+	public void MoveTo(Vector3 target, float seconds)
+	{
+		this.moveX = (target.x - base.transform.position.x) / seconds;
+		this.moveY = (target.y - base.transform.position.y) / seconds;
+		base.CancelInvoke("EndMoveTo");
+		base.Invoke("EndMoveTo", seconds);
+	}
+
+	private void EndMoveTo()
+	{
+		this.moveX = 0f;
+		this.moveY = 0f;
+	}
+
+	/// <summary>
+	/// The animal breaks down: it stops where it is.
+	/// </summary>
+	public void BreakDown()
+	{
+		this.StopMove();
+	}
+
+	/// <summary>
+	/// A fish that comes into water is no longer warned.
+	/// </summary>
+	protected void WarningFishClear()
+	{
+		this.isDanger = false;
+	}
+
 	protected void CheckCatchDieType(int dieType, Wuping wp)
 	{
 	}
@@ -182,4 +216,58 @@ public class BaseAI : MonoBehaviour
 	public bool isAnimalAttack;
 
 	protected bool inWater;
+
+	public bool isDanger
+	{
+		get { return this.ifDanger; }
+		set { this.ifDanger = value; }
+	}
+
+	public bool isInWater
+	{
+		get { return this.inWater; }
+		set { this.inWater = value; }
+	}
+
+	public string animalName
+	{
+		get { return this.animName; }
+		set { this.animName = value; }
+	}
+
+	/// <summary>
+	/// The level's Danger.
+	/// </summary>
+	public Danger danger
+	{
+		get { return Danger.instance; }
+	}
+
+	public enum RunState
+	{
+		Normal,
+		Run
+	}
+
+	public RunState state;
+
+	public bool isCatched;
+
+	public float moveX;
+
+	public float moveY;
+
+	public int eatType;
+
+	public string insideName;
+
+	public bool isPerformance;
+
+	public int performanceType;
+
+	public Transform move2Point;
+
+	public PlayerController wolfController;
+
+	public GameObject wolfPhoneObj;
 }

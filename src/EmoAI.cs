@@ -174,9 +174,7 @@ public partial class EmoAI : BaseAI
 		}
 		else
 		{
-			// The left branch negates the current smoke scale instead of forcing it negative, so
-			// calling it twice flips it back.
-			localScale2.x = -localScale2.x;
+			localScale2.x = -Mathf.Abs(localScale2.x);
 		}
 		this.smokeObj.transform.localScale = localScale2;
 	}

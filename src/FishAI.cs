@@ -132,11 +132,10 @@ public class FishAI : BaseAI
 				}
 				else
 				{
-					// This turns the sprite at random, but moveX keeps its old sign, so the facing
-					// and direction can disagree.
+					// The fish turns at random and swims the way it faces.
 					this.SetFaceRight((float)EUnityTools.GetRandomInt(0, 100) > 50f);
 					float num = (float)EUnityTools.GetRandomInt(10, 30);
-					if (this.moveX > 0f)
+					if (this.faceRight)
 					{
 						this.moveX = num;
 					}
@@ -178,7 +177,7 @@ public class FishAI : BaseAI
 		}
 		else
 		{
-			localScale2.x = -localScale2.x;
+			localScale2.x = -Mathf.Abs(localScale2.x);
 		}
 		this.smokeObj.transform.localScale = localScale2;
 	}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Clips;
 using UnityEngine;
 
-public class FrogHome : BaseHome
+public partial class FrogHome : BaseHome
 {
 	/// <summary>
 	/// With a preset frog the first natural spawn waits 900 ticks; without one it comes after about

@@ -105,6 +105,7 @@ public static partial class HomeScene
         select.settingsIndex = SettingsPanel();
         SceneDetailIndex detail = Panel<SceneDetailIndex>("sceneDetailIndex");
         Button("startBtn", detail.transform, detail.StartLevel);
+        detail.animalAttackChose = AttackChose(detail.transform);
         select.sceneDetailIndex = detail;
         RechargeIndex recharge = Panel<RechargeIndex>("rechargeIndex");
         recharge.doubleItems = new IndexRechargeDoubleItem[] { Placeholder.Fill(GameScenes.Make<IndexRechargeDoubleItem>("doubleItem", recharge.transform)) };

@@ -441,7 +441,16 @@ public partial class PeoplePlayer : MonoBehaviour
 
     private void NoneWudi() { }
 
-    public void TodoFishing() { }
+    /// <summary>
+    /// Fishes at the fishing spot when it can fish.
+    /// </summary>
+    public void TodoFishing()
+    {
+        if (this.fishingEnter != null && this.fishingEnter.CanFishing())
+        {
+            this.fishingEnter.StartFishing();
+        }
+    }
 
     private void EndTheFishing() { }
 

@@ -9,7 +9,6 @@ public class SongshuAI : BaseAI
 
 	private float idleWalkTime = 0.0f;
 		
-	public float moveX, moveY;
 	public float speed;
 
 	float speedNormal = 1f;

@@ -8,7 +8,6 @@ public class TuboshuAI : BaseAI
 
 	private float idleWalkTime = 0.0f;
 		
-	public float moveX, moveY;
 	public float speed;
 
 	float speedNormal = 1f;
@@ -66,8 +65,6 @@ public class TuboshuAI : BaseAI
 	public void ToIdle()
 	{
 		anim.SetBool("run", false);
-
-		idleWalkTime = UnityEngine.Random.Range(5.0f, 10f);
 	}
 
 	void ToRun()

@@ -8,7 +8,6 @@ public class TuziAI : BaseAI
 
 	private float idleWalkTime = 0.0f;
 		
-	public float moveX, moveY;
 	public float speed;
 
 	float speedNormal = 1f;

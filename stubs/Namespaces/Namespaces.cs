@@ -1,7 +1,8 @@
 // Stand-in for outside namespaces that the scripts import without using any of their types:
 // Unity Ads (UnityEngine.Advertisements), Unity's serialization attributes
 // (UnityEngine.Serialization), the Fan library (Fan), Foundation's tasks (Foundation.Tasks) and
-// UniTask (Cysharp.Threading.Tasks).
+// UniTask (Cysharp.Threading.Tasks), and the animation clips' (Clips) and settings' (Config)
+// namespaces.
 namespace UnityEngine.Advertisements
 {
 }
@@ -19,5 +20,13 @@ namespace Foundation.Tasks
 }
 
 namespace Cysharp.Threading.Tasks
+{
+}
+
+namespace Clips
+{
+}
+
+namespace Config
 {
 }

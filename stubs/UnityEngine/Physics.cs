@@ -72,6 +72,14 @@ namespace UnityEngine
         internal override Vector3 Size => new Vector3(radius * 2f, height, radius * 2f);
     }
 
+    /// <summary>What OnCollisionEnter gets: the other object.</summary>
+    public class Collision
+    {
+        public GameObject gameObject;
+
+        public Transform transform => gameObject.transform;
+    }
+
     public class Collider2D : Behaviour
     {
     }

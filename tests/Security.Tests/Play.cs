@@ -81,6 +81,10 @@ public static class Play
         return server;
     }
 
+    /// <summary>The field of that name, public or not, of the owner.</summary>
+    public static System.Reflection.FieldInfo Field(object owner, string name) =>
+        owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+
     public static string Text(string name) => Find(name).GetComponent<UnityEngine.UI.Text>().text;
 
     /// <summary>Loads a scene as the scripts do and runs the frame that completes the load.</summary>

@@ -1,0 +1,13 @@
+/// <summary>
+/// The consumables that a reward gives, by name.
+/// </summary>
+public static class Consumables
+{
+    /// <summary>
+    /// num of the named consumable: each counts one.
+    /// </summary>
+    public static int PropsForType(string name, int num)
+    {
+        return num;
+    }
+}
