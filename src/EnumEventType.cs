@@ -3,5 +3,6 @@
 /// </summary>
 public enum EnumEventType
 {
-    SHOUQUAN_CHANGE
+    SHOUQUAN_CHANGE,
+    NEW_TASK_GET
 }

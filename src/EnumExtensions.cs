@@ -151,6 +151,11 @@ public static class EnumExtensions
     {
         public int cid => (int)bt;
 
+        /// <summary>
+        /// The thing's place in the build table, which the task table names.
+        /// </summary>
+        public int indexTable => (int)bt;
+
         public string Name => BuildThingManager.instance.GetData(bt).code;
 
         public BuildThingType type => BuildThingManager.instance.GetData(bt).type;

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The colour of an item's class in lists.
 /// </summary>
-public static class FanTools
+public static partial class FanTools
 {
     public static Color GetColorById(int classId)
     {

@@ -1,7 +1,7 @@
 /// <summary>
 /// Gives items to the player's bag.
 /// </summary>
-public class HandManager
+public partial class HandManager
 {
     public static HandManager instance = new HandManager();
 

@@ -87,8 +87,11 @@ public static partial class HomeScene
         select.taskNumRect = GameScenes.Make<RectTransform>("taskNum", taskButton);
         select.taskNumBoxRect = GameScenes.Make<Image>("taskNumBox", select.taskNumRect).rectTransform;
         select.taskNumText = Text("taskNumText", select.taskNumBoxRect, "").rectTransform;
+        canvas.gameObject.AddComponent<TaskControlManager>();
         TaskManager taskManager = canvas.gameObject.AddComponent<TaskManager>();
         taskManager.getAwardImage = GameScenes.Make<Image>("taskAwardImage", taskButton, false).gameObject;
+        // The home has no task boards: blank ones without slots.
+        Placeholder.Fill(taskManager);
         globals.taskController = taskManager;
 
         select.plantIndex = ListPanel<IndexPlant>("plantIndex");

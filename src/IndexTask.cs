@@ -7,7 +7,8 @@ using Events.Data;
 using Admin;
 
 /// <summary>
-/// Task list panel. It slides in and out, and on open it triggers a new-player guide step.
+/// Task list panel: a row for each big task the player holds. It slides in and out, and on open it
+/// triggers a new-player guide step.
 /// </summary>
 public class IndexTask : BaseIndex
 {
@@ -15,7 +16,7 @@ public class IndexTask : BaseIndex
     public ScrollRect scroRect;
     private string prefabObj = ResPath.GetPrefabPath("IndexTaskItem");
     public LangTextCls[] langTexts;
-    private List<IndexTaskItem> items;
+    private List<IndexTaskItem> items = new List<IndexTaskItem>();
 
     public override void OpenIndex()
     {
@@ -31,6 +32,15 @@ public class IndexTask : BaseIndex
 
             RectTransform rectTran = GetComponent<RectTransform>();
             rectTran.localPosition = new Vector3(0.0F, 0.0F, 0.0F);
+
+            items.ForEach(i => Destroy(i.gameObject));
+            items.Clear();
+            foreach (TaskParam param in TaskControlManager.instance.currentTasksDic.Values)
+            {
+                IndexTaskItem item = Instantiate(Resources.Load<IndexTaskItem>(prefabObj), grid);
+                items.Add(item);
+                item.ShowTask(param);
+            }
 
             StartCoroutine(LazySelectTop());
 

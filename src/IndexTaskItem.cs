@@ -22,9 +22,10 @@ public class IndexTaskItem : MonoBehaviour
     }
 
     /// <summary>
-    /// This is empty, so ShowTask only stores the parameter.
+    /// The task's name, region, progress and time left.
     /// </summary>
     public void ShowTaskText()
     {
+        finishTime.text = myParam.BaseInfo["Name"] + " (" + myParam.BaseInfo["Region"] + ") " + myParam.schedule[0] + "/" + myParam.schedule[1] + " " + FanTools.TurnSecondToTime(myParam.timingSave);
     }
 }

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Builds the level scene (1) as its scene file would, for the level in GameData.gameLevel: the
 /// managers, the player's object door1 at the start of the level's place, the opening curtain, the
-/// weather, the player with the camera and the HUD, and the things the player uses.
+/// weather, the player with the camera and the HUD, the things the player uses and the task board.
 /// </summary>
 public static partial class LevelScene
 {
@@ -32,6 +32,7 @@ public static partial class LevelScene
         BuildPlayer(managers, gameManager.door1, canvas);
         BuildItems(managers, gameManager.door1, canvas);
         BuildExit(managers, gameManager.door1, canvas);
+        BuildTasks(managers, canvas);
         // The training level.
         if (GameData.gameLevel == 13)
         {

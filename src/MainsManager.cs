@@ -5,14 +5,14 @@ using UnityEngine;
 /// <summary>
 /// The game's main save: the player's bag (PlayerDataManager's) and the camp boxes taken out.
 /// </summary>
-public class MainsManager
+public partial class MainsManager
 {
     public static MainsManager instance = new MainsManager();
 
     public MainSave mainSave = new MainSave();
 
     [Serializable]
-    public class MainSave
+    public partial class MainSave
     {
         public Dictionary<int, int> handThings
         {

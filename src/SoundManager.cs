@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// The game's sound, as the settings allow it (StorageManager.soundValue 0 is on).
 /// </summary>
-public class SoundManager : MonoBehaviour
+public partial class SoundManager : MonoBehaviour
 {
     public static SoundManager instance;
 

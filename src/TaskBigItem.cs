@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Inspector-wired card for one task; most methods have empty bodies, so only SetNum changes what
-/// is shown.
+/// Inspector-wired card for one big task: its name and region, progress and time left; a card
+/// without a task is hidden.
 /// </summary>
 public class TaskBigItem : MonoBehaviour
 {
@@ -30,6 +30,30 @@ public class TaskBigItem : MonoBehaviour
 
     int id;
     public bool isHomeIndex;
+
+    public TaskParam bigParam;
+
+    public Text leftTimeTask;
+
+    /// <summary>
+    /// Shows the task; time, when given (0 or more), is its seconds left.
+    /// </summary>
+    public void InitMySelf(TaskParam param, float time = -1f)
+    {
+        this.bigParam = param;
+        base.gameObject.SetActive(param != null);
+        if (param == null)
+        {
+            return;
+        }
+        if (time >= 0f)
+        {
+            param.timingSave = time;
+        }
+        this.introText.text = param.BaseInfo["Name"] + " (" + param.BaseInfo["Region"] + ")";
+        this.numText.text = param.schedule[0] + "/" + param.schedule[1];
+        this.leftTimeTask.text = FanTools.TurnSecondToTime(param.timingSave);
+    }
 
     public void SetActive(Sprite action,Sprite wp,Sprite weather,TaskParam param,int ii){
     }

@@ -3,18 +3,11 @@ using UnityEngine;
 
 /// <summary>
 /// The part of the task manager that the home screen uses: the award badge and the mastery
-/// level. (TaskManager.cs joins the build later; its Awake then sets instance.)
+/// level.
 /// </summary>
 public partial class TaskManager : MonoBehaviour
 {
-    public static TaskManager instance;
-
     public GameObject getAwardImage;
-
-    private void Awake()
-    {
-        instance = this;
-    }
 
     public void ShowGetAwardImage(bool show)
     {

@@ -458,12 +458,11 @@ public partial class TaskManager : MonoBehaviour {
             }
 
             //大任务数据重置-增加，如果
-            int ids = 0;
+            int ids = Array.FindIndex(bigItems, b => b.bigParam != null && b.bigParam.id == param.id);
 
 
             if (ids != -1) {
 
-                // Writes the count to big slot 0.
                 bigItems[ids].bigParam.schedule = new int[] { count, param.schedule[1] };
                 //执行渲染
                 bigItems[ids].InitMySelf(bigItems[ids].bigParam);
@@ -521,7 +520,7 @@ public partial class TaskManager : MonoBehaviour {
                     }
 
 
-                } else {
+                } else if (item.smallParam.id == param.id) {
                     item.smallParam.schedule = new int[] { count, param.schedule[1] };
                 }
                 item.InitMySelf(item.smallParam);

@@ -1,7 +1,7 @@
 /// <summary>
 /// A quest: progress is currentNum against totalNum, and the add fields are the rewards.
 /// </summary>
-public class TaskParam
+public partial class TaskParam
 {
     public int weather;
     public TaskType taskType;

@@ -2,8 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Compact task card; every method body is empty, so setting its fields alone changes nothing on
-/// screen.
+/// Compact card of a timed task: its name and progress.
 /// </summary>
 public class TaskSmallItem : MonoBehaviour
 {
@@ -17,11 +16,20 @@ public class TaskSmallItem : MonoBehaviour
     public Image weatherImage;
     public Image backImage;
 
+    public TaskParam smallParam;
+
+    public void InitMySelf(TaskParam param)
+    {
+        this.smallParam = param;
+        this.SetNum(param);
+    }
+
     public void SetActive(Sprite action,Sprite wp,Sprite weather,TaskParam param,bool ifBigWidth){
     }
 
     public void SetNum(TaskParam param)
     {
+        this.numText.text = param.BaseInfo["Name"] + " " + param.schedule[0] + "/" + param.schedule[1];
     }
 
     public void SetHidden()

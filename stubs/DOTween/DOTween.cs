@@ -1,7 +1,8 @@
 // Stand-in for DOTween (DG.Tweening): a tween moves its value from the start to the end over its
 // duration in the frame loop, then sets the end value and calls OnComplete; with loops it runs
 // again (a yoyo loop runs back). A sequence runs its tweens and callbacks one after another.
-// Tweens are killed by id or target. Eases are kept but every tween moves linearly.
+// Tweens are killed by id or target, and a delay holds a tween back. Eases are kept but every
+// tween moves linearly.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -28,7 +29,7 @@ namespace DG.Tweening
     {
         internal UnityEngine.Object target;
         internal object id;
-        internal float duration, elapsed;
+        internal float duration, elapsed, delay;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
         internal bool killed;
@@ -160,6 +161,11 @@ namespace DG.Tweening
                     running.Remove(tween);
                     continue;
                 }
+                if (tween.delay > 0f)
+                {
+                    tween.delay -= Time.deltaTime;
+                    continue;
+                }
                 if (tween is Sequence sequence)
                 {
                     running.Remove(sequence);
@@ -190,6 +196,31 @@ namespace DG.Tweening
                 target = target, duration = duration, to = endValue, lerp = Vector3.LerpUnclamped,
                 getter = () => target.localPosition, setter = v => target.localPosition = v
             });
+
+        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false) =>
+            DOTween.Add(new ValueTweener<Vector3>
+            {
+                target = target, duration = duration, to = endValue, lerp = Vector3.LerpUnclamped,
+                getter = () => target.position, setter = v => target.position = v
+            });
+
+        public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration, bool snapping = false) =>
+            DOTween.Add(new ValueTweener<float>
+            {
+                target = target, duration = duration, to = endValue, lerp = (a, b, t) => a + (b - a) * t,
+                getter = () => target.localPosition.x,
+                setter = x => target.localPosition = new Vector3(x, target.localPosition.y, target.localPosition.z)
+            });
+
+        public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false) =>
+            DOTween.Add(new ValueTweener<float>
+            {
+                target = target, duration = duration, to = endValue, lerp = (a, b, t) => a + (b - a) * t,
+                getter = () => target.localPosition.y,
+                setter = y => target.localPosition = new Vector3(target.localPosition.x, y, target.localPosition.z)
+            });
+
+        public static int DOKill(this Transform target, bool complete = false) => DOTween.Kill(target, complete);
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) =>
             DOTween.Add(new ValueTweener<Vector3>
@@ -237,6 +268,15 @@ namespace DG.Tweening
             t.id = id;
             return t;
         }
+
+        public static T SetDelay<T>(this T t, float delay) where T : Tween
+        {
+            t.delay = delay;
+            return t;
+        }
+
+        /// <summary>A tween runs from when it is made; Play returns it.</summary>
+        public static T Play<T>(this T t) where T : Tween => t;
 
         /// <summary>Runs the tween loops times (-1 for ever).</summary>
         public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween

@@ -1,0 +1,9 @@
+/// <summary>
+/// The opals a finished task gives.
+/// </summary>
+public partial class HandManager
+{
+    public void GetOpalFormTask(int num, int taskId)
+    {
+    }
+}
