@@ -141,7 +141,12 @@ public class Constants
 
 	public static Dictionary<int, int> sceneMainTaskDayMap;
 
-	public static Dictionary<int, HideTask[]> sceneHideTaskMap;
+	public static Dictionary<int, HideTask[]> sceneHideTaskMap = new Dictionary<int, HideTask[]>
+	{
+		{ 1, new HideTask[] { HideTask.HelpChuansanjia, HideTask.StrangeStone } },
+		{ 3, new HideTask[] { HideTask.DibaoTianxing, HideTask.Gouyu } },
+		{ 4, new HideTask[] { HideTask.Odin, HideTask.HelpOldMan } }
+	};
 
 	public static Dictionary<int, string[]> scenePerfectJiangliMap;
 

@@ -1,7 +1,7 @@
 /// <summary>
 /// The dialog lines of the chat: a line is shown as a toast.
 /// </summary>
-public class DialogManage
+public partial class DialogManage
 {
     public void SetDialogShowIntervalByChatChild(string text, float interval)
     {

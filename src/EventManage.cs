@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Game events of the hidden things.
 /// </summary>
-public class EventManage
+public partial class EventManage
 {
     public static EventManage Instance = new EventManage();
 

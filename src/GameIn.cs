@@ -4,7 +4,7 @@ using UnityEngine;
 /// The gourd quest in the level: the player's gems and gourds (items of the player's bag, by
 /// InItemId), whether the player may touch things, and the camera's stay at a point.
 /// </summary>
-public class GameIn
+public partial class GameIn
 {
     private static readonly InItemId[] hulus = { InItemId.橙葫芦, InItemId.红葫芦, InItemId.紫葫芦, InItemId.紫色葫芦 };
 

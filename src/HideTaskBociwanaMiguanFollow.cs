@@ -10,6 +10,7 @@ public class HideTaskBociwanaMiguanFollow : MonoBehaviour
 {
 	private void Awake()
 	{
+		instance = this;
 	}
 
 	private void Start()
@@ -57,6 +58,7 @@ public class HideTaskBociwanaMiguanFollow : MonoBehaviour
 	{
 		// While this is set, FixedUpdate picks no new targets until ResetMustTarget is called.
 		mustGoTarget = true;
+		transform.DOKill(false);
 		transform.DOLocalMove(mustPos, 1f, false);
 	}
 
@@ -87,7 +89,7 @@ public class HideTaskBociwanaMiguanFollow : MonoBehaviour
 		targetPos = vector;
 		transform.DOKill(false);
 		ToRun();
-		transform.DOLocalMove((targetPos - vector).normalized * num3, num3, false).OnComplete(ToIdle);
+		transform.DOLocalMove(targetPos, num3, false).OnComplete(ToIdle);
 	}
 
 	public static HideTaskBociwanaMiguanFollow instance;

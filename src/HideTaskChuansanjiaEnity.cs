@@ -102,9 +102,7 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		}
 		preMoveX = hitInfo.point.x;
 		preMoveY = hitInfo.point.y;
-		// The x difference is start minus target, so the angle measures toward the start. For
-		// example, target 10 right and 0 up gives atan2(0, -10) = 180 degrees.
-		float a = Mathf.Atan2(hitInfo.point.y - findThingWupi.chuanSanjia.transform.GetChild(0).position.y, 0f - hitInfo.point.x + findThingWupi.chuanSanjia.transform.GetChild(0).position.x);
+		float a = Mathf.Atan2(hitInfo.point.y - findThingWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - findThingWupi.chuanSanjia.transform.GetChild(0).position.x);
 		easyAngle = (int)(a * 180f / (float)Math.PI);
 		moveX = findThingWupi.chuanSanjia.transform.GetChild(0).position.x;
 		moveY = findThingWupi.chuanSanjia.transform.GetChild(0).position.y;
@@ -144,7 +142,7 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		}
 		preMoveX = hitInfo.point.x;
 		preMoveY = hitInfo.point.y;
-		float a = Mathf.Atan2(hitInfo.point.y - maroonedWupi.chuanSanjia.transform.GetChild(0).position.y, 0f - hitInfo.point.x + maroonedWupi.chuanSanjia.transform.GetChild(0).position.x);
+		float a = Mathf.Atan2(hitInfo.point.y - maroonedWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - maroonedWupi.chuanSanjia.transform.GetChild(0).position.x);
 		easyAngle = (int)(a * 180f / (float)Math.PI);
 		moveX = maroonedWupi.chuanSanjia.transform.GetChild(0).position.x;
 		moveY = maroonedWupi.chuanSanjia.transform.GetChild(0).position.y;
@@ -168,7 +166,7 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves a fixed step each physics tick and stops within 5 units of (moveX, moveY).
+	/// Moves a fixed step each physics tick and stops within 5 units of the hit (preMoveX, preMoveY).
 	/// </summary>
 	private void FixedUpdate()
 	{
@@ -176,9 +174,7 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		{
 			runTime += Time.fixedDeltaTime;
 			Transform transform = base.transform.GetChild(0);
-			// moveX and moveY are both the target and the stepping position. ToMove adds to them
-			// before placing the child, so this distance stays near the step size.
-			if (FastUtils.GetDistance(transform.position.x, transform.position.y, moveX, moveY) <= 5f)
+			if (FastUtils.GetDistance(transform.position.x, transform.position.y, preMoveX, preMoveY) <= 5f)
 			{
 				FirstStop();
 			}

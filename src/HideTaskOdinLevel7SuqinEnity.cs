@@ -72,8 +72,7 @@ public class HideTaskOdinLevel7SuqinEnity : MonoBehaviour
 
     public void EndPlayMusic()
     {
-        // Invoke by name targets a method; it does not start this coroutine.
-        Invoke("FinishPeopleTalk", 1f);
+        StartCoroutine(utils.DelayWork(1f, () => StartCoroutine(FinishPeopleTalk())));
         buttons.SetActive(false);
         // Both the zither and this object fade to transparent over 1 second.
         iTween.FadeTo(suqinRender.gameObject, iTween.Hash(new object[]

@@ -1,7 +1,7 @@
 /// <summary>
 /// The hidden quest's step.
 /// </summary>
-public class HideTaskSystem
+public partial class HideTaskSystem
 {
     public static HideTaskSystem instance = new HideTaskSystem();
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The player's input: busy while a thing takes it, and the pointer.
 /// </summary>
-public class InputScript
+public partial class InputScript
 {
     public static InputScript instance = new InputScript();
 

@@ -5,7 +5,8 @@ using UnityEngine.UI;
 /// <summary>
 /// Builds the level scene (1) as its scene file would, for the level in GameData.gameLevel: the
 /// managers, the player's object door1 at the start of the level's place, the opening curtain, the
-/// weather, the player with the camera and the HUD, the things the player uses and the task board.
+/// weather, the player with the camera and the HUD, the things the player uses, the task board and
+/// the level's hidden quests.
 /// </summary>
 public static partial class LevelScene
 {
@@ -33,6 +34,7 @@ public static partial class LevelScene
         BuildItems(managers, gameManager.door1, canvas);
         BuildExit(managers, gameManager.door1, canvas);
         BuildTasks(managers, canvas);
+        BuildQuests(managers, gameManager.door1, canvas);
         // The training level.
         if (GameData.gameLevel == 13)
         {

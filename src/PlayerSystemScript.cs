@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The player's HUD parts, found by name.
 /// </summary>
-public class PlayerSystemScript
+public partial class PlayerSystemScript
 {
     public static PlayerSystemScript instance = new PlayerSystemScript();
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Helpers for art.
 /// </summary>
-public static class UnityTools
+public static partial class UnityTools
 {
     public static Sprite FindSprite2(string name)
     {

@@ -1,7 +1,7 @@
 /// <summary>
 /// The loaded scene's settings.
 /// </summary>
-public class loadxml
+public partial class loadxml
 {
     public static loadxml load = new loadxml();
 

@@ -121,7 +121,7 @@ namespace Host
                 else if (go.GetComponent<InputField>() is InputField input) output.WriteLine(Path(go) + ": [input] " + input.text);
                 else if (go.GetComponent<Image>() is Image image) output.WriteLine(Path(go) + ": [image" + (image.sprite != null ? " " + image.sprite.name : "") + "]");
                 else if (go.GetComponent<TextMesh>() is TextMesh mesh) output.WriteLine(Path(go) + ": " + mesh.text);
-                else if (go.GetComponent<SpriteRenderer>() != null) output.WriteLine(Path(go) + ": [sprite] " + go.transform.position);
+                else if (go.GetComponent<SpriteRenderer>() is SpriteRenderer sprite && sprite.enabled) output.WriteLine(Path(go) + ": [sprite] " + go.transform.position);
             }
         }
     }

@@ -1,11 +1,23 @@
 // Stand-in for Unity's Rigidbody, CharacterController, Animator, Animation, LineRenderer and
-// TextMesh as plain components: nothing is simulated, animated or drawn; an animation plays from
-// Play.
+// TextMesh as plain components: nothing is animated or drawn; a body falls only when its
+// useGravity is set (Physics); an animator keeps its parameters and the state it was told to
+// play, each state a second long; an animation plays from Play.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public class Rigidbody : Component
     {
         public Vector3 velocity;
+
+        public bool useGravity;
+    }
+
+    public struct AnimatorStateInfo
+    {
+        public int fullPathHash;
+
+        public float length;
     }
 
     public class CharacterController : Collider
@@ -14,9 +26,23 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public void SetBool(string name, bool value)
-        {
-        }
+        private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+        private string state = "";
+
+        public float speed = 1f;
+
+        public static int StringToHash(string name) => name.GetHashCode();
+
+        public void SetBool(string name, bool value) => parameters[name] = value;
+
+        public bool GetBool(string name) => parameters.TryGetValue(name, out object value) && (bool)value;
+
+        public void SetFloat(string name, float value) => parameters[name] = value;
+
+        public void Play(string stateName) => state = stateName;
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) =>
+            new AnimatorStateInfo { fullPathHash = StringToHash("Base Layer." + state), length = 1f };
     }
 
     public class Animation : Behaviour

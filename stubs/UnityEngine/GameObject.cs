@@ -94,6 +94,9 @@ namespace UnityEngine
         public static GameObject FindGameObjectWithTag(string tag) =>
             Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
 
+        public static GameObject[] FindGameObjectsWithTag(string tag) =>
+            Engine.AllObjects().Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
+
         public static GameObject Find(string name)
         {
             foreach (GameObject root in Engine.Roots())

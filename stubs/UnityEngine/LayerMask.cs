@@ -10,7 +10,7 @@ namespace UnityEngine
         {
             "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "",
             "Tree", "Button", "Frog", "Floor", "DropThing", "ThrowStone", "NPC", "WupiLayer", "ItemCollider",
-            "EnemyCollider"
+            "EnemyCollider", "Duihua"
         };
 
         public static int NameToLayer(string layerName) => Array.IndexOf(names, layerName);

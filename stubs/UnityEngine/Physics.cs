@@ -3,7 +3,9 @@
 // colliders of active objects that overlap, one of them a trigger and one with a Rigidbody on its
 // object or above (or a CharacterController), send OnTriggerEnter to the scripts of both objects,
 // and OnTriggerExit once they part; a pair that is switched off or destroyed is forgotten without
-// a message. 2D colliders are plain components.
+// a message. A body whose useGravity is set falls (Physics.gravity) at each FixedUpdate; others
+// move only as the scripts move them. A ray hits the nearest such box of an enabled collider.
+// 2D colliders are plain components.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -25,6 +27,9 @@ namespace UnityEngine
 
         internal virtual Vector3 Size => Vector3.one;
 
+        /// <summary>The box's centre and size in the world.</summary>
+        internal (Vector3 centre, Vector3 size) Box => (transform.position + center, Scaled(Size, transform.localScale));
+
         public Rigidbody attachedRigidbody
         {
             get
@@ -39,8 +44,8 @@ namespace UnityEngine
 
         internal bool Overlaps(Collider other)
         {
-            Vector3 a = transform.position + center, b = other.transform.position + other.center;
-            Vector3 sa = Scaled(Size, transform.localScale), sb = Scaled(other.Size, other.transform.localScale);
+            var (a, sa) = Box;
+            var (b, sb) = other.Box;
             return Mathf.Abs(a.x - b.x) * 2f < Mathf.Abs(sa.x) + Mathf.Abs(sb.x)
                 && Mathf.Abs(a.y - b.y) * 2f < Mathf.Abs(sa.y) + Mathf.Abs(sb.y)
                 && Mathf.Abs(a.z - b.z) * 2f < Mathf.Abs(sa.z) + Mathf.Abs(sb.z);
@@ -80,15 +85,68 @@ namespace UnityEngine
     {
     }
 
+    public struct Ray
+    {
+        public Vector3 origin, direction;
+
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            this.direction = direction.normalized;
+        }
+    }
+
+    public struct RaycastHit
+    {
+        public Vector3 point;
+        public float distance;
+        public Collider collider;
+    }
+
     public static class Physics
     {
         private static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
+        public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
+
         internal static void Reset() => touching.Clear();
 
-        /// <summary>Sends the trigger messages of this step.</summary>
+        /// <summary>The nearest box of an enabled collider on a layer of layerMask that the ray meets within maxDistance.</summary>
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = default;
+            bool hit = false;
+            foreach (Collider c in Engine.Components<Collider>(false).Where(c => c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0))
+            {
+                var (centre, size) = c.Box;
+                float near = 0f, far = maxDistance;
+                for (int axis = 0; axis < 3 && near <= far; axis++)
+                {
+                    float o = ray.origin[axis] - centre[axis], d = ray.direction[axis], half = Mathf.Abs(size[axis]) / 2f;
+                    if (Mathf.Abs(d) < 1e-6f)
+                    {
+                        if (Mathf.Abs(o) > half) far = -1f;
+                        continue;
+                    }
+                    float t1 = (-half - o) / d, t2 = (half - o) / d;
+                    near = Mathf.Max(near, Mathf.Min(t1, t2));
+                    far = Mathf.Min(far, Mathf.Max(t1, t2));
+                }
+                if (near > far || (hit && near >= hitInfo.distance)) continue;
+                hit = true;
+                hitInfo = new RaycastHit { point = ray.origin + ray.direction * near, distance = near, collider = c };
+            }
+            return hit;
+        }
+
+        /// <summary>Sends the trigger messages of this step, after the falling bodies move.</summary>
         internal static void Step()
         {
+            foreach (Rigidbody body in Engine.Components<Rigidbody>(false).Where(b => b.useGravity))
+            {
+                body.velocity += gravity * Time.fixedDeltaTime;
+                body.transform.position += body.velocity * Time.fixedDeltaTime;
+            }
             Collider[] all = Engine.Components<Collider>(false).Where(c => c.enabled).ToArray();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < all.Length; i++)

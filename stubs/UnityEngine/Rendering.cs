@@ -1,4 +1,4 @@
-// Stand-in for Unity's SpriteRenderer, MeshRenderer and Quaternion. Nothing is drawn: a
+// Stand-in for Unity's SpriteRenderer, MeshRenderer and Quaternion. Nothing is drawn: an enabled
 // SpriteRenderer marks a thing of the world (the Host's show lists it with its position). A
 // Quaternion turns vectors as Unity's does; Euler angles are in degrees, applied z, x, then y.
 using System;
@@ -7,6 +7,10 @@ namespace UnityEngine
 {
     public class SpriteRenderer : Component
     {
+        public bool enabled = true;
+
+        public bool flipX;
+
         public Color color = Color.white;
 
         public Vector2 size = new Vector2(1f, 1f);

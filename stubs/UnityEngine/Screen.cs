@@ -25,6 +25,10 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
+
+        public float xMax => x + width;
+
+        public float yMax => y + height;
     }
 
     public static class RectTransformUtility

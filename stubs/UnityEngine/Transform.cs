@@ -1,6 +1,7 @@
 // Stand-in for Unity's Transform and RectTransform: the hierarchy (parent, children, Find by
 // path), position, rotation and scale. A world position is the parent's plus the local one turned
 // by the parent's rotation; scale does not carry down. A RectTransform's size is its sizeDelta.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -16,6 +17,9 @@ namespace UnityEngine
         public Vector3 localScale { get; set; } = Vector3.one;
 
         public Quaternion localRotation { get; set; } = Quaternion.identity;
+
+        /// <summary>The scale in the world: the own scale times the parents'.</summary>
+        public Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
 
         public Vector3 position
         {
@@ -46,6 +50,14 @@ namespace UnityEngine
         {
             get => rotation * Vector3.up;
             set => rotation = Quaternion.Euler(0f, 0f, Mathf.Atan2(-value.x, value.y) * 57.29578f);
+        }
+
+        /// <summary>Turns the object so that its forward (z) points at the world point.</summary>
+        public void LookAt(Vector3 worldPosition)
+        {
+            Vector3 d = worldPosition - position;
+            if (d.magnitude < 1e-5f) return;
+            rotation = Quaternion.Euler(-MathF.Asin(d.y / d.magnitude) * 57.29578f, MathF.Atan2(d.x, d.z) * 57.29578f, 0f);
         }
 
         /// <summary>A point of this transform's space in the world (scale left out, as it does not carry down).</summary>

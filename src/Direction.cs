@@ -1,0 +1,9 @@
+/// <summary>
+/// Where the player faces: Free follows the joystick.
+/// </summary>
+public enum Direction
+{
+    Free,
+    Left,
+    Right
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// A thing the map spawned: its object.
+/// </summary>
+public interface IMapEntity
+{
+    GameObject node { get; }
+}

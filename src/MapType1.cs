@@ -1,0 +1,7 @@
+/// <summary>
+/// The kinds of map.
+/// </summary>
+public enum MapType1
+{
+    Dungeon
+}

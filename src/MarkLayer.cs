@@ -1,0 +1,7 @@
+/// <summary>
+/// The layers an attack marks.
+/// </summary>
+public enum MarkLayer
+{
+    LayerJ
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// What holds the player: ForceInputStop holds the player still.
+/// </summary>
+public enum PlayerStatus
+{
+    ForceInputStop
+}
