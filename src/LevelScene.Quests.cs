@@ -8,9 +8,9 @@ using UnityEngine.UI;
 public static partial class LevelScene
 {
     /// <summary>
-    /// The level's hidden quests (Constants.sceneHideTaskMap), each a group of things in a row west
-    /// of door1's start (the first from 8 west, the next from 48), with the story's cast where a
-    /// quest plays one; the player's story parts (its "Player" entity and its dialog range
+    /// The level's hidden quests (Constants.sceneHideTaskMap), each a group of things north of the
+    /// level's things (the first from 60 north of door1's start, the next from 100), where the
+    /// joystick walks, their side parts to the west; with the story's cast where a quest plays one; the player's story parts (its "Player" entity and its dialog range
     /// "DuihuaTanchuang", its skill move); and on the HUD an icon for each hidden quest finished.
     /// The things are shown (BeShow) in the first frame, once the level's managers are awake.
     /// </summary>
@@ -25,11 +25,11 @@ public static partial class LevelScene
         List<Action> shows = new List<Action>();
         QuestPlayer(door1);
         Vector3 start = door1.transform.position;
-        // The ground that the story's runs cast down on, a hundred behind the row.
+        // The ground that the story's runs cast down on, a hundred behind the quests.
         GameObject ground = Make("duihuaGround");
         ground.layer = LayerMask.NameToLayer("Duihua");
-        ground.transform.position = start + new Vector3(-40f, -0.5f, 100f);
-        ground.AddComponent<BoxCollider>().size = new Vector3(100f, 1f, 10f);
+        ground.transform.position = start + new Vector3(-20f, -0.5f, 180f);
+        ground.AddComponent<BoxCollider>().size = new Vector3(100f, 1f, 80f);
         JuqingManageScript cast = null;
         if (quests.Contains(HideTask.DibaoTianxing) || quests.Contains(HideTask.Gouyu))
         {
@@ -37,7 +37,7 @@ public static partial class LevelScene
         }
         for (int i = 0; i < quests.Length; i++)
         {
-            Vector3 at = start + West(8f + 40f * i);
+            Vector3 at = start + North(60f + 40f * i);
             switch (quests[i])
             {
                 case HideTask.HelpChuansanjia:
@@ -222,8 +222,8 @@ public static partial class LevelScene
     }
 
     /// <summary>
-    /// Dibaotianxing (quests 551, 561, 571): the stone, which gives its item once, and 6 on the tree
-    /// with its scroll (juanzhouBtn collects it).
+    /// Dibaotianxing (quests 551, 561, 571): the stone, which gives its item once, and 6 north the
+    /// tree with its scroll (juanzhouBtn collects it).
     /// </summary>
     private static void Dibaotianxing(Vector3 at, List<Action> shows)
     {
@@ -237,7 +237,7 @@ public static partial class LevelScene
         Reward(stone, "dibaoStone", Wuping.Stone, 3, 20);
         shows.Add(() => stone.BeShow(at, 1f, "dibaoStone", 0, true));
 
-        HideTaskDibaotianxingTree tree = QuestThing<HideTaskDibaotianxingTree>("dibaoTree", at + West(6f), 5712);
+        HideTaskDibaotianxingTree tree = QuestThing<HideTaskDibaotianxingTree>("dibaoTree", at + North(6f), 5712);
         Art("treeModel", tree.transform, true);
         tree.treeTop = Art("treeTop", tree.transform, true).transform;
         tree.treeTopShadow = Art("treeTopShadow", tree.transform, true).transform;
@@ -247,7 +247,7 @@ public static partial class LevelScene
         Button("juanzhouBtn", tree.juanzhou.transform, tree.DoCaijiJuanzhou, true);
         tree.objAnim = tree.gameObject.AddComponent<Animator>();
         Reward(tree, "juanzhou", Wuping.Leaf1, 1, 30);
-        shows.Add(() => tree.BeShow(at + West(6f), 1f, "dibaoTree", 0, true));
+        shows.Add(() => tree.BeShow(at + North(6f), 1f, "dibaoTree", 0, true));
     }
 
     private static void Reward(BaseWupi thing, string name, Wuping item, int num, int exp)
@@ -260,8 +260,8 @@ public static partial class LevelScene
 
     /// <summary>
     /// The magatama (quests 601, 611, 631): the shrine (putGouyuBtn) with the magatama, the
-    /// Shanjiao with its seal 4 on (getShanjiaoBtn), the small magatama 8 on (getSmallGouyuBtn),
-    /// and 28 on the Haimonv's mouth, where the Haimonv comes.
+    /// Shanjiao with its seal 4 north (getShanjiaoBtn), the small magatama 8 north
+    /// (getSmallGouyuBtn), and 28 west the Haimonv's mouth, where the Haimonv comes.
     /// </summary>
     private static void Magatama(Vector3 at, JuqingManageScript cast, List<Action> shows)
     {
@@ -271,13 +271,13 @@ public static partial class LevelScene
         shrine.wupiId = 6311;
         Reward(shrine, "gouyu", Wuping.Stone, 1, 50);
 
-        HideTaskShanjiaoChaEnity shanjiao = QuestPart<HideTaskShanjiaoChaEnity>("shanjiaoCha", at + West(4f));
+        HideTaskShanjiaoChaEnity shanjiao = QuestPart<HideTaskShanjiaoChaEnity>("shanjiaoCha", at + North(4f));
         shanjiao.fengyinObj = Art("fengyinObj", shanjiao.transform, true).gameObject;
         shanjiao.buttons = Child("buttons", shanjiao.transform, false);
         Button("getShanjiaoBtn", shanjiao.buttons.transform, shanjiao.GetShanjiaoChaUp, true);
         shrine.shanjiaochaEnity = shanjiao;
 
-        HideTaskXiaogouyuEnity small = QuestPart<HideTaskXiaogouyuEnity>("xiaogouyu", at + West(8f));
+        HideTaskXiaogouyuEnity small = QuestPart<HideTaskXiaogouyuEnity>("xiaogouyu", at + North(8f));
         small.buttons = Child("buttons", small.transform, false);
         Button("getSmallGouyuBtn", small.buttons.transform, small.GetSmallGouyuUp, true);
 
@@ -291,33 +291,33 @@ public static partial class LevelScene
     }
 
     /// <summary>
-    /// Odin: the statue (putBaoshiBtn) with its gem and the mage beside it (entity 2133), the Odin
-    /// server (entity "odinServer") 2 back; 6 on the seventh hall with its zither (playShuqinBtn
-    /// plays it and its tune); 12 on the bird on its tree (entity 2128); and the map's rooms, this
-    /// one and the next west.
+    /// Odin: the statue (putBaoshiBtn) with its gem, the mage beside it (entity 2133) and the Odin
+    /// server (entity "odinServer"); 6 north the seventh hall with its zither (playShuqinBtn plays
+    /// it and its tune); 12 north the bird on its tree (entity 2128); and the map's rooms, Odin's
+    /// and the next west.
     /// </summary>
     private static void Odin(Vector3 at, List<Action> shows)
     {
-        Singleton<HideMgr>.Instance.rooms.Add(new RoomData { rect = new Rect(at.x - 22f, at.z - 6f, 28f, 12f), root = Make("odinRoom").transform });
-        Singleton<HideMgr>.Instance.rooms.Add(new RoomData { rect = new Rect(at.x - 42f, at.z - 6f, 20f, 12f), root = Make("westRoom").transform });
+        Singleton<HideMgr>.Instance.rooms.Add(new RoomData { rect = new Rect(at.x - 6f, at.z - 4f, 12f, 20f), root = Make("odinRoom").transform });
+        Singleton<HideMgr>.Instance.rooms.Add(new RoomData { rect = new Rect(at.x - 26f, at.z - 4f, 20f, 20f), root = Make("westRoom").transform });
 
         HideTaskOdinStatue statue = Thing<HideTaskOdinStatue>("odinStatue", at);
         statue.baoshiObj = Art("baoshiObj", statue.transform, true).gameObject;
         Button("putBaoshiBtn", statue.transform, statue.PutOdinBaoshiOn, true);
         statue.wupiId = 1501;
         shows.Add(() => statue.BeShow(at, 1f, "odinStatue", 0, true));
-        Entity<XObjectEntity>("mofaPeople", at + new Vector3(0f, 0f, 2f), 2133L);
-        Entity<XEntity>("odinServer", at + new Vector3(2f, 0f, 2f), 2134L);
+        Entity<XObjectEntity>("mofaPeople", at + new Vector3(2f, 0f, 0f), 2133L);
+        Entity<XEntity>("odinServer", at + new Vector3(4f, 0f, 0f), 2134L);
 
-        HideTaskOdinLevel7 hall = Thing<HideTaskOdinLevel7>("odinLevel7", at + West(6f));
+        HideTaskOdinLevel7 hall = Thing<HideTaskOdinLevel7>("odinLevel7", at + North(6f));
         hall.signRender = Art("signRender", hall.transform, true);
         hall.signRender.enabled = false;
         hall.suqinRender = Art("suqinRender", hall.transform, true);
         hall.taskObjs = new GameObject[] { Art("taskObj0", hall.transform, true).gameObject, Art("taskObj1", hall.transform, false).gameObject, Art("taskObj2", hall.transform, false).gameObject };
         hall.wupiId = 1507;
-        shows.Add(() => hall.BeShow(at + West(6f), 1f, "odinLevel7", 0, true));
+        shows.Add(() => hall.BeShow(at + North(6f), 1f, "odinLevel7", 0, true));
 
-        HideTaskOdinLevel7SuqinEnity zither = QuestPart<HideTaskOdinLevel7SuqinEnity>("suqin", at + West(6f));
+        HideTaskOdinLevel7SuqinEnity zither = QuestPart<HideTaskOdinLevel7SuqinEnity>("suqin", at + North(6f));
         zither.level7 = hall;
         zither.suqinRender = hall.suqinRender;
         zither.musicSign = Child("musicSign", zither.transform, false);
@@ -328,10 +328,10 @@ public static partial class LevelScene
         Button("playShuqinBtn", zither.buttons.transform, zither.PlayTheShuqin, true).GetComponent<Button>().onClick.AddListener(() => music.PlayShuqin(zither));
 
         GameObject tree = Art("chibaoTree", null, true).gameObject;
-        tree.transform.position = at + West(12f);
+        tree.transform.position = at + North(12f);
         tree.AddComponent<BoxCollider>().enabled = false;
         Art("birdNest", tree.transform, true).tag = "BirdTask";
-        HideTaskChibaOnTreeWupi bird = Thing<HideTaskChibaOnTreeWupi>("chiba", at + West(12f));
+        HideTaskChibaOnTreeWupi bird = Thing<HideTaskChibaOnTreeWupi>("chiba", at + North(12f));
         bird.transform.SetParent(tree.transform, true);
         bird.gameObject.AddComponent<Rigidbody>();
         bird.birdPoint = Child("birdPoint", bird.transform, true).transform;
@@ -339,8 +339,8 @@ public static partial class LevelScene
         bird.chibaFloorObj = Art("chibaFloor", tree.transform, false).transform;
         bird.chibaFloorObj.gameObject.AddComponent<Animator>();
         bird.wupiId = 1503;
-        shows.Add(() => bird.BeShow(at + West(12f), 1f, "chiba", 0, true));
-        Entity<XObjectEntity>("chibaPresentation", at + West(12f), 2128L);
+        shows.Add(() => bird.BeShow(at + North(12f), 1f, "chiba", 0, true));
+        Entity<XObjectEntity>("chibaPresentation", at + North(12f) + new Vector3(2f, 0f, 0f), 2128L);
     }
 
     /// <summary>A story entity with a sprite at pos.</summary>

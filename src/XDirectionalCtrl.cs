@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// An entity's walking along the map's x: told a direction (1 right, -1 left) it faces that way and
-/// walks a second, 2 a second; switching only turns it.
+/// walks a second, a unit a second; switching only turns it.
 /// </summary>
 public class XDirectionalCtrl : MonoBehaviour
 {
@@ -28,7 +28,7 @@ public class XDirectionalCtrl : MonoBehaviour
         if (this.walkLeft > 0f)
         {
             this.walkLeft -= Time.deltaTime;
-            this.body.position += new Vector3(this.facing * 2f * Time.deltaTime, 0f, 0f);
+            this.body.position += new Vector3(this.facing * Time.deltaTime, 0f, 0f);
         }
     }
 }

@@ -235,12 +235,12 @@ public class QuestTests
         int queued = Singleton<CommandMgr>.Instance.pending.Count;
 
         Play.Do("click putBaoshiBtn");
-        Engine.Seconds(0.5f);
+        Engine.Seconds(1f);
         Assert.Equal(dressed, Reported(server, "hide_task_event").Contains("entityType=HideEntity6 actionType=3"));
         Assert.Equal(dressed, Play.Find("mofaPeople").GetComponent<SpriteRenderer>().enabled);
         Assert.Same(statue.transform, statue.baoshiObj.transform.parent);
         Assert.Equal(dressed, PlayerSound.clip?.name == "YMG_Magica");
-        Assert.Equal(!dressed, Door1.position.x < x - 0.5f);
+        Assert.Equal(!dressed, Door1.position.x < x - 0.9f);
         Assert.Equal(!dressed, Singleton<CommandMgr>.Instance.pending.Skip(queued).Any(c => c.command == "pickup" && c.uid == 19L));
     }
 
