@@ -1,8 +1,9 @@
 /// <summary>
-/// What the player is doing, as the animals see it.
+/// What the player is doing, as the animals see it, and what holds the player (ForceInputStop holds it still).
 /// </summary>
 public enum PlayerStatus
 {
     STATE_NORMAL,
-    STATE_CATCH
+    STATE_CATCH,
+    ForceInputStop
 }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's Rigidbody, CharacterController, Animator, Animation, LineRenderer and
-// TextMesh as plain components: nothing is simulated, animated or drawn; an animation plays from
-// Play. An Animator keeps the parameters set on it and the state last played.
+// TextMesh as plain components: nothing is animated or drawn; a body falls only when its
+// useGravity is set (Physics); an animator keeps its parameters and the state it was told to
+// play, each state a second long; an animation plays from Play.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -10,6 +11,8 @@ namespace UnityEngine
         public Vector3 velocity;
 
         public RigidbodyConstraints constraints;
+
+        public bool useGravity;
     }
 
     [System.Flags]
@@ -27,12 +30,15 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-
         private string state = "";
+
+        public float speed = 1f;
+
+        public static int StringToHash(string name) => name.GetHashCode();
 
         public void SetBool(string name, bool value) => parameters[name] = value;
 
-        public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && (bool)v;
+        public bool GetBool(string name) => parameters.TryGetValue(name, out object value) && (bool)value;
 
         public void SetInteger(string name, int value) => parameters[name] = value;
 
@@ -40,14 +46,24 @@ namespace UnityEngine
 
         public void Play(string stateName) => state = stateName;
 
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(state);
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) =>
+            new AnimatorStateInfo(state) { fullPathHash = StringToHash("Base Layer." + state), length = 1f };
     }
 
     public struct AnimatorStateInfo
     {
         private readonly string name;
 
-        internal AnimatorStateInfo(string name) => this.name = name;
+        public int fullPathHash;
+
+        public float length;
+
+        internal AnimatorStateInfo(string name)
+        {
+            this.name = name;
+            fullPathHash = 0;
+            length = 0f;
+        }
 
         public bool IsName(string name) => this.name == name;
     }

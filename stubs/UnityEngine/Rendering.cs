@@ -11,6 +11,8 @@ namespace UnityEngine
 
         public string sortingLayerName = "Default";
 
+        public bool flipX;
+
         public Color color = Color.white;
 
         public Vector2 size = new Vector2(1f, 1f);
