@@ -20,7 +20,7 @@ namespace UnityEngine
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly List<InvokeCall> invokes = new List<InvokeCall>();
         private static readonly List<(Object obj, double at)> destroys = new List<(Object, double)>();
-        private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        private static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         private static int batch;
         private static bool booted;
         internal static object pendingScene;
@@ -126,11 +126,24 @@ namespace UnityEngine
         /// <summary>Every scene object, depth first, in creation order.</summary>
         public static IEnumerable<GameObject> AllObjects() => Roots().SelectMany(r => r.transform.Walk()).Select(t => t.gameObject);
 
-        internal static IEnumerable<T> Components<T>(bool includeInactive) =>
-            AllObjects().Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.GetComponents<T>());
+        internal static List<T> Components<T>(bool includeInactive)
+        {
+            var found = new List<T>();
+            foreach (GameObject r in Roots()) Collect(r.transform, includeInactive, found);
+            return found;
+        }
 
-        private static List<MonoBehaviour> Behaviours() =>
-            AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+        /// <summary>The live components of type T in the tree, depth first; an inactive object's tree is skipped unless includeInactive.</summary>
+        private static void Collect<T>(Transform t, bool includeInactive, List<T> found)
+        {
+            GameObject g = t.gameObject;
+            if (!includeInactive && (!g.activeSelf || g.destroyed)) return;
+            foreach (Component c in g.components)
+                if (c is T item && !c.destroyed) found.Add(item);
+            foreach (Transform child in t.children) Collect(child, includeInactive, found);
+        }
+
+        private static List<MonoBehaviour> Behaviours() => Components<MonoBehaviour>(false);
 
         internal static void BeginBatch() => batch++;
 
@@ -214,12 +227,12 @@ namespace UnityEngine
 
         internal static MethodInfo Method(Type type, string name, int args)
         {
-            if (methods.TryGetValue((type, name + args), out MethodInfo found)) return found;
+            if (methods.TryGetValue((type, name, args), out MethodInfo found)) return found;
             for (Type t = type; t != null && t != typeof(MonoBehaviour) && found == null; t = t.BaseType)
                 found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                     .Where(m => m.Name == name && m.GetParameters().Length <= args)
                     .OrderByDescending(m => m.GetParameters().Length).FirstOrDefault();
-            methods[(type, name + args)] = found;
+            methods[(type, name, args)] = found;
             return found;
         }
 

@@ -42,10 +42,10 @@ namespace UnityEngine
 
         public bool CompareTag(string tag) => gameObject.tag == tag;
 
-        internal bool Overlaps(Collider other)
+        internal static bool Overlaps((Vector3 centre, Vector3 size) boxA, (Vector3 centre, Vector3 size) boxB)
         {
-            var (a, sa) = Box;
-            var (b, sb) = other.Box;
+            var (a, sa) = boxA;
+            var (b, sb) = boxB;
             return Mathf.Abs(a.x - b.x) * 2f < Mathf.Abs(sa.x) + Mathf.Abs(sb.x)
                 && Mathf.Abs(a.y - b.y) * 2f < Mathf.Abs(sa.y) + Mathf.Abs(sb.y)
                 && Mathf.Abs(a.z - b.z) * 2f < Mathf.Abs(sa.z) + Mathf.Abs(sb.z);
@@ -156,15 +156,22 @@ namespace UnityEngine
                 body.transform.position += body.velocity * Time.fixedDeltaTime;
             }
             Collider[] all = Engine.Components<Collider>(false).Where(c => c.enabled).ToArray();
+            Rigidbody[] bodies = all.Select(c => c.attachedRigidbody).ToArray();
+            var boxes = all.Select(c => c.Box).ToArray();
+            // Only pairs with a moving collider (a body or a CharacterController) can touch.
+            int[] moving = Enumerable.Range(0, all.Length).Where(i => bodies[i] != null || all[i] is CharacterController).ToArray();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < all.Length; i++)
-                for (int j = i + 1; j < all.Length; j++)
+            {
+                bool movingI = bodies[i] != null || all[i] is CharacterController;
+                IEnumerable<int> others = movingI ? Enumerable.Range(i + 1, all.Length - i - 1) : moving.Where(j => j > i);
+                foreach (int j in others)
                 {
                     Collider a = all[i], b = all[j];
-                    Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-                    bool moving = ra != null || rb != null || a is CharacterController || b is CharacterController;
-                    if ((a.isTrigger || b.isTrigger) && moving && (ra == null || ra != rb) && a.Overlaps(b)) now.Add((a, b));
+                    Rigidbody ra = bodies[i], rb = bodies[j];
+                    if ((a.isTrigger || b.isTrigger) && (ra == null || ra != rb) && Collider.Overlaps(boxes[i], boxes[j])) now.Add((a, b));
                 }
+            }
             foreach (var pair in touching.ToArray())
             {
                 if (now.Contains(pair)) continue;

@@ -118,10 +118,15 @@ namespace UnityEngine
         /// <summary>This transform and all below it, depth first.</summary>
         internal IEnumerable<Transform> Walk()
         {
-            yield return this;
-            foreach (Transform c in children.ToArray())
-                foreach (Transform t in c.Walk())
-                    yield return t;
+            var all = new List<Transform>();
+            Collect(all);
+            return all;
+        }
+
+        private void Collect(List<Transform> all)
+        {
+            all.Add(this);
+            foreach (Transform c in children) c.Collect(all);
         }
 
         internal void TakeOver(Transform old)
