@@ -100,7 +100,7 @@ public class Constants
 	public static string QQGroupNumber = "123456789";
 
 	/// <summary>
-	/// The lists and dictionaries below are declared without initializers and stay null until
+	/// The lists and dictionaries below that are declared without initializers stay null until
 	/// something fills them, so reading one before then throws.
 	/// </summary>
 	public static List<Wuping> ranFoods;
@@ -131,7 +131,10 @@ public class Constants
 
 	public static Dictionary<int, string> sceneDituMap;
 
-	public static List<int> familyScene;
+	/// <summary>
+	/// The levels where the companion and her child come along.
+	/// </summary>
+	public static List<int> familyScene = new List<int> { 6, 7 };
 
 	public static Dictionary<int, int> sceneBuyMap;
 

@@ -5,6 +5,11 @@ public class CtrlManager
 {
     public static CtrlManager instance = new CtrlManager();
 
+    /// <summary>
+    /// The companion's child.
+    /// </summary>
+    public RanPlayer ranPlayer => RanPlayer.instance;
+
     public bool isCanReadPanel()
     {
         BuildMain main = GameUI.instance.buildMain;

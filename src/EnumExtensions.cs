@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Members of the game's enums: an item's data, a shop thing's id and type, a build thing's
-/// config id.
+/// config id; the companion's eating and drinking.
 /// </summary>
 public static class EnumExtensions
 {
@@ -130,6 +130,78 @@ public static class EnumExtensions
         /// Whether the item is only had by selling it; none in the item table.
         /// </summary>
         public bool onlyGetWhensell => false;
+
+        /// <summary>
+        /// The name of the item's picture.
+        /// </summary>
+        public string wupName => WupingManager.instance.GetData(wp).icon;
+
+        /// <summary>
+        /// The item's objects in the world: the item itself (GameConstants.WUPING_INDEX_ITEM).
+        /// </summary>
+        public GameObject[] objs => new GameObject[] { WupingManager.instance.GetData(wp).itemObject };
+    }
+
+    private static bool laolaHungry;
+
+    private static bool laolaDrink;
+
+    extension(Wuping)
+    {
+        /// <summary>
+        /// Set while the companion asks for food, cleared once she has eaten.
+        /// </summary>
+        public static bool laola_hungry
+        {
+            get => laolaHungry;
+            set => laolaHungry = value;
+        }
+
+        /// <summary>
+        /// Set while the companion drinks.
+        /// </summary>
+        public static bool laola_drink
+        {
+            get => laolaDrink;
+            set => laolaDrink = value;
+        }
+
+        /// <summary>
+        /// The companion eats the first food of the player's bag: one is taken, and its meal (600)
+        /// goes to the hungrier of her and her child; with no food in the bag nothing is eaten.
+        /// </summary>
+        public static void NPC_EAT_WUPING(LaolaPlayer laola)
+        {
+            foreach (int id in PlayerDataManager.instance.handThings.Keys)
+            {
+                Wuping food;
+                if (WupingManager.instance.dicWupings.TryGetValue(id, out food) && food.FenLei == 1)
+                {
+                    PlayerDataManager.instance.ChangeThing(id, -1);
+                    laolaHungry = false;
+                    Debug.Log("NPC eats " + food);
+                    laola.AutoEatWuping(600f, 0f, laola.GetShiwuBili() <= laola.GetRanShiwuBili() ? 1 : 2);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The companion drinks 800, out of the player's water store when she is the one played,
+        /// then says what she says after drinking.
+        /// </summary>
+        public static void NPC_DRINK_WATER(LaolaPlayer laola)
+        {
+            laolaDrink = true;
+            if (StoryPlayer.instance.isLaolaPlayer)
+            {
+                DataCenter.Instance.GetGameData().player.shui -= 800f;
+            }
+            Debug.Log("NPC drinks 800");
+            laola.AutoEatWuping(0f, 800f, 0);
+            laolaDrink = false;
+            laola.DrinkWaterEnd();
+        }
     }
 
     extension(Wuping? wp)

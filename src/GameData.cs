@@ -9,6 +9,11 @@ public class GameData
 {
 	public static int gameLevel = 0;
 
+	/// <summary>
+	/// The player's stores, in the story's data (DataCenter).
+	/// </summary>
+	public PlayerInfo player = new PlayerInfo();
+
 	public static bool toGamePlay = false;
 
 	/// <summary>

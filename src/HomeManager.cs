@@ -446,6 +446,11 @@ public partial class HomeManager : MonoBehaviour
                 }
                 outNum = Convert.ToInt16(Time.time + 1f);
             }
+            if (Time.time > outTime)
+            {
+                outUp = true;
+                outTime = Time.time + UnityEngine.Random.Range(1f, 3f);
+            }
         }
     }
 

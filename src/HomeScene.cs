@@ -6,7 +6,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Builds the home menu (scene 2) as its scene file would: the gold, the island map with each
-/// level's button, the menu buttons and the panels they open, each button wired to its handler.
+/// level's button, the menu buttons and the panels they open, each button wired to its handler,
+/// and the home's manager with its boards, leaves and talk bubble.
 /// </summary>
 public static partial class HomeScene
 {
@@ -117,6 +118,7 @@ public static partial class HomeScene
         select.rankingIndex = RankingPanel();
         AccountBoards();
         CodeBoards();
+        BuildHomeManager();
         Placeholder.Fill(select);
         foreach (BaseIndex panel in canvas.GetComponentsInChildren<BaseIndex>(true))
         {

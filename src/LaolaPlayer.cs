@@ -287,7 +287,7 @@ public class LaolaPlayer : MonoBehaviour
         }
 
         // 检查是否需要自动进食
-        if (!(GetWaterBili() < 0.5f) && !(GetShiwuBili() < 0.5f))
+        if (GetWaterBili() < 0.5f || GetShiwuBili() < 0.5f)
         {
             if (!autoEatLaolaFail)
             {
@@ -547,8 +547,8 @@ public class LaolaPlayer : MonoBehaviour
         if (anim.GetCurrentAnimatorStateInfo(0).IsName("stand") == false &&
             anim.GetCurrentAnimatorStateInfo(0).IsName("wait") == false)
         {
-            moveX = 0f;
-            moveY = 0f;
+            this.moveX = 0f;
+            this.moveY = 0f;
             return;
         }
 
@@ -808,7 +808,7 @@ public class LaolaPlayer : MonoBehaviour
         
     }
 
-    public void EatWuping(float shiwu, float water, int type, Wuping wp)
+    public void EatWuping(float shiwu, float water, int type, Wuping? wp)
     {
         switch (type)
         {

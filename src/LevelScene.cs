@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// Builds the level scene (1) as its scene file would, for the level in GameData.gameLevel: the
 /// managers, the player's object door1 at the start of the level's place, the opening curtain, the
 /// weather, the player with the camera and the HUD, the things the player uses, the animals, the
-/// task board and the level's hidden quests.
+/// task board, the level's hidden quests and, in a family level, the companion and her child.
 /// </summary>
 public static partial class LevelScene
 {
@@ -36,6 +36,10 @@ public static partial class LevelScene
         BuildAnimals(managers, gameManager.door1);
         BuildTasks(managers, canvas);
         BuildQuests(managers, gameManager.door1, canvas);
+        if (Constants.familyScene.Contains(GameData.gameLevel))
+        {
+            BuildFamily(managers, gameManager.door1, canvas);
+        }
         // The training level.
         if (GameData.gameLevel == 13)
         {

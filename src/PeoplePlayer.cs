@@ -179,7 +179,7 @@ public partial class PeoplePlayer : MonoBehaviour
     /// Awake runs once when the object loads, before any Start, so references set up here are ready
     /// for other components' Start methods.
     /// </summary>
-    private void Awake() { }
+    private void Awake() { instance = this; }
 
     public void GetTheMengguGong() { }
 

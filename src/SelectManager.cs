@@ -417,6 +417,15 @@ public class SelectManager : MonoBehaviour
         (this.sceneDetailIndex as SceneDetailIndex).Init(level);
     }
 
+    /// <summary>
+    /// The menu back to its first state: no panel open.
+    /// </summary>
+    public void InitSelect()
+    {
+        this.CloseIndex();
+        this.lastIndex = null;
+    }
+
     public void CloseIndex()
     {
         if (this.mengBanObj != null)

@@ -230,6 +230,17 @@ namespace DG.Tweening
             });
     }
 
+    public static class DOTweenModuleSprite
+    {
+        public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration) =>
+            DOTween.Add(new ValueTweener<float>
+            {
+                target = target, duration = duration, to = endValue, lerp = (a, b, t) => a + (b - a) * t,
+                getter = () => target.color.a,
+                setter = a => target.color = new Color(target.color.r, target.color.g, target.color.b, a)
+            });
+    }
+
     public static class DOTweenModuleUI
     {
         public static Tweener DOFade(this UnityEngine.UI.Graphic target, float endValue, float duration) =>

@@ -110,7 +110,7 @@ namespace Host
         public static string Path(GameObject go) =>
             go.transform.parent == null ? go.name : Path(go.transform.parent.gameObject) + "/" + go.name;
 
-        /// <summary>Prints every active object that has a Text, InputField, Image or TextMesh, with its path and its text, and each thing with an enabled SpriteRenderer, with its position.</summary>
+        /// <summary>Prints every active object that has a Text, InputField, Image or TextMesh, with its path and its text, and each thing with an enabled SpriteRenderer, with its sprite's name and its position.</summary>
         public static void Show(TextWriter output)
         {
             Scene scene = SceneManager.GetActiveScene();
@@ -121,7 +121,7 @@ namespace Host
                 else if (go.GetComponent<InputField>() is InputField input) output.WriteLine(Path(go) + ": [input] " + input.text);
                 else if (go.GetComponent<Image>() is Image image) output.WriteLine(Path(go) + ": [image" + (image.sprite != null ? " " + image.sprite.name : "") + "]");
                 else if (go.GetComponent<TextMesh>() is TextMesh mesh) output.WriteLine(Path(go) + ": " + mesh.text);
-                else if (go.GetComponent<SpriteRenderer>() is SpriteRenderer sprite && sprite.enabled) output.WriteLine(Path(go) + ": [sprite] " + go.transform.position);
+                else if (go.GetComponent<SpriteRenderer>() is SpriteRenderer sprite && sprite.enabled) output.WriteLine(Path(go) + ": [sprite" + (!string.IsNullOrEmpty(sprite.sprite?.name) ? " " + sprite.sprite.name : "") + "] " + go.transform.position);
             }
         }
     }

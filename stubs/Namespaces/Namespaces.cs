@@ -30,3 +30,17 @@ namespace Clips
 namespace Config
 {
 }
+
+// Imported by LaolaPlayer without using any of their types: the sound library (Common.Sounds) and
+// the story asset's namespaces (pellanix.xys.story, xys.add).
+namespace Common.Sounds
+{
+}
+
+namespace pellanix.xys.story
+{
+}
+
+namespace xys.add
+{
+}

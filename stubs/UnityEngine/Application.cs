@@ -1,6 +1,7 @@
 // Stand-in for Unity's Application: the device facts come from settings (environment variables):
 // SECURITY_DATA (persistentDataPath, default ./data), SECURITY_PLATFORM (default Android),
-// SECURITY_LANGUAGE (default English) and SECURITY_IDENTIFIER.
+// SECURITY_LANGUAGE (default English) and SECURITY_IDENTIFIER; the app's version, the phone's
+// system (SystemInfo) and its network are those of the stand-in phone.
 using System;
 using System.IO;
 
@@ -29,6 +30,19 @@ namespace UnityEngine
         SimplifiedChinese = ChineseSimplified
     }
 
+    public enum NetworkReachability
+    {
+        NotReachable,
+        ReachableViaCarrierDataNetwork,
+        ReachableViaLocalAreaNetwork
+    }
+
+    /// <summary>The stand-in phone's system: Android 11 (API level 30), or iOS 14 on an iPhone.</summary>
+    public static class SystemInfo
+    {
+        public static string operatingSystem => Application.platform == RuntimePlatform.IPhonePlayer ? "iOS 14.0" : "Android OS 11 / API-30";
+    }
+
     public static class Application
     {
         private static string Setting(string name, string fallback)
@@ -42,6 +56,14 @@ namespace UnityEngine
         public static SystemLanguage systemLanguage => Enum.Parse<SystemLanguage>(Setting("SECURITY_LANGUAGE", "English"), true);
 
         public static string identifier => Setting("SECURITY_IDENTIFIER", "com.security.game");
+
+        /// <summary>The app's version, as its build gives it.</summary>
+        public static string version => "1.0";
+
+        public static bool isMobilePlatform => platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer;
+
+        /// <summary>The stand-in phone is on a local network.</summary>
+        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 
         /// <summary>The folder of the program, which holds Resources/ as a project's Assets folder does.</summary>
         public static string dataPath => AppContext.BaseDirectory.TrimEnd('/');

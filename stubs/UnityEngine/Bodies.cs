@@ -1,6 +1,6 @@
 // Stand-in for Unity's Rigidbody, CharacterController, Animator, Animation, LineRenderer and
 // TextMesh as plain components: nothing is animated or drawn; a body falls only when its
-// useGravity is set (Physics); an animator keeps its parameters and the state it was told to
+// useGravity is set and moves by its velocity (Physics); an animator keeps its parameters and the state it was told to
 // play, each state a second long; an animation plays from Play.
 using System.Collections.Generic;
 
@@ -13,6 +13,8 @@ namespace UnityEngine
         public RigidbodyConstraints constraints;
 
         public bool useGravity;
+
+        public void MovePosition(Vector3 position) => transform.position = position;
     }
 
     [System.Flags]
@@ -25,6 +27,10 @@ namespace UnityEngine
 
     public class CharacterController : Collider
     {
+        /// <summary>Whether the last Move ended on the ground; nothing here is ground.</summary>
+        public bool isGrounded { get; private set; }
+
+        public void Move(Vector3 motion) => transform.position += motion;
     }
 
     public class Animator : Behaviour
@@ -43,6 +49,8 @@ namespace UnityEngine
         public void SetInteger(string name, int value) => parameters[name] = value;
 
         public void SetFloat(string name, float value) => parameters[name] = value;
+
+        public void SetTrigger(string name) => parameters[name] = true;
 
         public void Play(string stateName) => state = stateName;
 

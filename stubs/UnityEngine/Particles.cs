@@ -13,7 +13,7 @@ namespace UnityEngine
     public class ParticleSystem : Component
     {
         private float rateOverDistance;
-        private ParticleSystemSimulationSpace simulationSpace;
+        public ParticleSystemSimulationSpace simulationSpace;
 
         public float startSpeed { get; set; } = 5f;
 
@@ -26,6 +26,10 @@ namespace UnityEngine
         public void Play() => isPlaying = true;
 
         public void Clear()
+        {
+        }
+
+        public void Clear(bool withChildren)
         {
         }
 

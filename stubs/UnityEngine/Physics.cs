@@ -3,8 +3,8 @@
 // colliders of active objects that overlap, one of them a trigger and one with a Rigidbody on its
 // object or above (or a CharacterController), send OnTriggerEnter to the scripts of both objects,
 // and OnTriggerExit once they part; a pair that is switched off or destroyed is forgotten without
-// a message. A body whose useGravity is set falls (Physics.gravity) at each FixedUpdate; others
-// move only as the scripts move them. A ray hits the nearest such box of an enabled collider.
+// a message. At each FixedUpdate a body moves by its velocity, and one whose useGravity is set
+// falls (Physics.gravity). A ray hits the nearest such box of an enabled collider.
 // 2D colliders are plain components.
 using System.Collections.Generic;
 using System.Linq;
@@ -147,12 +147,12 @@ namespace UnityEngine
             return hit;
         }
 
-        /// <summary>Sends the trigger messages of this step, after the falling bodies move.</summary>
+        /// <summary>Sends the trigger messages of this step, after the bodies move.</summary>
         internal static void Step()
         {
-            foreach (Rigidbody body in Engine.Components<Rigidbody>(false).Where(b => b.useGravity))
+            foreach (Rigidbody body in Engine.Components<Rigidbody>(false))
             {
-                body.velocity += gravity * Time.fixedDeltaTime;
+                if (body.useGravity) body.velocity += gravity * Time.fixedDeltaTime;
                 body.transform.position += body.velocity * Time.fixedDeltaTime;
             }
             Collider[] all = Engine.Components<Collider>(false).Where(c => c.enabled).ToArray();

@@ -24,6 +24,7 @@ namespace UnityEngine
 
     public class MeshRenderer : Component
     {
+        public bool enabled = true;
     }
 
     public struct Quaternion

@@ -9,10 +9,20 @@ namespace UnityEngine
 {
     public class Sprite : Object
     {
+        public Bounds bounds = new Bounds(Vector3.zero, Vector3.one);
+
+        public Texture2D texture = new Texture2D();
     }
 
     public class Texture2D : Object
     {
+        public int width = 100;
+    }
+
+    /// <summary>A bundle of assets: its assets load as Resources under the bundle's name.</summary>
+    public class AssetBundle : Object
+    {
+        public T LoadAsset<T>(string name) where T : Object => Resources.Load<T>(this.name + "/" + name);
     }
 
     public class AudioClip : Object

@@ -52,6 +52,9 @@ namespace UnityEngine
             set => rotation = Quaternion.Euler(0f, 0f, Mathf.Atan2(-value.x, value.y) * 57.29578f);
         }
 
+        /// <summary>Turns the object by the Euler angles about its own axes.</summary>
+        public void Rotate(Vector3 eulers) => localRotation = localRotation * Quaternion.Euler(eulers);
+
         /// <summary>Turns the object so that its forward (z) points at the world point.</summary>
         public void LookAt(Vector3 worldPosition)
         {

@@ -15,5 +15,7 @@ namespace UnityEngine
         public override bool keepWaiting => false;
 
         public string text => request.downloadHandler.text;
+
+        public string error => request.error;
     }
 }

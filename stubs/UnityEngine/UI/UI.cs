@@ -1,4 +1,5 @@
-// Stand-in for Unity's UI components as plain data: Text, Image, Button (onClick), InputField.
+// Stand-in for Unity's UI components as plain data: Text, Image, Button (onClick), InputField,
+// Outline.
 using System;
 using System.Linq;
 using UnityEngine.Events;
@@ -56,5 +57,10 @@ namespace UnityEngine.UI
     public class InputField : Selectable
     {
         public string text = "";
+    }
+
+    public class Outline : UIBehaviour
+    {
+        public Vector2 effectDistance = new Vector2(1f, -1f);
     }
 }
