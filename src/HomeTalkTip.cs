@@ -12,6 +12,7 @@ public partial class HomeTalkTip : MonoBehaviour {
     /// </summary>
     private Text tipText;
     private int tipOrd;
+    private int tipGroup;
     private int tipMax;
     private float tipTime;
     private List<string[]> tips;
@@ -50,8 +51,9 @@ public partial class HomeTalkTip : MonoBehaviour {
                 {30, 2f}, {31, 2f}, {32, 2f}, {33, 4f}, {34, 4f},
             };
             tipText = transform.Find("Image/Text").GetComponent<Text>();
-            // Range(0, 20) % 8 picks the starting group. tipMax is taken from that group only.
+            // Range(0, 20) % 8 picks the group, whose lines the bubble cycles through.
             tipOrd = UnityEngine.Random.Range(0, 20) % tips.Count;
+            tipGroup = tipOrd;
             tipMax = tips[tipOrd].Length;
             tipText.text = LangManager.GetNowLangText(tips[tipOrd][0]);
         }
@@ -106,7 +108,7 @@ public partial class HomeTalkTip : MonoBehaviour {
         // A failed lookup logs the exception and shows the fallback key instead.
         try
         {
-            text = LangManager.GetNowLangText(tips[tipOrd][tipOrd % tipMax]);
+            text = LangManager.GetNowLangText(tips[tipGroup][tipOrd % tipMax]);
         }
         catch (Exception exp)
         {

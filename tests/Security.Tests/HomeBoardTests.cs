@@ -76,6 +76,7 @@ public class HomeBoardTests
         Text tip = Play.Find("homeTip/Image/Text").GetComponent<Text>();
         Assert.DoesNotContain("xy_", tip.text);
         Play.Field(talk, "tipOrd").SetValue(talk, 2);
+        Play.Field(talk, "tipGroup").SetValue(talk, 2);
         Play.Field(talk, "tipMax").SetValue(talk, 6);
         Play.Field(talk, "tipTime").SetValue(talk, 0f);
 
@@ -85,6 +86,7 @@ public class HomeBoardTests
         Assert.Equal("下雨会浇灭篝火。", tip.text);
         Engine.Seconds(0.2f);
         Assert.NotEqual("下雨会浇灭篝火。", tip.text);
+        Assert.Equal(LangManager.GetNowLangText("xy_1_5"), tip.text);
 
         Play.Home();
         Transform bubble = Play.Find("homeTip/Image").transform;
