@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using UnityEngine;
+using System.Linq;
 
 namespace Events
 {
@@ -32,17 +32,7 @@ namespace Events
         /// </summary>
         public static List<int[]> ReadRows(string path)
         {
-            List<int[]> rows = new List<int[]>();
-            string[] lines = Resources.Load<TextAsset>(path).text.Split('\n');
-            for (int i = 1; i < lines.Length; i++)
-            {
-                string[] c = lines[i].TrimEnd('\r').Split('\t');
-                if (c.Length == 3)
-                {
-                    rows.Add(new int[] { int.Parse(c[0]), int.Parse(c[1]), int.Parse(c[2]) });
-                }
-            }
-            return rows;
+            return DataTable.Rows(path).Where(c => c.Length == 3).Select(c => c.Select(int.Parse).ToArray()).ToList();
         }
     }
 }

@@ -15,10 +15,8 @@ public class BuildThingManager
 
     public BuildThingManager()
     {
-        string[] lines = Resources.Load<TextAsset>("Data/BuildThing").text.Split('\n');
-        for (int i = 1; i < lines.Length; i++)
+        foreach (string[] c in DataTable.Rows("Data/BuildThing"))
         {
-            string[] c = lines[i].TrimEnd('\r').Split('\t');
             if (c.Length < 12)
             {
                 continue;

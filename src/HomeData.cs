@@ -36,10 +36,8 @@ public static class HomeData
         if (rows == null)
         {
             rows = new List<NituRow>();
-            string[] lines = Resources.Load<TextAsset>("Data/Nitu").text.Split('\n');
-            for (int i = 1; i < lines.Length; i++)
+            foreach (string[] c in DataTable.Rows("Data/Nitu"))
             {
-                string[] c = lines[i].TrimEnd('\r').Split('\t');
                 if (c.Length < 7)
                 {
                     continue;

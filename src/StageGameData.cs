@@ -14,17 +14,17 @@ public static class StageGameData
 {
 	static StageGameData()
 	{
-		List<string[]> stations = StageGameData.ReadRows("Data/Train");
+		List<string[]> stations = DataTable.Rows("Data/Train");
 		StageGameData.map_trains = stations.Select(r => StageGameData.Ints(r[1])).ToArray();
 		StageGameData.trainOrders = stations.Select(r => int.Parse(r[2])).ToArray();
 		StageGameData.trainNewDurations = stations.Select(r => StageGameData.Ints(r[3]).Select(d => (float)d).ToArray()).ToArray();
 		StageGameData.trainTitles = stations.Select(r => r[7]).ToArray();
-		Dictionary<string, string> stage = StageGameData.ReadRows("Data/TrainStage").ToDictionary(r => r[0], r => r[1]);
+		Dictionary<string, string> stage = DataTable.Rows("Data/TrainStage").ToDictionary(r => r[0], r => r[1]);
 		StageGameData.trainShowSeconds = float.Parse(stage["trainShowSeconds"], CultureInfo.InvariantCulture);
 		StageGameData.hardFirst = StageGameData.Ints(stage["hardFirst"]);
 		StageGameData.easyMidFirst = StageGameData.Ints(stage["easyMidFirst"]);
 		StageGameData.act2First = StageGameData.Ints(stage["act2First"]);
-		foreach (string[] row in StageGameData.ReadRows("Data/TrainTask"))
+		foreach (string[] row in DataTable.Rows("Data/TrainTask"))
 		{
 			Wuping wp = (Wuping)Enum.Parse(typeof(Wuping), row[0]);
 			StageGameData.wupingIds[int.Parse(row[1])] = wp;
@@ -57,14 +57,6 @@ public static class StageGameData
 	public static Wuping getWupingCfg(int id)
 	{
 		return StageGameData.wupingIds[id];
-	}
-
-	/// <summary>
-	/// The rows of a tab-separated table under Resources, after its header line.
-	/// </summary>
-	public static List<string[]> ReadRows(string path)
-	{
-		return Resources.Load<TextAsset>(path).text.Split('\n').Skip(1).Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).Select(l => l.Split('\t')).ToList();
 	}
 
 	private static int[] Ints(string list)

@@ -15,7 +15,7 @@ public class TrainConstants
 		TrainConstants.taskCnFtIntroduces = new Dictionary<int, string[]>();
 		TrainConstants.taskEnIntroduces = new Dictionary<int, string[]>();
 		// Each station's wait before its tip, its frog point's key and that point's z offset.
-		List<string[]> stations = StageGameData.ReadRows("Data/Train");
+		List<string[]> stations = DataTable.Rows("Data/Train");
 		TrainConstants.trainTimeBets = stations.Select(r => float.Parse(r[4], CultureInfo.InvariantCulture)).ToArray();
 		TrainConstants.frogHashs = stations.Select(r => int.Parse(r[5])).ToArray();
 		TrainConstants.frogOffsets = stations.Select(r => int.Parse(r[6])).ToArray();

@@ -22,10 +22,8 @@ public class WupingManager
 
     public WupingManager()
     {
-        string[] lines = Resources.Load<TextAsset>("Data/Wuping").text.Split('\n');
-        for (int i = 1; i < lines.Length; i++)
+        foreach (string[] c in DataTable.Rows("Data/Wuping"))
         {
-            string[] c = lines[i].TrimEnd('\r').Split('\t');
             if (c.Length < 12)
             {
                 continue;

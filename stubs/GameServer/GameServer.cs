@@ -48,22 +48,16 @@ namespace Server
             Task.Run(Listen);
         }
 
-        private static string Setting(string name, string fallback)
-        {
-            string value = Environment.GetEnvironmentVariable(name);
-            return string.IsNullOrEmpty(value) ? fallback : value;
-        }
-
         /// <summary>
         /// The server at the setting SECURITY_SERVER (default http://127.0.0.1:8765/), its data in
         /// SECURITY_SERVER_DATA (default ./data/server.json); null when a server already answers there.
         /// </summary>
         public static GameServer StartFromSettings()
         {
-            string host = Setting("SECURITY_SERVER", "http://127.0.0.1:8765/");
+            string host = UnityEngine.Application.Setting("SECURITY_SERVER", "http://127.0.0.1:8765/");
             try
             {
-                return new GameServer(host, Setting("SECURITY_SERVER_DATA", "./data/server.json"));
+                return new GameServer(host, UnityEngine.Application.Setting("SECURITY_SERVER_DATA", "./data/server.json"));
             }
             catch (HttpListenerException)
             {

@@ -45,7 +45,8 @@ namespace UnityEngine
 
     public static class Application
     {
-        private static string Setting(string name, string fallback)
+        /// <summary>A setting of the stand-ins (an environment variable), or fallback when unset.</summary>
+        internal static string Setting(string name, string fallback)
         {
             string value = Environment.GetEnvironmentVariable(name);
             return string.IsNullOrEmpty(value) ? fallback : value;
