@@ -115,13 +115,15 @@ public class BaseAI : MonoBehaviour
 
 	/// <summary>
 	/// Walks to target in the given seconds through moveX and moveY, which are zero again there.
+	/// The callers start it in FixedUpdate and take its first step at once, so it ends a step
+	/// early: seconds / fixedDeltaTime steps in all, none past the target.
 	/// </summary>
 	public void MoveTo(Vector3 target, float seconds)
 	{
 		this.moveX = (target.x - base.transform.position.x) / seconds;
 		this.moveY = (target.y - base.transform.position.y) / seconds;
 		base.CancelInvoke("EndMoveTo");
-		base.Invoke("EndMoveTo", seconds);
+		base.Invoke("EndMoveTo", seconds - Time.fixedDeltaTime);
 	}
 
 	private void EndMoveTo()
