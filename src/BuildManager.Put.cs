@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Putting down a built trap: it stands beside the player, ready to put, until SurePutBuild puts
+/// Putting down a built trap: it stands beside the player (east of it, at its y), ready to put, until SurePutBuild puts
 /// it (when the trap allows) or CancelPutBuild takes it away and gives the materials back.
 /// </summary>
 public partial class BuildManager
@@ -16,6 +16,8 @@ public partial class BuildManager
 	private void StartPut(BuildThing bt)
 	{
 		Vector3 pos = GameManager.instance.door1.transform.position + new Vector3(1f, 0f, 0f);
+		// On the line z = y, where the trap's depth order keeps it.
+		pos.z = pos.y;
 		this.putting = LevelScene.Trap(bt.GetLogicWuping(), pos);
 		this.puttingCailiao = this.buildInfo.needCailiao;
 		this.putting.isBuilding = true;

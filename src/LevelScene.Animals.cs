@@ -140,8 +140,8 @@ public static partial class LevelScene
 
     /// <summary>
     /// A pond round pos with two fish put in it, a plain one and a gold one 4 apart, and the
-    /// fishing spot in its middle whose hook (tagged FishingTrigger) hangs 1.5 east of the plain
-    /// fish.
+    /// fishing spot in its middle whose hook (tagged FishingTrigger) hangs 1.5 west of the plain
+    /// fish, out of the gold one's reach.
     /// </summary>
     private static FishingEnter FishPond(Transform animals, Vector3 pos)
     {
@@ -152,7 +152,7 @@ public static partial class LevelScene
         spot.AddComponent<BoxCollider>();
         spot.AddComponent<Rigidbody>();
         GameObject hook = Child("hook", spot.transform, true);
-        hook.transform.localPosition = new Vector3(-0.5f, 0f, 0f);
+        hook.transform.localPosition = new Vector3(-3.5f, 0f, 0f);
         hook.tag = "FishingTrigger";
         hook.AddComponent<BoxCollider>().isTrigger = true;
         hook.AddComponent<FishCheck>();

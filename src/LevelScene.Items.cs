@@ -6,10 +6,10 @@ public static partial class LevelScene
 {
     /// <summary>
     /// The things the player opens, builds, stores, plants, traps and meets, in a row north of
-    /// door1's start (4 apart, the way the joystick walks), a trap at the start, with the managers
-    /// and the HUD they reach, and the tags of the player's colliders. Each thing has a trigger
-    /// round it and its parts as children named after its fields; a button is named after its
-    /// handler where no field names it.
+    /// door1's start (4 apart), a trap north or south of the start on the line z = y, with the
+    /// managers and the HUD they reach, and the tags of the player's colliders. Each thing has a
+    /// trigger round it and its parts as children named after its fields; a button is named after
+    /// its handler where no field names it.
     /// </summary>
     private static void BuildItems(GameObject managers, GameObject door1, Transform canvas)
     {
@@ -30,7 +30,8 @@ public static partial class LevelScene
         BuildItemsHud(canvas);
 
         Vector3 start = door1.transform.position;
-        Trap(Wuping.Getter1, start);
+        // A trap's depth order sets its z to its y each frame, so it stands on that line.
+        Trap(Wuping.Getter1, new Vector3(start.x, start.y, start.y));
         Chest(start + North(3f));
         Box(start + North(7f));
         Soil(start + North(11f));
@@ -299,10 +300,11 @@ public static partial class LevelScene
 
     /// <summary>
     /// A strip of water 4 across (tagged "water", named as a blocked zone) and a thing that floats
-    /// into it from its west edge.
+    /// into it from its west edge, raised to y = z, as the thing's depth order sets its z to its y.
     /// </summary>
     private static void Water(Vector3 pos)
     {
+        pos.y = pos.z;
         GameObject water = Make("waterEntity");
         water.tag = "water";
         water.transform.position = pos;

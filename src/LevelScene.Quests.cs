@@ -9,9 +9,10 @@ public static partial class LevelScene
 {
     /// <summary>
     /// The level's hidden quests (Constants.sceneHideTaskMap), each a group of things north of the
-    /// level's things (the first from 60 north of door1's start, the next from 100), where the
-    /// joystick walks, their side parts to the west; with the story's cast where a quest plays one; the player's story parts (its "Player" entity and its dialog range
-    /// "DuihuaTanchuang", its skill move); and on the HUD an icon for each hidden quest finished.
+    /// level's things (the first from 60 north of door1's start, the next from 100), their side
+    /// parts to the west; with the story's cast where a quest plays one; the player's story parts
+    /// (its "Player" entity and its dialog range "DuihuaTanchuang", its skill move); and on the HUD
+    /// an icon for each hidden quest finished.
     /// The things are shown (BeShow) in the first frame, once the level's managers are awake.
     /// </summary>
     private static void BuildQuests(GameObject managers, GameObject door1, Transform canvas)

@@ -111,14 +111,7 @@ public partial class MoveControl : MonoBehaviour, IPointerDownHandler, IEventSys
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		float num = (this.iconFar - (Input.mousePosition - (Vector3)this.centerPressPointer).magnitude) * 1f / this.iconFar;
-		// Subtracting 2.05 times num flips its sign and scales it by 1.05.
-		num -= num * 2.05f;
-		float num2 = (Input.mousePosition.y - this.lastPressPointer.y) * (1f / this.iconFar);
-		float num3 = num2 * (1f / this.iconFar);
-		// x is divided by cos of the rect's z rotation, so it grows as the rotation nears 90
-		// degrees.
-		this.movePos = new Vector2(num3 * (1f / Mathf.Cos(this.rect.eulerAngles.z * 0.017453292f)), (num - 1f) * -1f);
+		this.movePos = Vector2.ClampMagnitude(((Vector2)Input.mousePosition - this.lastPressPointer) * (1f / this.iconFar), 1f);
 		if (this.isDown)
 		{
 			// Beyond reach, the base is moved opposite the drag; within it, the base stays

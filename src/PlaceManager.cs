@@ -31,6 +31,10 @@ public partial class PlaceManager : MonoBehaviour
     /// </summary>
     public Dictionary<int, Dictionary<int, List<BaseWupi>>> showObjs;
     /// <summary>
+    /// Cells (day, i * 100 + j) whose rolls made nothing.
+    /// </summary>
+    private HashSet<(int, int)> emptyCells = new HashSet<(int, int)>();
+    /// <summary>
     /// Objects that moved from their spawn cell, by name tag. poss[0] is the first known position.
     /// </summary>
     public Dictionary<string, PlaceChange> changeObjs;
@@ -459,6 +463,9 @@ public partial class PlaceManager : MonoBehaviour
     /// </summary>
     private IEnumerator ShowObjs(int minX, int maxX, int minZ, int maxZ, bool ifShowAll, bool isFirstBuild)
     {
+        // A pass keeps Update from starting the next one, so an older pass never shows again what
+        // a newer one cleaned.
+        cleaning = true;
         if (isFirstBuild)
         {
             yield return null;
@@ -535,7 +542,7 @@ public partial class PlaceManager : MonoBehaviour
                     }
                 }
                 float xZ0 = i * 100 + j;
-                if (!datas[dayCount].ContainsKey((int)xZ0))
+                if (!datas[dayCount].ContainsKey((int)xZ0) || emptyCells.Contains((dayCount, (int)xZ0)))
                 {
                     yield return null;
                     continue;
@@ -564,8 +571,14 @@ public partial class PlaceManager : MonoBehaviour
                         forNumber = 0;
                     }
                 }
+                // A cell whose rolls made nothing keeps that, so a later pass does not roll it again.
+                if (!showObjs[dayCount].ContainsKey((int)xZ0))
+                {
+                    emptyCells.Add((dayCount, (int)xZ0));
+                }
             }
         }
+        cleaning = false;
         StartCoroutine(InitFamilyState(PlaceManager.instance.placeData.familyData));
         yield break;
     }

@@ -279,6 +279,29 @@ public class AnimalTests
     }
 
     [Fact]
+    public void OneFishIsHookedAndTheOtherKeepsSwimmingRoundItsSpot()
+    {
+        Level();
+        FishCheck hook = Thing<FishCheck>();
+        for (int i = 0; i < 60 && !hook.hasFish; i++)
+        {
+            Engine.Seconds(1);
+        }
+        Engine.Seconds(30);
+        FishAI gold = Play.Find("FishGold").GetComponent<FishAI>();
+        Vector3 before = gold.transform.position;
+        for (int i = 0; i < 20 && gold.transform.position == before; i++)
+        {
+            Engine.Seconds(1);
+        }
+
+        Assert.Equal(Wuping.FISH, hook.fish);
+        Assert.True(Play.Find("Fish").GetComponent<FishAI>().isCatched);
+        Assert.False(gold.isCatched);
+        Assert.NotEqual(before, gold.transform.position);
+    }
+
+    [Fact]
     public void AFishSwimmingIntoTheHookIsCaughtAndFishingTakesItToTheBag()
     {
         PlayerDataManager.instance.handThings.Clear();

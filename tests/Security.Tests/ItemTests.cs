@@ -61,7 +61,7 @@ public class ItemTests
     }
 
     [Fact]
-    public void TheBuildMenuShowsMaterialsRefusesWhenShortAndPutsATrapOnTheThirdTryOrCancels()
+    public void TheBuildMenuShowsMaterialsRefusesWhenShortAndPutsATrapBesideThePlayerOnTheThirdTryWhereItStaysOrCancels()
     {
         Level();
         Play.Do("click ShowBigMenuBox");
@@ -78,12 +78,17 @@ public class ItemTests
         Assert.Equal("2/2", Play.Text("cailiao0/cailiaoNum"));
         Play.Do("click StartBuild");
         Assert.Equal(0, Bag(Wuping.Install));
-        Assert.Equal(2, Object.FindObjectsOfType<BaseTrapWupi>().Length);
+        Transform built = Object.FindObjectsOfType<BaseTrapWupi>().Single(t => t.isBuilding).transform;
+        Vector3 door = GameManager.instance.door1.transform.position;
+        Assert.Equal(new Vector3(door.x + 1f, door.y, door.y), built.position);
+        Engine.Seconds(0.5f);
         Play.Do("click SurePutBuild");
         Play.Do("click SurePutBuild");
         Assert.True(Play.Find("putButtons").activeSelf);
         Play.Do("click SurePutBuild");
         Assert.False(Play.Find("putButtons").activeSelf);
+        Engine.Seconds(0.5f);
+        Assert.Equal(new Vector3(door.x + 1f, door.y, door.y), built.position);
 
         Give(Wuping.Install.id, 2);
         Give(Wuping.Stone.id, 1);
@@ -95,6 +100,38 @@ public class ItemTests
         Engine.Frame();
         Assert.Equal(2, Object.FindObjectsOfType<BaseTrapWupi>().Length);
         Assert.Equal((2, 1), (Bag(Wuping.Install), Bag(Wuping.Stone)));
+    }
+
+    [Fact]
+    public void TheLevelsTrapStaysWhereItStandsAsThePlayerWalksIntoIt()
+    {
+        Level();
+        Transform trap = Thing<BaseTrapWupi>().transform;
+        Vector3 stands = trap.position;
+        Play.Do("press moveControl 100 100");
+        Play.Do("drag moveControl 100 1000");
+        for (int i = 0; i < 500 && GameManager.instance.door1.transform.position.z < stands.z - 0.3f; i++)
+        {
+            Engine.Frame();
+        }
+        Play.Do("release moveControl");
+        Engine.Seconds(0.5f);
+
+        Assert.Equal(stands, trap.position);
+        Assert.InRange(Vector3.Distance(GameManager.instance.door1.transform.position, stands), 0f, 0.5f);
+        Assert.Contains("CaijiedWupi/trap/Button: [image]", Play.Screen());
+    }
+
+    [Fact]
+    public void TheFloatingThingDriftsWithinItsWater()
+    {
+        Level(1);
+        Engine.Seconds(30);
+        Transform water = Play.Find("waterEntity").transform;
+        Vector3 gap = Play.Find("waterThing").transform.position - water.position;
+        Assert.InRange(Mathf.Abs(gap.x) * 2f, 0f, water.localScale.x);
+        Assert.InRange(Mathf.Abs(gap.y) * 2f, 0f, water.localScale.y);
+        Assert.InRange(Mathf.Abs(gap.z) * 2f, 0f, water.localScale.z);
     }
 
     [Fact]

@@ -59,8 +59,37 @@ public class LevelTests
 
         List<BaseWupi> after = Shown();
         Assert.All(before, w => Assert.Contains(w, after));
-        var cells = before.Select(w => w.transform.position).ToHashSet();
-        Assert.Equal(before.Count, after.Count(w => cells.Contains(w.transform.position)));
+        Assert.Equal(before.Count, after.Count);
+    }
+
+    /// <summary>Walks door1 with the joystick, dragged 60 up or down at the touch height 260, for the seconds given.</summary>
+    private static void Walk(int press, float seconds)
+    {
+        Play.Do("press moveControl 100 " + press);
+        Play.Do("drag moveControl 100 260");
+        Engine.Seconds(seconds);
+        Play.Do("release moveControl");
+    }
+
+    [Fact]
+    public void WalkingTenNorthAndStoppingShowsOnlyTheWindowRoundDoor1AndWalkingBackTheSameThingsAsAtEntry()
+    {
+        Play.Home();
+        Play.Do("click level2Btn");
+        Play.Do("click startBtn");
+        Engine.Seconds(6);
+        List<BaseWupi> entry = Shown();
+
+        Walk(200, 5.2f);
+        Engine.Seconds(5);
+        Vector3 door = GameManager.instance.door1.transform.position;
+        Assert.InRange(door.z, 9.5f, 10.5f);
+        Assert.All(Shown(), w => Assert.InRange(w.transform.position.z, (int)door.z - 6, (int)door.z + 6));
+        Assert.NotEmpty(Shown());
+
+        Walk(320, 5.2f);
+        Engine.Seconds(8);
+        Assert.Equal(entry.OrderBy(w => w.tag), Shown().OrderBy(w => w.tag));
     }
 
     [Fact]

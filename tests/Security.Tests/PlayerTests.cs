@@ -31,23 +31,48 @@ public class PlayerTests
     }
 
     [Fact]
-    public void DraggingTheJoystickMovesThePlayerOnTheGroundEachStepAndReleasingStopsIt()
+    public void DragsLeftRightUpAndDownWalkWestEastNorthAndSouthEachStepAndReleasingStops()
+    {
+        Level();
+        foreach ((string drag, Vector3 way) in new[] { ("40 100", new Vector3(-1f, 0f, 0f)), ("160 100", Vector3.right), ("100 160", new Vector3(0f, 0f, 1f)), ("100 40", new Vector3(0f, 0f, -1f)) })
+        {
+            Vector3 start = Door.position;
+            Play.Do("press moveControl 100 100");
+            Play.Do("drag moveControl " + drag);
+            Engine.Seconds(0.5f);
+            Vector3 half = Door.position;
+            Engine.Seconds(0.5f);
+            Play.Do("release moveControl");
+            Vector3 one = Door.position;
+            Engine.Seconds(0.5f);
+
+            Assert.True(Vector3.Dot(half - start, way) > 0.1f && Vector3.Dot(one - half, way) > 0.1f, drag);
+            Assert.Equal(0f, (one - start - way * Vector3.Dot(one - start, way)).magnitude, 4);
+            Assert.Equal(one, Door.position);
+        }
+        Assert.Contains("people/door1: [sprite] " + Door.position, Play.Screen());
+    }
+
+    [Fact]
+    public void TheJoystickFollowsTheDragsDirectionAndCapsItsLengthAtItsReach()
     {
         Level();
         Vector3 start = Door.position;
-        Walk();
+        Play.Do("press moveControl 100 190");
+        Play.Do("drag moveControl 100 280");
         Engine.Seconds(0.5f);
-        Vector3 half = Door.position;
-        Engine.Seconds(0.5f);
-        Vector3 one = Door.position;
         Play.Do("release moveControl");
-        Engine.Seconds(0.5f);
+        float atReach = (Door.position - start).magnitude;
 
-        Assert.True(half.z > start.z + 0.5f);
-        Assert.True(one.z > half.z + 0.5f);
-        Assert.Equal(start.y, one.y);
-        Assert.Equal(one, Door.position);
-        Assert.Contains("people/door1: [sprite] " + one, Play.Screen());
+        start = Door.position;
+        Play.Do("press moveControl 100 100");
+        Play.Do("drag moveControl 280 280");
+        Engine.Seconds(0.5f);
+        Play.Do("release moveControl");
+        Vector3 diagonal = Door.position - start;
+        Assert.Equal(atReach, diagonal.magnitude, 3);
+        Assert.Equal(diagonal.x, diagonal.z, 3);
+        Assert.True(diagonal.x > 0f);
     }
 
     [Fact]
