@@ -1,17 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// An area of the level, with the camp's money and the signpost in it.
+/// An area of the level (here the whole level), with the camp and the signpost in it.
 /// </summary>
 public class Area : MonoBehaviour
 {
-    public Money FindMoneyInArea()
+    public BarriorWupi FindMoneyInArea()
     {
-        return base.GetComponentInChildren<Money>();
+        return Object.FindObjectOfType<BarriorWupi>();
     }
 
-    public Lubiao FindLubiaoInArea()
+    public LubiaoWupi FindLubiaoInArea()
     {
-        return base.GetComponentInChildren<Lubiao>();
+        return Object.FindObjectOfType<LubiaoWupi>();
     }
 }

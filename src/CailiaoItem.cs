@@ -31,6 +31,8 @@ public class CailiaoItem : MonoBehaviour
 		this.cailiaoImage.gameObject.SetActive(false);
 		this.cailiaoNum.text = string.Empty;
 		this.currentWp = null;
+		this.totalNum = 0;
+		this.currentNum = 0;
 	}
 
 	/// <summary>

@@ -48,12 +48,12 @@ public partial class GameDataManager
     public bool isQuit;
 
     /// <summary>
-    /// Writes the level's save under the name (kept in PlayerPrefs, so a later run finds it) and
-    /// reports it done to ExitManager.
+    /// Writes the level's save (the level, its day and the bag's items) under the name (kept in
+    /// PlayerPrefs, so a later run finds it) and reports it done to ExitManager.
     /// </summary>
     public void Backup(string name)
     {
-        LevelSave save = new LevelSave { scene = this.currentScene, days = this.days, wupings = this.myWuping };
+        LevelSave save = new LevelSave { scene = this.currentScene, days = this.days, wupings = new List<Wuping>(Singleton<GameDate>.Instance.Bags.Keys) };
         PlayerPrefs.SetString(name + "_" + this.currentScene, JsonUtility.ToJson(save));
         PlayerPrefs.Save();
         ExitManager.instance.GetSaveProcess(100);

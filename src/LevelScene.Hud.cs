@@ -53,7 +53,10 @@ public static partial class LevelScene
         BuildRows(canvas);
     }
 
-    /// <summary>The chosen-thing tip, the words over the player and the point tip.</summary>
+    /// <summary>
+    /// The chosen-thing tip, the words over the player, the point tip and the task tip
+    /// (TrainTaskManager) with its picture tips, hidden till a text or picture shows.
+    /// </summary>
     private static void BuildTips(Transform canvas)
     {
         Transform choseTip = GameScenes.Make<RectTransform>("choseTip", canvas);
@@ -75,6 +78,19 @@ public static partial class LevelScene
         PointTipNewManager point = GameScenes.Make<RectTransform>("pointTipManager", canvas).gameObject.AddComponent<PointTipNewManager>();
         point.rect = GameScenes.Make<RectTransform>("pointTip", point.transform, false);
         point.image = GameScenes.Make<Image>("pointTipImage", point.rect, false);
+
+        Transform panel = GameScenes.Make<RectTransform>("trainTaskTip", canvas);
+        TrainTaskManager tip = panel.gameObject.AddComponent<TrainTaskManager>();
+        tip.backImage = GameScenes.Make<Image>("trainTaskBack", panel);
+        tip.backRect = tip.backImage.rectTransform;
+        tip.text = GameScenes.Make<Text>("trainTaskText", panel);
+        tip.textTran = tip.text.transform;
+        Button("trainTaskCloseBtn", panel, tip.HideText, true);
+        tip.tipImage1 = GameScenes.Make<Image>("tipImage1", panel, false).gameObject;
+        Button("tipImage1CloseBtn", tip.tipImage1.transform, tip.HideTipImage, true);
+        tip.tipImage2 = GameScenes.Make<Image>("tipImage2", panel, false).gameObject;
+        Button("tipImage2CloseBtn", tip.tipImage2.transform, tip.HideTipImage, true);
+        tip.Invoke("HideText", 0f);
     }
 
     /// <summary>The blood over the screen, the companion's blood box, the stat popups, the starter tools and the skills.</summary>
@@ -134,6 +150,7 @@ public static partial class LevelScene
         CailiaoItem cailiao = GameScenes.Make<RectTransform>("cailiaoRow", canvas).gameObject.AddComponent<CailiaoItem>();
         cailiao.cailiaoImage = GameScenes.Make<Image>("cailiaoIcon", cailiao.transform, false);
         cailiao.cailiaoNum = GameScenes.Make<Text>("cailiaoNum", cailiao.transform);
+        cailiao.gameObject.AddComponent<Button>().onClick.AddListener(cailiao.ShowWupingName);
 
         FindWupingItem find = GameScenes.Make<RectTransform>("findRow", canvas, false).gameObject.AddComponent<FindWupingItem>();
         find.icon = GameScenes.Make<Image>("findIcon", find.transform);

@@ -95,6 +95,7 @@ public static partial class LevelScene
             CailiaoItem cailiao = GameScenes.Make<RectTransform>("cailiao" + i, d).gameObject.AddComponent<CailiaoItem>();
             cailiao.cailiaoImage = GameScenes.Make<Image>("cailiaoImage", cailiao.transform, false);
             cailiao.cailiaoNum = GameScenes.Make<Text>("cailiaoNum", cailiao.transform);
+            cailiao.gameObject.AddComponent<Button>().onClick.AddListener(cailiao.ShowWupingName);
             build.cailiaoItems[i] = cailiao;
             build.needEnitys[i] = GameScenes.Make<Image>("needCailiao", cailiao.transform, false).gameObject.AddComponent<NeedCailiaoEnity>();
         }

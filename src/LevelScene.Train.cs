@@ -7,7 +7,7 @@ public static partial class LevelScene
     /// <summary>
     /// The training level (13): the train with its arrow, the HUD buttons it shows and hides, its
     /// stations with their task points (Resources/Data/Train.txt, TrainTask.txt), the things of the
-    /// land it moves, the task tip, the finish tip, the sleep tip, the tutorial hand and the shop's dot.
+    /// land it moves, the finish tip, the sleep tip, the tutorial hand and the shop's dot.
     /// </summary>
     private static void BuildTrain(GameObject managers, Transform canvas)
     {
@@ -94,23 +94,10 @@ public static partial class LevelScene
     }
 
     /// <summary>
-    /// The task tip (TrainTaskManager) with its picture tips, the main view's finish tip, whose button
-    /// finishes the task, and the sleep tip.
+    /// The main view's finish tip, whose button finishes the task, and the sleep tip.
     /// </summary>
     private static void BuildTrainTips(GameObject managers, Transform canvas, TrainManager train)
     {
-        Transform panel = GameScenes.Make<RectTransform>("trainTaskTip", canvas);
-        TrainTaskManager tip = panel.gameObject.AddComponent<TrainTaskManager>();
-        tip.backImage = GameScenes.Make<Image>("trainTaskBack", panel);
-        tip.backRect = tip.backImage.rectTransform;
-        tip.text = GameScenes.Make<Text>("trainTaskText", panel);
-        tip.textTran = tip.text.transform;
-        Button("trainTaskCloseBtn", panel, tip.HideText, true);
-        tip.tipImage1 = GameScenes.Make<Image>("tipImage1", panel, false).gameObject;
-        Button("tipImage1CloseBtn", tip.tipImage1.transform, tip.HideTipImage, true);
-        tip.tipImage2 = GameScenes.Make<Image>("tipImage2", panel, false).gameObject;
-        Button("tipImage2CloseBtn", tip.tipImage2.transform, tip.HideTipImage, true);
-
         DialogManager dialogs = managers.GetComponent<DialogManager>();
         DiaMainView view = GameScenes.Make<RectTransform>("diaMainView", canvas).gameObject.AddComponent<DiaMainView>();
         view.taskFinishTip = GameScenes.Make<Image>("taskFinishTip", view.transform, false).gameObject;

@@ -54,7 +54,7 @@ public partial class LookWhereManager : MonoBehaviour
 		}
 		this.tipBox.SetActive(true);
 		this.tipOpen = true;
-		List<Wuping> myWuping = GameDataManager.instance.myWuping;
+		List<Wuping> myWuping = new List<Wuping>(Singleton<GameDate>.Instance.Bags.Keys);
 		HashSet<string> hashSet = new HashSet<string>();
 		int num = 0;
 		// Destroy takes effect at the end of the frame, so indexing the children while removing

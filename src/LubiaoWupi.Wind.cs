@@ -1,11 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// The signpost's three blades, the house or altar it may belong to, and the blades' up-limits
+/// The signpost's id on the minimap, its three blades, the house or altar it may belong to, and the blades' up-limits
 /// by side.
 /// </summary>
 public partial class LubiaoWupi
 {
+    public int lubiaoId;
+
     public WindSpeed[] windSpeeds;
 
     public GameObject imHouse;

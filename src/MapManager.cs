@@ -47,7 +47,7 @@ public partial class MapManager : MonoBehaviour
 		// With "showWhere" off, only the quest1080 bath marker can appear.
 		if (SaveManager.fillPrefs.GetBool("showWhere", true))
 		{
-			Money money = AreaManager.instance.currentArea.FindMoneyInArea();
+			BarriorWupi money = AreaManager.instance.currentArea.FindMoneyInArea();
 			if (money != null)
 			{
 				Vector3 position = money.transform.position;
@@ -55,12 +55,10 @@ public partial class MapManager : MonoBehaviour
 				// keys its own icon slot.
 				this.BuildNewItemShowIcon("0FFF", position, 3, this.yingdiSprite);
 			}
-			Lubiao lubiao = AreaManager.instance.currentArea.FindLubiaoInArea();
+			LubiaoWupi lubiao = AreaManager.instance.currentArea.FindLubiaoInArea();
 			if (lubiao != null)
 			{
 				Vector3 position2 = lubiao.transform.position;
-				// This builds a new icon object on every refresh with no check for an existing
-				// tag.
 				this.BuildLubiaoShowIcon(string.Concat(new object[]
 				{
 					"LubiaoMap",
@@ -101,7 +99,7 @@ public partial class MapManager : MonoBehaviour
 						this.BuildNewItemShowIcon("guideThing_" + transform3.name, position4, 3, null);
 					}
 				}
-				List<Wuping> myWuping = GameDataManager.instance.myWuping;
+				List<Wuping> myWuping = new List<Wuping>(Singleton<GameDate>.Instance.Bags.Keys);
 				HashSet<string> hashSet = new HashSet<string>();
 				for (int i = 0; i < myWuping.Count; i++)
 				{
@@ -408,6 +406,14 @@ public partial class MapManager : MonoBehaviour
 
 	public void BuildLubiaoShowIcon(string tag, Vector3 pos, int type)
 	{
+		// A signpost already shown keeps its icon.
+		foreach (BackGroundTag shown in this.icons["0FFF"].GetComponentsInChildren<BackGroundTag>())
+		{
+			if (shown.tag == tag)
+			{
+				return;
+			}
+		}
 		GameObject gameObject = new GameObject();
 		gameObject.name = "point";
 		Image onlyImage = gameObject.AddComponent<Image>();

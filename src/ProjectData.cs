@@ -12,7 +12,10 @@ public static class ProjectData
 
     public static int startScene;
 
-    public static string startSceneMapData = "";
+    /// <summary>
+    /// The minimap's slot that the level's start keeps: the camp's, where the signposts go too.
+    /// </summary>
+    public static string startSceneMapData = "0FFF";
 
     public static Vector3 mapPositionInLocal;
 

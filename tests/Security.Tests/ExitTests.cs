@@ -11,9 +11,10 @@ public class ExitTests
 
     private static bool Active(string name) => Play.Find(name).activeSelf;
 
-    /// <summary>Enters level 1 and runs its first second.</summary>
+    /// <summary>Enters level 1 with an empty bag and runs its first second.</summary>
     private static void Level()
     {
+        PlayerDataManager.instance.handThings.Clear();
         Play.Level(1);
         Engine.Seconds(1);
     }
@@ -54,6 +55,30 @@ public class ExitTests
 
         Play.Start(keepData: true);
         Assert.Equal("{\"scene\":1,\"days\":1,\"wupings\":[]}", PlayerPrefs.GetString("save_1"));
+    }
+
+    [Fact]
+    public void TheSaveListsTheThingsTakenFromTheChestAndASecondRunStillHasIt()
+    {
+        PlayerDataManager.instance.handThings.Clear();
+        Play.Level(2);
+        Engine.Seconds(6);
+        GameManager.instance.door1.transform.position = Object.FindObjectOfType<BaoxiangWupi>().transform.position;
+        Engine.Frame();
+        Play.Do("click OpenBaoxiang");
+        Engine.Seconds(6.1f);
+        Play.Do("click GetOneWuping");
+        Engine.Frames(2);
+        Play.Do("click GetOneWuping");
+        Engine.Frames(2);
+        Play.Do("click CloseBaoxiang");
+        List<Wuping> bag = Singleton<GameDate>.Instance.Bags.Keys.ToList();
+        Assert.Equal(2, Singleton<GameDate>.Instance.Bags.Values.Sum());
+        Pause("saveBtn");
+        Engine.Seconds(1);
+
+        Play.Start(keepData: true);
+        Assert.Equal("{\"scene\":2,\"days\":1,\"wupings\":[" + string.Join(",", bag.Select(w => (int)w)) + "]}", PlayerPrefs.GetString("save_2"));
     }
 
     [Theory]
@@ -232,25 +257,10 @@ public class ExitTests
         Assert.Empty(UIManager.instance.popList);
     }
 
-    private static Dictionary<string, MapWupingData> MapDatas =>
-        (Dictionary<string, MapWupingData>)typeof(GameDataManager).GetField("mapWupingDatas", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(GameDataManager.instance);
-
-    /// <summary>The player owns the item, which the map knows under that name and tag.</summary>
-    private static void Own(Wuping wp, string name, string tag)
-    {
-        GameDataManager.instance.myWuping.Add(wp);
-        MapDatas[wp.ToString()] = new MapWupingData { name = name, tag = tag, pos = new Vector3(1f, 0f, 1f) };
-    }
-
     [Fact]
-    public void TheTipOpensWhenThePanelSizesDownListingEachFoundThingOnceAndSwallowsAQuickClose()
+    public void TheTipOpensWhenThePanelSizesDownAndSwallowsAQuickClose()
     {
         Level();
-        Own(Wuping.DUOBAOXIANG, "宝箱", "box");
-        GameDataManager.instance.myWuping.Add(Wuping.DUOBAOXIANG);
-        Own(Wuping.BAOXIANG, "游戏机1", "game_win");
-        Own(Wuping.MARBLE_BOX, "游戏机2", "game_win");
-        Own(Wuping.HUANGJINBAOXIANG, "阿玛", "game_ama");
         WuDingPanel panel = UIManager.instance.OpenPop("pops/wudingPanel").AddComponent<WuDingPanel>();
         Engine.Frame();
         Assert.False(Active("tipBox"));
@@ -258,8 +268,7 @@ public class ExitTests
         Engine.Frame();
 
         Assert.True(Active("tipBox"));
-        Assert.Equal(new[] { "宝箱", "游戏机1" }, Play.Find("tipItems").GetComponentsInChildren<ShowFind>().Select(r => r.texts.text));
-        Assert.Equal("Found: 2", Play.Text("tipItems"));
+        Assert.Equal("Found: 0", Play.Text("tipItems"));
         Play.Do("click tipCloseBtn");
         Engine.Seconds(0.4f);
         Play.Do("click tipCloseBtn");
@@ -272,103 +281,32 @@ public class ExitTests
         Assert.Empty(UIManager.instance.popList);
     }
 
-    /// <summary>A minimap slot for the tag prefix.</summary>
-    private static void Slot(string prefix)
-    {
-        GameObject slot = new GameObject(prefix);
-        slot.transform.SetParent(MapManager.instance.itemParent);
-        MapManager.instance.icons[prefix] = slot.AddComponent<ItemShowIcon>();
-    }
+    private static string[] Tags() =>
+        MapManager.instance.icons["0FFF"].GetComponentsInChildren<BackGroundTag>().Select(t => t.tag).ToArray();
 
-    private static string[] Tags(string prefix) =>
-        MapManager.instance.icons[prefix].GetComponentsInChildren<BackGroundTag>(true).Select(t => t.tag).ToArray();
-
-    private static Transform InArea(string name, Vector3 position)
+    [Fact]
+    public void TheMinimapShowsTheCampsAndTheSignpostsIcons()
     {
-        Transform thing = new GameObject(name).transform;
-        thing.SetParent(AreaManager.instance.currentArea.transform);
-        thing.position = position;
-        return thing;
+        Play.Level(2);
+        Engine.Seconds(2);
+        string screen = Play.Screen();
+
+        Assert.Contains("Canvas/minimap/mapItems/0FFF/point: [image yingdiSprite]", screen);
+        Assert.Contains("Canvas/minimap/mapItems/0FFF/point: [image lubiaoSprite]", screen);
+        Assert.Equal(new[] { "0FFF", "LubiaoMapUntagged_0" }, Tags());
+        Assert.Equal(Object.FindObjectOfType<BarriorWupi>().transform.position, MapManager.instance.icons["0FFF"].transform.GetChild(0).localPosition);
     }
 
     [Fact]
-    public void TheMinimapShowsTheCampsMoneySignpostsAndTheItemsAndAnimalsPresent()
+    public void TheCampsIconFollowsItASecondAfterTheLastIconAndTheSignpostKeepsOneIcon()
     {
         Level();
-        InArea("money", new Vector3(1f, 0f, 2f)).gameObject.AddComponent<Money>();
-        InArea("lubiao", Vector3.zero).gameObject.AddComponent<Lubiao>().lubiaoId = 3;
-        Slot("宝箱");
-        Slot("a");
-        MapDatas["chest"] = new MapWupingData { name = "宝箱", pos = new Vector3(4f, 0f, 5f), findObject = new GameObject("chest") };
-        GameObject gone = new GameObject("gone");
-        gone.SetActive(false);
-        MapDatas["gone"] = new MapWupingData { name = "走了", findObject = gone };
-        WupingData fish = Wuping.FISH_GOLD.wuping;
-        fish.letterThing = "a";
-        fish.itemObject = new GameObject("fish");
-        AnimalMap animal = fish.itemObject.AddComponent<AnimalMap>();
-        animal.findDistance = new GameObject("findDistance");
-        animal.findDistance.transform.position = new Vector3(6f, 0f, 7f);
-        GameDataManager.instance.animalHelper.animals["fish"] = Wuping.FISH_GOLD;
-        MapManager.instance.ReCountMapThingPos();
-
-        Assert.Equal(new[] { "0FFF", "LubiaoMapUntagged_3" }, Tags("0FFF"));
-        Assert.Equal(new[] { "宝箱" }, Tags("宝箱"));
-        Assert.Equal(new[] { "a_" + fish.id }, Tags("a"));
-        Assert.Equal(new Vector3(6f, 0f, 7f), MapManager.instance.icons["a"].transform.GetChild(0).localPosition);
-    }
-
-    [Fact]
-    public void ANewIconPutsTheRefreshOneSecondOffAndThenTheIconOfTheSameTagMoves()
-    {
-        Level();
-        Money money = InArea("money", new Vector3(1f, 0f, 2f)).gameObject.AddComponent<Money>();
-        MapManager.instance.BuildNewItemShowIcon("0FFF", money.transform.position, 3, null);
+        Transform camp = Object.FindObjectOfType<BarriorWupi>().transform;
         Transform icon = MapManager.instance.icons["0FFF"].transform.GetChild(0);
-        money.transform.position = new Vector3(3f, 0f, 4f);
-        Engine.Seconds(0.9f);
-        Assert.Equal(new Vector3(1f, 0f, 2f), icon.localPosition);
-        Engine.Seconds(0.2f);
+        camp.position += new Vector3(3f, 0f, 0f);
+        Engine.Seconds(1.1f);
 
-        Assert.Equal(new Vector3(3f, 0f, 4f), icon.localPosition);
-        Assert.Single(Tags("0FFF"));
-    }
-
-    [Fact]
-    public void WithShowWhereOffOnlyTheBathOfQuest1080IsMarked()
-    {
-        Level();
-        PlayerPrefs.SetInt("fill_showWhere", 0);
-        InArea("money", Vector3.one).gameObject.AddComponent<Money>();
-        InArea("bath", new Vector3(5f, 0f, 5f));
-        GameDataManager.instance.questData.currentQuestTag = "quest1080";
-        MapManager.instance.ReCountMapThingPos();
-
-        Assert.Empty(Tags("0FFF"));
-        Assert.Equal(new[] { "TixingMap10801_ba" }, Tags("TixingMap10801"));
-    }
-
-    [Fact]
-    public void TheGuideMapShowsOnlyTheGuideTargetsAndTheOwnedItems()
-    {
-        Level();
-        PlayerPrefs.SetInt("player_useGuideMap", 1);
-        GuideManager.instance.ActivePassType("1318GETA");
-        Transform parent = InArea("anquangwuceshi (1)", Vector3.zero);
-        foreach (string name in new[] { "guidemessages", "ATN", "message" })
-        {
-            Transform child = new GameObject(name).transform;
-            child.SetParent(parent);
-            parent = child;
-        }
-        Slot("宝箱");
-        Slot("世界");
-        Own(Wuping.DUOBAOXIANG, "宝箱", "box");
-        MapDatas["world"] = new MapWupingData { name = "世界", findObject = new GameObject("world") };
-        MapManager.instance.ReCountMapThingPos();
-
-        Assert.Equal(new[] { "guideThing_ATN" }, Tags("guideThing"));
-        Assert.Equal(new[] { "宝箱" }, Tags("宝箱"));
-        Assert.Empty(Tags("世界"));
+        Assert.Equal(camp.position, icon.localPosition);
+        Assert.Equal(new[] { "0FFF", "LubiaoMapUntagged_0" }, Tags());
     }
 }

@@ -135,6 +135,46 @@ public class ItemTests
     }
 
     [Fact]
+    public void AfterALongerRecipeAShorterAffordableOneIsMade()
+    {
+        Level(3);
+        Give(Wuping.Install.id, 4);
+        Play.Do("click ShowBigMenuBox");
+        Play.Do("click ShowBox3List");
+        Play.Do("click BigBirdTrap");
+        Play.Do("click ShowBox4List");
+        Play.Do("click BambooBox");
+        Assert.Equal("", Play.Text("cailiao1/cailiaoNum"));
+        Assert.False(Play.Find("cailiao1/needCailiao").activeSelf);
+
+        Play.Do("click StartBuild");
+        Assert.Equal("Made!", Toast);
+        Assert.Equal(1, Bag(Wuping.Install));
+    }
+
+    [Fact]
+    public void AMaterialRowShowsItsNameOrShortfallInTheTaskTipForEightSecondsAndAnEmptyRowNothing()
+    {
+        Level();
+        Play.Do("click ShowBigMenuBox");
+        Play.Do("click ShowBox3List");
+        Play.Do("click SmallBirdTrap");
+        Play.Do("click cailiao3");
+        Assert.False(Play.Find("trainTaskTip").activeSelf);
+
+        Play.Do("click cailiao0");
+        Assert.Equal("Install_NotEnough_0/2", Play.Text("trainTaskText"));
+        Give(Wuping.Install.id, 2);
+        Play.Do("click SmallBirdTrap");
+        Play.Do("click cailiao0");
+        Assert.Equal(Events.Data.LangData.instance.GetStringByKey("Install"), Play.Text("trainTaskText"));
+        Engine.Seconds(7.9f);
+        Assert.True(Play.Find("trainTaskTip").activeSelf);
+        Engine.Seconds(0.2f);
+        Assert.False(Play.Find("trainTaskTip").activeSelf);
+    }
+
+    [Fact]
     public void TheTrapWantsBaitThenCatchesWithItsItemAndIsCollectedAndRecycled()
     {
         Level();
