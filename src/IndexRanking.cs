@@ -153,6 +153,7 @@ public class IndexRanking : BaseIndex
 		{
 			yield return new WaitForSeconds(1f);
 			data = new MyRankingInfo();
+			data.skinId = account.skinId;
 			IndexRankingInfo localRankInfo = new IndexRankingInfo();
 			if (PlayerPrefs.HasKey("levelRankingInfo"))
 			{
@@ -162,7 +163,6 @@ public class IndexRanking : BaseIndex
 					if (level < localRankInfo.descriptionsFirstQuarter.Length)
 					{
 						data.selfranking = localRankInfo.ranks[level];
-						data.skinId = account.skinId;
 						data.titleId = account.titleId;
 						data.description = localRankInfo.descriptionsFirstQuarter[level];
 						data.descriptionOther = localRankInfo.descriptionsOthers[level];

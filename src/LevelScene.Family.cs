@@ -8,8 +8,7 @@ public static partial class LevelScene
     /// <summary>
     /// A family level's story managers, then, once the scene is awake (LaolaTalkEnity reads
     /// StoryPlayer as it is made), the companion Laola beside the player's start and her child Ran
-    /// behind her, held by LaolaManager, with their two biscuits in the player's bag; on the HUD her
-    /// buttons (hungRanBtn) and her requests.
+    /// behind her, held by LaolaManager; on the HUD her buttons (hungRanBtn) and her requests.
     /// </summary>
     private static void BuildFamily(GameObject managers, GameObject door1, Transform canvas)
     {
@@ -22,8 +21,6 @@ public static partial class LevelScene
         Placeholder.Fill(managers.AddComponent<EffectController>()).waterEffect.SetActive(false);
         managers.AddComponent<InteractionManager>().askText = GameScenes.Make<Text>("autoAsk", canvas, false);
         GameObject buttons = GameScenes.Make<RectTransform>("laolaButtons", canvas).gameObject;
-        // The family brings a biscuit each for the companion and her child.
-        PlayerDataManager.instance.ChangeThing(Wuping.binggan.id, 2);
         NpcBloodBox ranBloodBox = Object.Instantiate(canvas.Find("npcBloodBox").gameObject, canvas).GetComponent<NpcBloodBox>();
         ranBloodBox.name = "ranBloodBox";
         story.StartCoroutine(Family(door1.transform.position, canvas, buttons, ranBloodBox));

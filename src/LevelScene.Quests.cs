@@ -42,7 +42,12 @@ public static partial class LevelScene
             switch (quests[i])
             {
                 case HideTask.HelpChuansanjia:
-                    Traveller(at, shows);
+                    // He is offered while his rescue (quest 541) stands at status 1, when his
+                    // scripts link him to his stone.
+                    if (globals.arcTaskDict.TryGetValue(541, out ArchiveTask rescue) && rescue.status == 1)
+                    {
+                        Traveller(at, shows);
+                    }
                     break;
                 case HideTask.StrangeStone:
                     MeerkatStone(at, shows);

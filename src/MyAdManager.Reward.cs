@@ -2,7 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Rewarded ads: the reward set by setCallBack runs once the ad asked for has played.
+/// Rewarded ads: the reward set by setCallBack runs once the ad asked for has played through a
+/// network; with no ad loaded there is no reward.
 /// </summary>
 public partial class MyAdManager
 {
@@ -15,12 +16,9 @@ public partial class MyAdManager
 
     public void GetRewardID(string rewardId)
     {
-        Debug.Log("Ad shown: " + rewardId);
+        Debug.Log("Ad asked: " + rewardId);
         Action callBack = this.rewardCallBack;
         this.rewardCallBack = null;
-        if (callBack != null)
-        {
-            callBack();
-        }
+        this.ShowRewardAds(callBack ?? delegate { });
     }
 }

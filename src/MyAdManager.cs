@@ -32,7 +32,7 @@ public partial class MyAdManager : MonoBehaviour
     /// </summary>
     public void ShowHuobaad()
     {
-        Debug.Log("Ad shown: huoba");
+        this.ShowRewardAds(delegate { });
     }
 
     /// <summary>

@@ -247,10 +247,10 @@ public partial class TaskManager : MonoBehaviour {
                     // Each frame the timer is 0 or below, the task is failed again and the message
                     // shown again.
                     if (item.bigParam.timingSave <= 0) {
+                        FanTools.PopInfoMsg("有大任务在" + item.bigParam.BaseInfo["Region"] + "过时失败啦");
+
                         //任务过时了
                         TaskControlManager.instance.TimeToOverTask(item.bigParam);
-
-                        FanTools.PopInfoMsg("有大任务在" + item.bigParam.BaseInfo["Region"] + "过时失败啦");
 
                     }
 

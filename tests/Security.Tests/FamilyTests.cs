@@ -11,10 +11,11 @@ public class FamilyTests
 
     private static string[] Talk => Laola.GetComponentsInChildren<Text>().Select(t => t.text).ToArray();
 
-    /// <summary>Enters family level 6 with an empty bag and runs the frames in which the companion and her child come.</summary>
-    private static void Family()
+    /// <summary>Enters family level 6 carrying only the biscuits given and runs the frames in which the companion and her child come.</summary>
+    private static void Family(int biscuits = 0)
     {
         PlayerDataManager.instance.handThings.Clear();
+        PlayerDataManager.instance.ChangeThing(Wuping.binggan.id, biscuits);
         Play.Level(6);
         Engine.Frames(3);
     }
@@ -24,7 +25,7 @@ public class FamilyTests
     [Fact]
     public void TheCompanionCallsHerChildForTwoSecondsThenAsksEatsAndDrinksOnceAndStillThirstyQueuesHerNextLine()
     {
-        string output = Play.Output(Family);
+        string output = Play.Output(() => Family(2));
 
         Assert.Equal(new[] { "绒绒……" }, Talk);
         Assert.Equal(2, output.Split("NPC eats binggan").Length - 1);
@@ -39,6 +40,16 @@ public class FamilyTests
         Assert.DoesNotContain("NPC", Play.Output(AutoEat));
         Engine.Seconds(2f);
         Assert.Empty(Talk);
+    }
+
+    [Fact]
+    public void WithNoFoodInTheBagSheAsksAndEatsNothing()
+    {
+        string output = Play.Output(() => Family());
+
+        Assert.True(Play.Find("autoAsk").activeSelf);
+        Assert.DoesNotContain("NPC eats", output);
+        Assert.Equal(300, Laola.currentLaolaShiwu, 0.01);
     }
 
     [Theory]

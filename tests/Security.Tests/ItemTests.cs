@@ -50,7 +50,10 @@ public class ItemTests
         HandWupingItem first = Play.Find("baoxiangPop").GetComponent<BaoxiangManager>().items[0];
         Play.Do("click GetOneWuping");
         Assert.Equal(1, Bag(first.storeWuping));
-        Assert.Contains("Ad shown", Play.Output(() => Play.Do("click GetOneWuping")));
+        HandWupingItem second = Play.Find("baoxiangPop").GetComponent<BaoxiangManager>().items[1];
+        int before = Bag(second.storeWuping);
+        Assert.Contains("Unity Ads: InterstitialVideo plays to its end", Play.Output(() => Play.Do("click GetOneWuping")));
+        Assert.Equal(before + 1, Bag(second.storeWuping));
 
         int boxes = CommDataController.instance.amounts.GetValueOrDefault(ItemType.Box);
         StandAt(Thing<BaseBoxWupi>());
@@ -252,6 +255,20 @@ public class ItemTests
         Engine.Seconds(1.1f);
         Assert.Equal(2, nitu.plantState);
         Assert.True(Play.Find("waterBtn").activeSelf);
+    }
+
+    [Fact]
+    public void WithNoAdLoadedTheSoilsDungGivesNoHealth()
+    {
+        Level(5);
+        NituWupi nitu = Thing<NituWupi>();
+        int health = Field<int>(nitu, "healthDay");
+        MyAdManager.instance.unityAds = new MaroonedUnityAds(1);
+        MyAdManager.instance.topOnAds = new MaroonedTopOnAds(0);
+        Play.Do("press shifeiBtn");
+        Engine.Seconds(1.1f);
+
+        Assert.Equal(health, Field<int>(nitu, "healthDay"));
     }
 
     [Theory]

@@ -72,6 +72,22 @@ public class QuestTests
         Assert.False(Active("saveBtn"));
     }
 
+    [Fact]
+    public void OnANewSaveTheTravellerIsNotOfferedAndNothingThrowsWhereHeWouldStand()
+    {
+        Level(1);
+        Vector3 spot = Door1.position + new Vector3(0f, 0f, 60f);
+        string log = Play.Output(() =>
+        {
+            Door1.position = spot;
+            Engine.Seconds(1);
+        });
+
+        Assert.Null(Thing<HideTaskChuansanjiaEnity>());
+        Assert.DoesNotContain("Exception", log);
+        Assert.False(GlobalVariables.Instance.arcTaskDict.ContainsKey(541));
+    }
+
     /// <summary>Level 1's meerkat stone with the player in it, the traveller on it and the meerkat pinned at gap from him.</summary>
     private static HideTaskBociwanaCsjMiguanStoneWupi MeerkatStone(float gap)
     {

@@ -241,19 +241,21 @@ public class RankingTests
     }
 
     [Fact]
-    public void OfflineWithoutASavedRankingTheRowsStayEmpty()
+    public void OfflineWithoutASavedRankingMyRowShowsTheMapAndNoScoreAndTheRowsStayEmpty()
     {
         Environment.SetEnvironmentVariable("SECURITY_SERVER", "http://127.0.0.1:" + FreePort() + "/");
         Play.Home();
 
-        Play.Output(() =>
+        string log = Play.Output(() =>
         {
             Play.Do("click rankingBtn");
-            Play.Do("click rankTab0");
+            Play.Do("click rankTab1");
             Engine.Seconds(1.5f);
         });
 
-        Assert.Equal("（%replace%）", Text("myRankRow/nameText"));
+        Assert.DoesNotContain("Exception", log);
+        Assert.Equal(new[] { "（Desert，you）", "- - - - " }, new[] { "nameText", "scoreText" }.Select(t => Text("myRankRow/" + t)));
+        Assert.Equal("Mine", Text("rankTab1/dayText"));
         Assert.True(Enumerable.Range(1, 8).All(i => !Active("rankRow" + i)));
     }
 

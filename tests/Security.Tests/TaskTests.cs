@@ -69,11 +69,11 @@ public class TaskTests
     }
 
     [Fact]
-    public void ABigTaskLosesTimeOnlyWhileItsBoardIsOpenAndFailsIntoANewOneWhenOut()
+    public void ABigTaskLosesTimeOnlyWhileItsBoardIsOpenAndFailsIntoANewOneWhenOutNamingItsOwnRegion()
     {
-        Level("3:0,1,0,2");
+        Level("7:0,1,0,2");
         TaskParam task = Slot(0).bigParam;
-        Assert.Equal(3, task.id);
+        Assert.Equal(7, task.id);
         Engine.Seconds(3);
         Assert.Equal(2f, task.timingSave);
 
@@ -87,11 +87,10 @@ public class TaskTests
         Engine.Seconds(1.1f);
 
         Assert.True(task.isOver);
-        Assert.StartsWith("有大任务在", Toast);
-        Assert.EndsWith("过时失败啦", Toast);
+        Assert.Equal("有大任务在" + task.BaseInfo["Region"] + "过时失败啦", Toast);
         Assert.NotSame(task, Slot(0).bigParam);
-        Assert.False(TaskControlManager.instance.currentTasksDic.ContainsKey(3));
-        Assert.DoesNotContain(PlayerPrefs.GetString("bigTask").Split(';'), t => t.StartsWith("3:"));
+        Assert.False(TaskControlManager.instance.currentTasksDic.ContainsKey(7));
+        Assert.DoesNotContain(PlayerPrefs.GetString("bigTask").Split(';'), t => t.StartsWith("7:"));
     }
 
     [Fact]
