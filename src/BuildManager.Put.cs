@@ -2,8 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Putting down a built trap: it stands beside the player (east of it, at its y), ready to put, until SurePutBuild puts
-/// it (when the trap allows) or CancelPutBuild takes it away and gives the materials back.
+/// Putting down a built trap: it stands beside the player (east of it, at its y), ready to put,
+/// until SurePutBuild puts it (when the trap allows) or CancelPutBuild takes it away and gives the
+/// materials back.
 /// </summary>
 public partial class BuildManager
 {

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The signpost's id on the minimap, its three blades, the house or altar it may belong to, and the blades' up-limits
-/// by side.
+/// The signpost's id on the minimap, its three blades, the house or altar it may belong to, and
+/// the blades' up-limits by side.
 /// </summary>
 public partial class LubiaoWupi
 {
