@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Putting down a built trap: it stands beside the player (east of it, at its y), ready to put,
-/// until SurePutBuild puts it (when the trap allows) or CancelPutBuild takes it away and gives the
-/// materials back.
+/// Putting down a built trap: it stands beside the player (1 east of it, raised to y = z), ready to
+/// put, until SurePutBuild puts it (when the trap allows) or CancelPutBuild takes it away and gives
+/// the materials back.
 /// </summary>
 public partial class BuildManager
 {
@@ -17,8 +17,8 @@ public partial class BuildManager
 	private void StartPut(BuildThing bt)
 	{
 		Vector3 pos = GameManager.instance.door1.transform.position + new Vector3(1f, 0f, 0f);
-		// On the line z = y, where the trap's depth order keeps it.
-		pos.z = pos.y;
+		// Raised to y = z, where the trap's depth order keeps it.
+		pos.y = pos.z;
 		this.putting = LevelScene.Trap(bt.GetLogicWuping(), pos);
 		this.puttingCailiao = this.buildInfo.needCailiao;
 		this.putting.isBuilding = true;

@@ -299,8 +299,9 @@ public static partial class LevelScene
     }
 
     /// <summary>
-    /// A strip of water 4 across (tagged "water", named as a blocked zone) and a thing that floats
-    /// into it from its west edge, raised to y = z, as the thing's depth order sets its z to its y.
+    /// A strip of water 4 across (tagged "water", named as a blocked zone), raised to y = z and as
+    /// tall as it is long, as what stands in it does, and a thing that floats into it from its west
+    /// edge, as the thing's depth order sets its z to its y.
     /// </summary>
     private static void Water(Vector3 pos)
     {
@@ -308,7 +309,7 @@ public static partial class LevelScene
         GameObject water = Make("waterEntity");
         water.tag = "water";
         water.transform.position = pos;
-        water.transform.localScale = new Vector3(4f, 1f, 80f);
+        water.transform.localScale = new Vector3(4f, 80f, 80f);
         water.AddComponent<SpriteRenderer>();
         water.AddComponent<BoxCollider>().isTrigger = true;
         BaseWaterMoveWupi drift = Thing<BaseWaterMoveWupi>("waterThing", pos - new Vector3(2f, 0f, 0f));

@@ -58,9 +58,8 @@ public partial class MoveControl : MonoBehaviour, IPointerDownHandler, IEventSys
 		Vector2 vector = Vector2.zero;
 		if (this.isDown)
 		{
-			// The scale depends on pointer height and screen height against 720 px, so the same
-			// drag moves faster higher on the screen.
-			vector = new Vector2(this.movePos.x / (this.iconFar / Input.mousePosition.y * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / Input.mousePosition.y * ((float)Screen.height / 720f)));
+			// The scale depends on moveSpeed and screen height against 720 px.
+			vector = new Vector2(this.movePos.x / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)));
 		}
 		else if (Input.GetKey(KeyCode.A))
 		{
@@ -104,7 +103,7 @@ public partial class MoveControl : MonoBehaviour, IPointerDownHandler, IEventSys
 		Vector2 vector = Vector2.zero;
 		if (this.isDown)
 		{
-			vector = new Vector2(this.movePos.x / (this.iconFar / Input.mousePosition.y * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / Input.mousePosition.y * ((float)Screen.height / 720f)));
+			vector = new Vector2(this.movePos.x / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)));
 		}
 		SceneManager.instance.player.GetComponent<PeoplePlayer>().SetMoveAndFaceYScale(vector, 1f);
 	}

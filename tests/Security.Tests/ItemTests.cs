@@ -63,6 +63,17 @@ public class ItemTests
         Assert.Equal(boxes + 1, CommDataController.instance.amounts[ItemType.Box]);
     }
 
+    /// <summary>Gives a small bird trap's materials and builds one from the build menu.</summary>
+    private static void BuildSmallBirdTrap()
+    {
+        Give(Wuping.Install.id, 2);
+        Give(Wuping.Stone.id, 1);
+        Play.Do("click ShowBigMenuBox");
+        Play.Do("click ShowBox3List");
+        Play.Do("click SmallBirdTrap");
+        Play.Do("click StartBuild");
+    }
+
     [Fact]
     public void TheBuildMenuShowsMaterialsRefusesWhenShortAndPutsATrapBesideThePlayerOnTheThirdTryWhereItStaysOrCancels()
     {
@@ -77,32 +88,47 @@ public class ItemTests
 
         Give(Wuping.Install.id, 2);
         Give(Wuping.Stone.id, 1);
+        // South of the start, away from the water and from the map's things at height 0.
+        GameManager.instance.door1.transform.position += new Vector3(0f, 0f, -5f);
         Play.Do("click SmallBirdTrap");
         Assert.Equal("2/2", Play.Text("cailiao0/cailiaoNum"));
         Play.Do("click StartBuild");
         Assert.Equal(0, Bag(Wuping.Install));
         Transform built = Object.FindObjectsOfType<BaseTrapWupi>().Single(t => t.isBuilding).transform;
         Vector3 door = GameManager.instance.door1.transform.position;
-        Assert.Equal(new Vector3(door.x + 1f, door.y, door.y), built.position);
-        Engine.Seconds(0.5f);
+        Assert.Equal(new Vector3(door.x + 1f, door.z, door.z), built.position);
+        Engine.Seconds(1.5f);
+        Assert.True(built.GetComponentInChildren<ChildBoxInput>().IfCanPut());
         Play.Do("click SurePutBuild");
         Play.Do("click SurePutBuild");
         Assert.True(Play.Find("putButtons").activeSelf);
         Play.Do("click SurePutBuild");
         Assert.False(Play.Find("putButtons").activeSelf);
         Engine.Seconds(0.5f);
-        Assert.Equal(new Vector3(door.x + 1f, door.y, door.y), built.position);
+        Assert.Equal(new Vector3(door.x + 1f, door.z, door.z), built.position);
 
-        Give(Wuping.Install.id, 2);
-        Give(Wuping.Stone.id, 1);
-        Play.Do("click ShowBigMenuBox");
-        Play.Do("click ShowBox3List");
-        Play.Do("click SmallBirdTrap");
-        Play.Do("click StartBuild");
+        BuildSmallBirdTrap();
         Play.Do("click CancelPutBuild");
         Engine.Frame();
         Assert.Equal(2, Object.FindObjectsOfType<BaseTrapWupi>().Length);
         Assert.Equal((2, 1), (Bag(Wuping.Install), Bag(Wuping.Stone)));
+    }
+
+    [Fact]
+    public void ATrapBuiltOverTheWaterStandsBesideThePlayerWithItsBoxDimmedAndIsPutThere()
+    {
+        Level(3);
+        GameManager.instance.door1.transform.position += new Vector3(0f, 0f, 61f);
+        BuildSmallBirdTrap();
+        Transform built = Object.FindObjectsOfType<BaseTrapWupi>().Single(t => t.isBuilding).transform;
+        Engine.Seconds(1.5f);
+
+        Assert.Equal(new Vector3(51f, 111f, 111f), built.position);
+        Assert.Contains("trap/boxInput: [sprite dangerToHouse] (51.00, 111.00, 111.00)", Play.Screen());
+        for (int i = 0; i < 3; i++) Play.Do("click SurePutBuild");
+        Assert.False(Play.Find("putButtons").activeSelf);
+        Engine.Seconds(1f);
+        Assert.Equal(new Vector3(51f, 111f, 111f), built.position);
     }
 
     [Fact]

@@ -62,11 +62,11 @@ public class LevelTests
         Assert.Equal(before.Count, after.Count);
     }
 
-    /// <summary>Walks door1 with the joystick, dragged 60 up or down at the touch height 260, for the seconds given.</summary>
-    private static void Walk(int press, float seconds)
+    /// <summary>Walks door1 with the joystick, dragged from 100 100 to the height given, for the seconds given.</summary>
+    private static void Walk(int drag, float seconds)
     {
-        Play.Do("press moveControl 100 " + press);
-        Play.Do("drag moveControl 100 260");
+        Play.Do("press moveControl 100 100");
+        Play.Do("drag moveControl 100 " + drag);
         Engine.Seconds(seconds);
         Play.Do("release moveControl");
     }
@@ -80,14 +80,14 @@ public class LevelTests
         Engine.Seconds(6);
         List<BaseWupi> entry = Shown();
 
-        Walk(200, 5.2f);
+        Walk(160, 3.86f);
         Engine.Seconds(5);
         Vector3 door = GameManager.instance.door1.transform.position;
         Assert.InRange(door.z, 9.5f, 10.5f);
         Assert.All(Shown(), w => Assert.InRange(w.transform.position.z, (int)door.z - 6, (int)door.z + 6));
         Assert.NotEmpty(Shown());
 
-        Walk(320, 5.2f);
+        Walk(40, 3.86f);
         Engine.Seconds(8);
         Assert.Equal(entry.OrderBy(w => w.tag), Shown().OrderBy(w => w.tag));
     }

@@ -31,7 +31,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void DragsLeftRightUpAndDownWalkWestEastNorthAndSouthEachStepAndReleasingStops()
+    public void DragsLeftRightUpAndDownWalkWestEastNorthAndSouthEquallyFastEachStepAndReleasingStops()
     {
         Level();
         foreach ((string drag, Vector3 way) in new[] { ("40 100", new Vector3(-1f, 0f, 0f)), ("160 100", Vector3.right), ("100 160", new Vector3(0f, 0f, 1f)), ("100 40", new Vector3(0f, 0f, -1f)) })
@@ -49,6 +49,7 @@ public class PlayerTests
             Assert.True(Vector3.Dot(half - start, way) > 0.1f && Vector3.Dot(one - half, way) > 0.1f, drag);
             Assert.Equal(0f, (one - start - way * Vector3.Dot(one - start, way)).magnitude, 4);
             Assert.Equal(one, Door.position);
+            Assert.Equal(0.667f * 3.889f, Vector3.Dot(one - start, way), 2);
         }
         Assert.Contains("people/door1: [sprite] " + Door.position, Play.Screen());
     }

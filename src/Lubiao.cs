@@ -1,9 +1,0 @@
-using UnityEngine;
-
-/// <summary>
-/// A signpost in an area.
-/// </summary>
-public class Lubiao : MonoBehaviour
-{
-    public int lubiaoId;
-}

@@ -1,8 +1,0 @@
-using UnityEngine;
-
-/// <summary>
-/// The camp's money in an area.
-/// </summary>
-public class Money : MonoBehaviour
-{
-}
