@@ -172,7 +172,7 @@ public partial class BarriorWupi : BaseYingdiWupi
         PlaceSave result = base.GetPlaceSave();
         result.wupiPropList = new List<double>();
         // A barrier that does not exist is saved as state 2; on load, state 2 shows the broken
-        // object and skips restoring the other fields.
+        // object and skips restoring the other fields, and state 0 makes it exist again.
         result.barrState = ((!this.isExist) ? 2 : 0);
         result.barrCurrentFood = this.currentFood;
         result.barrLastPutDay = this.lastPutDay;
@@ -190,6 +190,7 @@ public partial class BarriorWupi : BaseYingdiWupi
             this.SwitchCurrentObj(this.brokenObj);
             return;
         }
+        this.isExist = true;
         this.currentFood = data.barrCurrentFood;
         this.lastPutDay = data.barrLastPutDay;
         this.checkPutDay = data.barrCheckPutDay;

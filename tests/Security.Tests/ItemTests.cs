@@ -363,6 +363,18 @@ public class ItemTests
     }
 
     [Fact]
+    public void ABarrierLoadedFromASaveWhereItStoodStandsAgain()
+    {
+        Level();
+        BarriorWupi barrier = Thing<BarriorWupi>();
+        StandAt(barrier);
+        PlaceSave save = barrier.GetPlaceSave();
+        Play.Do("click HuishouBarr");
+        barrier.RebuildSaveData(save);
+        Assert.Equal(0, barrier.GetPlaceSave().barrState);
+    }
+
+    [Fact]
     public void TheFenceCountsEnemiesAndBreaksTheSignpostStopsABladeAndBothRecycle()
     {
         Level();
