@@ -44,9 +44,9 @@ public partial class ShanlanWupi : BaseYingdiWupi
 
 	private void CheckIfBroken()
 	{
-		// It breaks when lastPutDay minus checkPutDay reaches barrMaxDay. Once broken, isEnd
+		// It breaks when the enemies against it (checkPutDay) reach barrMaxDay. Once broken, isEnd
 		// becomes 1 and the item stops responding.
-		if (this.lastPutDay - this.checkPutDay >= this.barrMaxDay)
+		if (this.checkPutDay >= this.barrMaxDay)
 		{
 			this.isEnd = 1;
 			this.normalObj.SetActive(false);
@@ -235,9 +235,10 @@ public partial class ShanlanWupi : BaseYingdiWupi
 			component.xIndex = placeSaveShanlan.xIndex;
 			component.ceng = placeSaveShanlan.ceng;
 			component.isQueRen = placeSaveShanlan.isQueRen;
-			// A saved isEnd of 0 is loaded as broken and then marked 1; -1 restores the intact
-			// look. The break check runs again in every case.
-			if (this.isEnd == 0)
+			this.barrMaxDay = GameDataPath.GetAllDrug2()[18].Equals(component.GetGangci()) ? 3 : 5;
+			// A saved isEnd of 1 is loaded as broken; -1 restores the intact look, standing against
+			// enemies; 0 (never finished) keeps its look. The break check runs again in every case.
+			if (this.isEnd == 1)
 			{
 				this.brokenObj.SetActive(true);
 				this.barr.SetActive(false);
@@ -251,6 +252,7 @@ public partial class ShanlanWupi : BaseYingdiWupi
 				this.barr.SetActive(true);
 				this.normalObj.SetActive(true);
 				this.brokenObj.SetActive(false);
+				this.isExist = true;
 			}
 			this.CheckIfBroken();
 		}

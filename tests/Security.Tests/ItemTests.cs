@@ -379,16 +379,18 @@ public class ItemTests
     {
         Level();
         ShanlanWupi fence = Thing<ShanlanWupi>();
-        GameObject enemy = new GameObject("enemy") { layer = LayerMask.NameToLayer("EnemyCollider") };
-        enemy.AddComponent<BoxCollider>();
-        enemy.AddComponent<Rigidbody>();
-        enemy.AddComponent<BaseMonster>();
         GameManager.instance.dayCount = 6;
         fence.ReadyToPut();
-        enemy.transform.position = fence.transform.position;
-        Engine.Frame();
-        Assert.Equal(1, Field<int>(fence, "checkPutDay"));
-        Assert.True(Play.Find("shanlan/brokenObj").activeSelf);
+        for (int i = 1; i <= 5; i++)
+        {
+            GameObject enemy = new GameObject("enemy") { layer = LayerMask.NameToLayer("EnemyCollider") };
+            enemy.AddComponent<BoxCollider>();
+            enemy.AddComponent<Rigidbody>();
+            enemy.AddComponent<BaseMonster>();
+            enemy.transform.position = fence.transform.position;
+            Engine.Frame();
+            Assert.Equal((i, i == 5), (Field<int>(fence, "checkPutDay"), Play.Find("shanlan/brokenObj").activeSelf));
+        }
 
         LubiaoWupi post = Thing<LubiaoWupi>();
         Assert.Equal(new[] { 0.0167f, 0f, 0.0167f }, post.windSpeeds.Select(w => w.stopSpeed));
@@ -403,6 +405,19 @@ public class ItemTests
         Assert.Null(Thing<ShanlanWupi>());
         Assert.Null(Thing<LubiaoWupi>());
         Assert.Equal(4, Bag(Wuping.Install));
+    }
+
+    [Theory]
+    [InlineData(1, true)]
+    [InlineData(0, false)]
+    public void AFenceLoadsBrokenOnlyFromASaveWhereItWasBroken(int isEnd, bool broken)
+    {
+        Level();
+        ShanlanWupi fence = Thing<ShanlanWupi>();
+        PlaceSave save = fence.GetPlaceSave();
+        save.isEnd = isEnd;
+        fence.RebuildSaveData(save);
+        Assert.Equal(broken, Play.Find("shanlan/brokenObj").activeSelf);
     }
 
     [Fact]
