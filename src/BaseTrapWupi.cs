@@ -584,7 +584,6 @@ public class BaseTrapWupi : BaseWupi
 		if (this.putFinish)
 		{
 			this.isFrozen = false;
-			this.catchThings = placeTrapSave.wupings;
 			base.transform.position = new Vector3(placeTrapSave.x, placeTrapSave.y, base.transform.position.y);
 			this.inOutSea = placeTrapSave.inSea;
 			if (this.inOutSea)
@@ -592,9 +591,11 @@ public class BaseTrapWupi : BaseWupi
 				Singleton<PlaceWuweiCtrl>.Instance.BuildWuweiInSea(this);
 			}
 			// putFinish is reset so SureToPut can run the full placement again; SureToPut sets it
-			// back to true.
+			// back to true. It empties the trap, so the saved catches go in after it.
 			this.putFinish = false;
 			this.SureToPut();
+			this.catchThings = placeTrapSave.wupings;
+			this.ShowThingsInTrap();
 			// Scale is restored after SureToPut and BeShow so the saved scale overrides whatever
 			// scale they apply.
 			base.transform.localScale = placeTrapSave.ltScale;

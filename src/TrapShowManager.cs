@@ -85,6 +85,7 @@ public class TrapShowManager : MonoBehaviour
 			{
 				this.opening = false;
 				this.showTrapCount = 0;
+				this.traps.Clear();
 				this.readyShowTime = UnityEngine.Random.Range(20f, 25f);
 			}
 			// showOpen is never reset, so the line "5206" plays only once per manager.

@@ -219,6 +219,14 @@ public class ItemTests
         Assert.Equal(2, Bag(Wuping.Sparrow));
         Engine.Seconds(0.3f);
         Assert.Contains("trapShowItem0/distanceText: 32m", Play.Screen());
+        Engine.Seconds(5f);
+        bool shownAgain = false;
+        for (int i = 0; i < 1250; i++)
+        {
+            Engine.Frame();
+            shownAgain |= Play.Find("trapShowItem0").activeSelf;
+        }
+        Assert.False(shownAgain);
 
         Play.Do("click GetCatchThing");
         Assert.True(Play.Find("brokenBtn").activeSelf);
@@ -226,6 +234,20 @@ public class ItemTests
         Engine.Frame();
         Assert.Null(Thing<BaseTrapWupi>());
         Assert.InRange(Bag(372), 1, 2);
+    }
+
+    [Fact]
+    public void AFinishedTrapLoadedFromASaveKeepsItsCatches()
+    {
+        Level();
+        BaseTrapWupi trap = Thing<BaseTrapWupi>();
+        PlaceTrapSave save = (PlaceTrapSave)trap.GetPlaceSave();
+        save.putFinish = true;
+        save.wupings = new Dictionary<Wuping, int> { { Wuping.Sparrow, 2 } };
+        trap.RebuildSaveData(save);
+        Assert.True(Play.Find("trap/catch0").activeSelf);
+        Play.Do("click GetCatchThing");
+        Assert.Equal(2, Bag(Wuping.Sparrow));
     }
 
     [Theory]
