@@ -58,7 +58,8 @@ public partial class BaseWaterMoveCaijiWupi : BaseCaijiWupi
 			SeaManager instance = Singleton<SeaManager>.Instance;
 			bool flag = instance.pointInSea(this.toX, this.toY);
 			bool pointInSea = instance.pointInSea(base.transform.position.x, base.transform.position.y);
-			if (flag)
+			// A nudged point off the sea moves the target onto the water collider.
+			if (!flag)
 			{
 				Transform transform = collider.transform;
 				this.toX = transform.position.x;

@@ -55,9 +55,9 @@ public class BaseWaterMoveWupi : BaseWupi
 			this.toY = base.transform.position.y + 0.2f;
 			SeaManager instance = Singleton<SeaManager>.Instance;
 			bool flag = instance.pointInSea(this.toX, this.toY);
-			// The drift target is moved onto the water collider only if the nudged point is sea;
-			// otherwise it stays offset by (+0.1, +0.2).
-			if (flag)
+			// The drift target stays offset by (+0.1, +0.2) while that point is sea; otherwise it is
+			// moved onto the water collider.
+			if (!flag)
 			{
 				Transform transform = collider.transform;
 				this.toX = transform.position.x;

@@ -506,10 +506,11 @@ public class ItemTests
     }
 
     [Theory]
-    [InlineData(4f, 1f, 1.9f, 0.1f)]
-    [InlineData(4f, 4f, 0f, 0f)]
-    [InlineData(4f, 0.2f, -1.9f, 0.2f)]
-    public void AThingThatEntersWaterDriftsToItsFarEdgeItsCentreOrJustOnward(float scaleX, float scaleY, float toX, float toY)
+    [InlineData(false, 4f, 1f, -1.9f, 0.2f)]
+    [InlineData(false, 4f, 0.2f, 1.9f, 0.02f)]
+    [InlineData(false, 0.2f, 0.2f, 0f, 0f)]
+    [InlineData(true, 4f, 0.2f, 1.9f, 0.02f)]
+    public void AThingThatEntersWaterDriftsJustOnwardOrWhereThatIsOffTheSeaToItsFarEdgeOrCentre(bool plant, float scaleX, float scaleY, float toX, float toY)
     {
         Level(1);
         Transform water = Play.Find("waterEntity").transform;
@@ -518,7 +519,11 @@ public class ItemTests
         go.transform.position = water.position - new Vector3(scaleX / 2f, 0f, 0f);
         go.AddComponent<BoxCollider>();
         go.AddComponent<Rigidbody>();
-        BaseWaterMoveWupi thing = go.AddComponent<BaseWaterMoveWupi>();
+        Component thing = plant ? go.AddComponent<BaseWaterMoveCaijiWupi>() : go.AddComponent<BaseWaterMoveWupi>();
+        if (plant)
+        {
+            ((BaseWaterMoveCaijiWupi)thing).wupingPrefab = go.AddComponent<WupingPrefab>();
+        }
         Engine.Frame();
         Assert.Equal(water.position.x + toX, Field<float>(thing, "toX"), 3);
         Assert.Equal(water.position.y + toY, Field<float>(thing, "toY"), 3);
