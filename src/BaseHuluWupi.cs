@@ -45,7 +45,12 @@ public partial class BaseHuluWupi : BaseWupi
 		}
 		if (!wuping.allVisible)
 		{
-			SpriteRenderer spriteRenderer = transform.gameObject.AddComponent<SpriteRenderer>();
+			// An existing renderer is reused, as below: a second one cannot be added.
+			SpriteRenderer spriteRenderer = transform.GetComponent<SpriteRenderer>();
+			if (spriteRenderer == null)
+			{
+				spriteRenderer = transform.gameObject.AddComponent<SpriteRenderer>();
+			}
 			spriteRenderer.sprite = UnityTools.FindSprite2(orderInGame.orderInstr);
 			spriteRenderer.color = new Color(1f, 1f, 1f, 0.3f);
 			// The marker is drawn at 30% alpha; only in the main scene during steps 5 to 30 is it

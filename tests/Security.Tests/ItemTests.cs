@@ -472,9 +472,11 @@ public class ItemTests
     }
 
     [Fact]
-    public void TheRightGemGoesOnTheGourdWhichShakesAndSpeaksAndTheStandTakesAllGourds()
+    public void TheGourdShownAgainKeepsOneMarkerTakesTheRightGemShakesAndSpeaksAndTheStandTakesAllGourds()
     {
         Level();
+        Thing<GreenHulu>().BeShow(Thing<GreenHulu>().transform.position, 1f, "greenHulu", 0, false);
+        Assert.Single(Play.Find("greenHuluEye").GetComponents<SpriteRenderer>());
         StandAt(Thing<GreenHulu>());
         Assert.False(Play.Find("PutTheBaoshiOn").activeSelf);
         GameManager.instance.door1.transform.position += new Vector3(0f, 0f, 5f);
