@@ -268,14 +268,15 @@ public class StoreWupingManager : MonoBehaviour {
             CheckTrigger.instance.CheckStoreItems();
         }
 
-        // Each entry is taken out of the bag by its count, and its row is reset to 0 and unpicked.
+        // The entry (one kind) is taken out of the bag by the count that went in, and its row keeps
+        // the rest and is unpicked.
         foreach (KeyValuePair<Wuping, int> thing in all) {
             //循环
 
             //数据变化
-            RemoveHandThing(thing.Key, thing.Value);
+            RemoveHandThing(thing.Key, changeNum);
             //展示变化
-            storeThingsItems[thing.Key].AddNewThing(0);
+            storeThingsItems[thing.Key].AddNewThing(storeThingsItems[thing.Key].storeThisNum - changeNum);
             //取消选中样式
             storeThingsItems[thing.Key].Cancel();
         }
@@ -344,7 +345,7 @@ public class StoreWupingManager : MonoBehaviour {
                 //丢失
                 by.storeWupings[key] = storeNum - lostNum;
                 //获得
-                int getNum = by.storeWupings[key] - lostNum;
+                int getNum = by.storeWupings[key];
 
                 if (getNum >= 1) {
 
@@ -373,7 +374,7 @@ public class StoreWupingManager : MonoBehaviour {
             //丢失
             by.StoreNum -= lostNum;
             //获得
-            int getNum = by.StoreNum - lostNum;
+            int getNum = by.StoreNum;
 
             if (getNum >= 1) {
                 //取回来的消耗品，托管-丢弃时不托管
@@ -437,7 +438,7 @@ public class StoreWupingManager : MonoBehaviour {
         //丢失
         lastSelectItem.storeThisNum -= lostNum;
         //获得
-        int getNum = lastSelectItem.storeThisNum - lostNum;
+        int getNum = lastSelectItem.storeThisNum;
 
         // Nothing is given unless at least one unit is left after the loss.
         if (getNum >= 1) {
