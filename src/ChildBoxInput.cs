@@ -12,6 +12,7 @@ public class ChildBoxInput : MonoBehaviour
 	{
 		this.includes = new Dictionary<string, int>();
 		this.spriteRender = base.GetComponent<SpriteRenderer>();
+		this.freeSprite = this.spriteRender.sprite;
 		this.outSeaNum = 0;
 		this.inWater = false;
 		this.isGreen = false;
@@ -66,7 +67,7 @@ public class ChildBoxInput : MonoBehaviour
 		{
 			this.isGreen = false;
 			this.spriteRender.color = MapEditCenter.instance.canPlaceColor;
-			this.spriteRender.sprite = GameConstants.instance.dangerToHouseSprite;
+			this.spriteRender.sprite = this.freeSprite;
 		}
 	}
 
@@ -141,6 +142,8 @@ public class ChildBoxInput : MonoBehaviour
 	private int outSeaNum;
 
 	private SpriteRenderer spriteRender;
+
+	private Sprite freeSprite;
 
 	private bool isGreen;
 
