@@ -219,6 +219,14 @@ public class ItemTests
         Assert.Equal(2, Bag(Wuping.Sparrow));
         Engine.Seconds(0.3f);
         Assert.Contains("trapShowItem0/distanceText: 32m", Play.Screen());
+        Engine.Seconds(5f);
+        bool shownAgain = false;
+        for (int i = 0; i < 1250; i++)
+        {
+            Engine.Frame();
+            shownAgain |= Play.Find("trapShowItem0").activeSelf;
+        }
+        Assert.False(shownAgain);
 
         Play.Do("click GetCatchThing");
         Assert.True(Play.Find("brokenBtn").activeSelf);
@@ -226,6 +234,20 @@ public class ItemTests
         Engine.Frame();
         Assert.Null(Thing<BaseTrapWupi>());
         Assert.InRange(Bag(372), 1, 2);
+    }
+
+    [Fact]
+    public void AFinishedTrapLoadedFromASaveKeepsItsCatches()
+    {
+        Level();
+        BaseTrapWupi trap = Thing<BaseTrapWupi>();
+        PlaceTrapSave save = (PlaceTrapSave)trap.GetPlaceSave();
+        save.putFinish = true;
+        save.wupings = new Dictionary<Wuping, int> { { Wuping.Sparrow, 2 } };
+        trap.RebuildSaveData(save);
+        Assert.True(Play.Find("trap/catch0").activeSelf);
+        Play.Do("click GetCatchThing");
+        Assert.Equal(2, Bag(Wuping.Sparrow));
     }
 
     [Theory]
@@ -363,20 +385,34 @@ public class ItemTests
     }
 
     [Fact]
+    public void ABarrierLoadedFromASaveWhereItStoodStandsAgain()
+    {
+        Level();
+        BarriorWupi barrier = Thing<BarriorWupi>();
+        StandAt(barrier);
+        PlaceSave save = barrier.GetPlaceSave();
+        Play.Do("click HuishouBarr");
+        barrier.RebuildSaveData(save);
+        Assert.Equal(0, barrier.GetPlaceSave().barrState);
+    }
+
+    [Fact]
     public void TheFenceCountsEnemiesAndBreaksTheSignpostStopsABladeAndBothRecycle()
     {
         Level();
         ShanlanWupi fence = Thing<ShanlanWupi>();
-        GameObject enemy = new GameObject("enemy") { layer = LayerMask.NameToLayer("EnemyCollider") };
-        enemy.AddComponent<BoxCollider>();
-        enemy.AddComponent<Rigidbody>();
-        enemy.AddComponent<BaseMonster>();
         GameManager.instance.dayCount = 6;
         fence.ReadyToPut();
-        enemy.transform.position = fence.transform.position;
-        Engine.Frame();
-        Assert.Equal(1, Field<int>(fence, "checkPutDay"));
-        Assert.True(Play.Find("shanlan/brokenObj").activeSelf);
+        for (int i = 1; i <= 5; i++)
+        {
+            GameObject enemy = new GameObject("enemy") { layer = LayerMask.NameToLayer("EnemyCollider") };
+            enemy.AddComponent<BoxCollider>();
+            enemy.AddComponent<Rigidbody>();
+            enemy.AddComponent<BaseMonster>();
+            enemy.transform.position = fence.transform.position;
+            Engine.Frame();
+            Assert.Equal((i, i == 5), (Field<int>(fence, "checkPutDay"), Play.Find("shanlan/brokenObj").activeSelf));
+        }
 
         LubiaoWupi post = Thing<LubiaoWupi>();
         Assert.Equal(new[] { 0.0167f, 0f, 0.0167f }, post.windSpeeds.Select(w => w.stopSpeed));
@@ -391,6 +427,19 @@ public class ItemTests
         Assert.Null(Thing<ShanlanWupi>());
         Assert.Null(Thing<LubiaoWupi>());
         Assert.Equal(4, Bag(Wuping.Install));
+    }
+
+    [Theory]
+    [InlineData(1, true)]
+    [InlineData(0, false)]
+    public void AFenceLoadsBrokenOnlyFromASaveWhereItWasBroken(int isEnd, bool broken)
+    {
+        Level();
+        ShanlanWupi fence = Thing<ShanlanWupi>();
+        PlaceSave save = fence.GetPlaceSave();
+        save.isEnd = isEnd;
+        fence.RebuildSaveData(save);
+        Assert.Equal(broken, Play.Find("shanlan/brokenObj").activeSelf);
     }
 
     [Fact]
@@ -423,9 +472,11 @@ public class ItemTests
     }
 
     [Fact]
-    public void TheRightGemGoesOnTheGourdWhichShakesAndSpeaksAndTheStandTakesAllGourds()
+    public void TheGourdShownAgainKeepsOneMarkerTakesTheRightGemShakesAndSpeaksAndTheStandTakesAllGourds()
     {
         Level();
+        Thing<GreenHulu>().BeShow(Thing<GreenHulu>().transform.position, 1f, "greenHulu", 0, false);
+        Assert.Single(Play.Find("greenHuluEye").GetComponents<SpriteRenderer>());
         StandAt(Thing<GreenHulu>());
         Assert.False(Play.Find("PutTheBaoshiOn").activeSelf);
         GameManager.instance.door1.transform.position += new Vector3(0f, 0f, 5f);
@@ -457,10 +508,11 @@ public class ItemTests
     }
 
     [Theory]
-    [InlineData(4f, 1f, 1.9f, 0.1f)]
-    [InlineData(4f, 4f, 0f, 0f)]
-    [InlineData(4f, 0.2f, -1.9f, 0.2f)]
-    public void AThingThatEntersWaterDriftsToItsFarEdgeItsCentreOrJustOnward(float scaleX, float scaleY, float toX, float toY)
+    [InlineData(false, 4f, 1f, -1.9f, 0.2f)]
+    [InlineData(false, 4f, 0.2f, 1.9f, 0.02f)]
+    [InlineData(false, 0.2f, 0.2f, 0f, 0f)]
+    [InlineData(true, 4f, 0.2f, 1.9f, 0.02f)]
+    public void AThingThatEntersWaterDriftsJustOnwardOrWhereThatIsOffTheSeaToItsFarEdgeOrCentre(bool plant, float scaleX, float scaleY, float toX, float toY)
     {
         Level(1);
         Transform water = Play.Find("waterEntity").transform;
@@ -469,7 +521,11 @@ public class ItemTests
         go.transform.position = water.position - new Vector3(scaleX / 2f, 0f, 0f);
         go.AddComponent<BoxCollider>();
         go.AddComponent<Rigidbody>();
-        BaseWaterMoveWupi thing = go.AddComponent<BaseWaterMoveWupi>();
+        Component thing = plant ? go.AddComponent<BaseWaterMoveCaijiWupi>() : go.AddComponent<BaseWaterMoveWupi>();
+        if (plant)
+        {
+            ((BaseWaterMoveCaijiWupi)thing).wupingPrefab = go.AddComponent<WupingPrefab>();
+        }
         Engine.Frame();
         Assert.Equal(water.position.x + toX, Field<float>(thing, "toX"), 3);
         Assert.Equal(water.position.y + toY, Field<float>(thing, "toY"), 3);
