@@ -182,10 +182,12 @@ public class ExitManager : MonoBehaviour
                 }
                 else
                 {
-                    // On timeout a manual save that quits still runs the quit sequence; an auto
-                    // save gets no message.
+                    // On timeout a manual save tells that it failed, and one that quits still goes
+                    // back to the menu; an auto save gets no message.
+                    if (!ifAutoSave)
+                        SavePop.instance.ShowPop("common_fail", "", 2);
                     if (!ifAutoSave && ifQuit)
-                        StartCoroutine(QuitSuccess());
+                        StartCoroutine(RealQuitSuccess());
                 }
             }
         }

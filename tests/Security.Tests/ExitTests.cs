@@ -118,7 +118,7 @@ public class ExitTests
     [Theory]
     [InlineData(true, 2)]
     [InlineData(false, 1)]
-    public void ASaveWithNoProgressEndsAfterFiveSecondsAndGoesHomeOnlyIfItQuits(bool quit, int scene)
+    public void ASaveWithNoProgressEndsAfterFiveSecondsSaysItFailedAndGoesHomeOnlyIfItQuits(bool quit, int scene)
     {
         Level();
         if (quit) ExitManager.instance.SaveGameAndQuit();
@@ -128,7 +128,7 @@ public class ExitTests
         Assert.True(ExitManager.instance.saving);
         Engine.Seconds(0.2f);
         Assert.False(ExitManager.instance.saving);
-        Assert.Equal(quit, Active("savePopBox"));
+        Assert.Equal("Save failed.", Play.Text("savePopText"));
         Engine.Seconds(3.2f);
 
         Assert.Equal(scene, Play.Scene);
