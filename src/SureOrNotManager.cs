@@ -11,8 +11,8 @@ public class SureOrNotManager : MonoBehaviour {
 
 
     /// <summary>
-    /// Only DestroyYingdiOrNot sets this. OpenSureOrNotYingdi clears it, so confirming that board
-    /// only closes it.
+    /// Only DestroyYingdiOrNot sets this. OpenSureOrNotYingdi and closing the board clear it, so
+    /// confirming another board only closes it.
     /// </summary>
     bool isYingdi = false;
     BaseYingdiWupi lastYingdi;
@@ -37,6 +37,7 @@ public class SureOrNotManager : MonoBehaviour {
     }
 
     public void CancelBoard() {
+        isYingdi = false;
         sureBoard.gameObject.SetActive(false);
     }
 

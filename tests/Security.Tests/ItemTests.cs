@@ -423,6 +423,27 @@ public class ItemTests
     }
 
     [Fact]
+    public void AfterTheStoragesDropIsCancelledAnotherConfirmationLeavesItStanding()
+    {
+        Level();
+        Give(Wuping.Stone.id, 1);
+        BaseStoreYingdiWupi store = Thing<BaseStoreYingdiWupi>();
+        StandAt(store);
+        Play.Do("click OpenStoreList");
+        Play.Do("click lookOtherBtn");
+        Play.Do("click Stone/btn");
+        Play.Do("click dropBtn");
+        Assert.True(Play.Find("sureBoard").activeSelf);
+        Play.Do("click cancelBtn");
+        SureOrNotManager.instance.OpenSureOrNot();
+        Play.Do("click sureBtn");
+
+        Assert.False(Play.Find("sureBoard").activeSelf);
+        Assert.True(store.gameObject.activeSelf);
+        Assert.Equal(1, store.storeWupings[Wuping.Stone.id]);
+    }
+
+    [Fact]
     public void TheRightGemGoesOnTheGourdWhichShakesAndSpeaksAndTheStandTakesAllGourds()
     {
         Level();
