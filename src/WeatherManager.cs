@@ -30,6 +30,8 @@ public class WeatherManager : MonoBehaviour
 
 	private ParticleSystem.EmissionModule emiss;
 
+	private float snowRate;
+
 	public float time;
 
 	private AudioSource audioSouce;
@@ -62,6 +64,7 @@ public class WeatherManager : MonoBehaviour
 	private void Start()
 	{
 		this.emiss = this.snowParticle.emission;
+		this.snowRate = this.emiss.rateOverDistance;
 	}
 
 	private void Update()
@@ -88,6 +91,8 @@ public class WeatherManager : MonoBehaviour
 					}
 					this.rains[i].startSpeed = 25f;
 					this.rainFlowers[i].startSpeed = 50f;
+					this.rains[i].enableEmission = true;
+					this.rainFlowers[i].enableEmission = true;
 				}
 				else if ((float)i - 0.2f <= this.time)
 				{
@@ -185,7 +190,7 @@ public class WeatherManager : MonoBehaviour
 	{
 		for (int i = 0; i < this.rains.Length; i++)
 		{
-			this.rains[i].emissionRate = 0f;
+			this.rains[i].enableEmission = false;
 			this.rainFlowers[i].enableEmission = false;
 		}
 	}
@@ -212,6 +217,12 @@ public class WeatherManager : MonoBehaviour
 			if (z < 5f)
 			{
 				this.rainObj.SetActive(true);
+				// Snow stopped earlier gets its particles and their rate back.
+				if (this.time > 3f && !this.snowParticle.gameObject.activeSelf)
+				{
+					this.snowParticle.gameObject.SetActive(true);
+					this.emiss.rateOverDistance = this.snowRate;
+				}
 				// Snow appears only after 3 s of weather, while the player's z is below 5.
 				this.snowObj.SetActive(this.time > 3f);
 				if (this.time > 3f && GameManager.instance.dayCount >= 19 && Level.youmingDead < 7 && this.YoumingInSnowZone() && !this.hasSpeakYuji)

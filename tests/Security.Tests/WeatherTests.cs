@@ -139,6 +139,22 @@ public class WeatherTests
         Assert.Equal(snow, Weather.snowObj.activeSelf);
     }
 
+    [Fact]
+    public void RainAndSnowBegunAfterACalmStartEmitAgain()
+    {
+        Play.Level(1);
+        ParticleSystem.EmissionModule emission = Weather.snowParticle.emission;
+        emission.rateOverDistance = 3f;
+        Player(0f, 0f);
+        Play.Do("click SetSmallRain");
+        Engine.Seconds(3.5f);
+
+        Assert.All(Weather.rains, r => Assert.True(r.gameObject.activeSelf && r.enableEmission && r.emissionRate > 0f));
+        Assert.All(Weather.rainFlowers, r => Assert.True(r.enableEmission));
+        Assert.True(Weather.snowParticle.gameObject.activeSelf);
+        Assert.Equal(3f, Weather.snowParticle.emission.rateOverDistance);
+    }
+
     [Theory]
     [InlineData(19, 6, false, true)]
     [InlineData(18, 0, false, false)]
