@@ -85,6 +85,8 @@ public static partial class LevelScene
         signs.zuzis = new Transform[] { Sign("zuzi0", parent), Sign("zuzi1", parent) };
         signs.arrows = new Transform[] { Sign("arrow0", parent), Sign("arrow1", parent) };
         signs.partTran = Child("partTran", parent, true).transform;
+        Child("splash0", signs.partTran, true).AddComponent<ParticleSystem>();
+        Child("splash1", signs.partTran, true).AddComponent<ParticleSystem>();
         signs.waterSlashSource = parent.gameObject.AddComponent<AudioSource>();
         signs.throwDownSouce = parent.gameObject.AddComponent<AudioSource>();
         signs.throwDownTran = Child("throwDownTran", parent, true).transform;

@@ -71,18 +71,20 @@ public class ThrowManager : MonoBehaviour
 		// The last instance to wake replaces any earlier one; callers reach this through the
 		// static field.
 		ThrowManager.instance = this;
+		this.partis = this.partTran.GetComponentsInChildren<ParticleSystem>();
 	}
 
 	private void Update()
 	{
 		// Blood runs 0.6 s in total: for the first 0.2 s it fades in and drifts, then it fades
-		// out, then it stops updating.
+		// out, then it hides.
 		if (this.showBlood)
 		{
 			this.showBloodTime += Time.deltaTime;
 			if (this.showBloodTime > 0.6f)
 			{
 				this.showBlood = false;
+				this.bloodsTran.gameObject.SetActive(false);
 			}
 			else if (this.showBloodTime > 0.2f)
 			{
@@ -127,7 +129,7 @@ public class ThrowManager : MonoBehaviour
 			if (this.showMissTime > 0.6f)
 			{
 				this.showMiss = false;
-				// Unlike the blood group, the miss sprite is deactivated when its 0.6 s run ends.
+				// Like the blood group, the miss sprite is deactivated when its 0.6 s run ends.
 				this.missObj.gameObject.SetActive(false);
 			}
 			else if (this.showMissTime > 0.2f)

@@ -245,21 +245,24 @@ public class PlayerTests
     }
 
     [Fact]
-    public void TheMissSignShows06SecondsAndTheBloodBoxOneAndAHalfWithItsShareOfBlood()
+    public void TheMissSignAndTheBloodsShow06SecondsAndTheBloodBoxOneAndAHalfWithItsShareOfBlood()
     {
         Level();
         ThrowManager signs = ThrowManager.instance;
         signs.ShowMissObj(Vector3.zero);
+        signs.ShowAnimalBloods(Vector3.zero);
         signs.ShowAnimalBloodBox(Vector3.zero, 1, 4);
 
-        Assert.True(signs.missObj.gameObject.activeSelf && signs.bloodBoxTran.gameObject.activeSelf);
+        Assert.True(signs.missObj.gameObject.activeSelf && signs.bloodsTran.gameObject.activeSelf && signs.bloodBoxTran.gameObject.activeSelf);
         Assert.Equal(0.7f, signs.bloodBoxBack.size.x, 4);
         Assert.Equal(0.175f, signs.bloodBoxFront.size.x, 4);
         Engine.Seconds(0.7f);
-        Assert.False(signs.missObj.gameObject.activeSelf);
+        Assert.False(signs.missObj.gameObject.activeSelf || signs.bloodsTran.gameObject.activeSelf);
         Assert.True(signs.bloodBoxTran.gameObject.activeSelf);
         Engine.Seconds(0.9f);
         Assert.False(signs.bloodBoxTran.gameObject.activeSelf);
+        signs.ShowWaterSlash(Vector3.one);
+        Assert.All(signs.partTran.GetComponentsInChildren<ParticleSystem>(), p => Assert.True(p.isPlaying));
     }
 
     [Theory]
