@@ -228,16 +228,13 @@ public partial class MapManager : MonoBehaviour
 		{
 			'_'
 		})[0]].transform;
-		// Only the first child is checked, so a matching tag in a later child goes unseen and gets
-		// a second icon.
-		if (transform.childCount > 0)
+		// An icon of that tag already in the slot is moved, with the map offset added below.
+		for (int i = 0; i < transform.childCount; i++)
 		{
-			BackGroundTag component = transform.GetChild(0).GetComponent<BackGroundTag>();
+			BackGroundTag component = transform.GetChild(i).GetComponent<BackGroundTag>();
 			if (component != null && component.tag == tag)
 			{
-				// An existing icon is moved to the raw position without the map offset added
-				// below, unlike a newly built icon.
-				transform.GetChild(0).GetComponent<ItemShowIcon>().FlushPosition(pos);
+				transform.GetChild(i).GetComponent<ItemShowIcon>().FlushPosition(pos + ProjectData.mapPositionInLocal);
 				return;
 			}
 		}
@@ -291,12 +288,12 @@ public partial class MapManager : MonoBehaviour
 			return;
 		}
 		Transform transform = this.icons[key].transform;
-		if (transform.childCount > 0)
+		for (int i = 0; i < transform.childCount; i++)
 		{
-			BackGroundTag component = transform.GetChild(0).GetComponent<BackGroundTag>();
+			BackGroundTag component = transform.GetChild(i).GetComponent<BackGroundTag>();
 			if (component != null && component.tag == tag)
 			{
-				UnityEngine.Object.Destroy(transform.GetChild(0).gameObject);
+				UnityEngine.Object.Destroy(transform.GetChild(i).gameObject);
 			}
 		}
 	}
@@ -423,8 +420,7 @@ public partial class MapManager : MonoBehaviour
 		itemShowIcon.SetOnlyImage(onlyImage, this.lubiaoSprite);
 		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
 		backGroundTag.tag = tag;
-		// Signposts always go under the "0FFF" slot, which BuildNewItemShowIcon only checks at its
-		// first child.
+		// Signposts always go under the "0FFF" slot.
 		gameObject.transform.SetParent(this.icons["0FFF"].transform);
 		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
 	}
@@ -459,7 +455,7 @@ public partial class MapManager : MonoBehaviour
 
 	public Image animalAttackIcon;
 
-	private Dictionary<string, AnimalMap> animalList;
+	private Dictionary<string, AnimalMap> animalList = new Dictionary<string, AnimalMap>();
 
 	public Sprite animalAttackNoSprite;
 

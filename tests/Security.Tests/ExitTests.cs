@@ -309,4 +309,27 @@ public class ExitTests
         Assert.Equal(camp.position, icon.localPosition);
         Assert.Equal(new[] { "0FFF", "LubiaoMapUntagged_0" }, Tags());
     }
+
+    [Fact]
+    public void ACampShownAfterTheSignpostKeepsOneIconThatFollowsItAtTheMapsOffset()
+    {
+        Play.Level(1);
+        GameObject camp = Object.FindObjectOfType<BarriorWupi>().gameObject;
+        camp.SetActive(false);
+        ProjectData.mapPositionInLocal = new Vector3(5f, 6f, 0f);
+        try
+        {
+            Engine.Frame();
+            camp.SetActive(true);
+            MapManager.instance.ShowTheBirdEyes();
+            Engine.Seconds(3.1f);
+
+            Assert.Equal(new[] { "LubiaoMapUntagged_0", "0FFF" }, Tags());
+            Assert.Equal(camp.transform.position + ProjectData.mapPositionInLocal, MapManager.instance.icons["0FFF"].transform.GetChild(1).localPosition);
+        }
+        finally
+        {
+            ProjectData.mapPositionInLocal = Vector3.zero;
+        }
+    }
 }
