@@ -49,6 +49,8 @@ public class DetailItem : MonoBehaviour
 					break;
 				}
 			}
+			this.addCailiao = false;
+			this.costCailiao = false;
 		}
 	}
 

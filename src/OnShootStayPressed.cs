@@ -162,8 +162,8 @@ public class OnShootStayPressed : MonoBehaviour, IPointerDownHandler, IPointerUp
 		float ratio = foldedAngle / 360f - spread;
 		if (lowerBound < ratio && ratio <= (float)steps / 360f)
 		{
-			// Mathf.Sin takes radians, so these arguments are not treated as degrees.
-			arcHeight = Mathf.Abs(arcLength * Mathf.Sin(90f - foldedAngle));
+			// Mathf.Sin takes radians, so the angle in degrees is turned into radians.
+			arcHeight = Mathf.Abs(arcLength * Mathf.Sin((90f - foldedAngle) * 0.017453292f));
 		}
 		else
 		{
@@ -184,7 +184,7 @@ public class OnShootStayPressed : MonoBehaviour, IPointerDownHandler, IPointerUp
 				sinFactor = 0.25f;
 				curveLength = arcLength;
 			}
-			arcHeight = curveLength * Mathf.Sin(sinFactor * 360f);
+			arcHeight = curveLength * Mathf.Sin(sinFactor * 360f * 0.017453292f);
 		}
 		float rotationZ = 0f;
 		this.moveArrow.eulerAngles = new Vector3(0f, 0f, -angle);
