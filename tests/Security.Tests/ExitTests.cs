@@ -118,7 +118,7 @@ public class ExitTests
     [Theory]
     [InlineData(true, 2)]
     [InlineData(false, 1)]
-    public void ASaveWithNoProgressEndsAfterFiveSecondsAndGoesHomeOnlyIfItQuits(bool quit, int scene)
+    public void ASaveWithNoProgressEndsAfterFiveSecondsSaysItFailedAndGoesHomeOnlyIfItQuits(bool quit, int scene)
     {
         Level();
         if (quit) ExitManager.instance.SaveGameAndQuit();
@@ -128,7 +128,7 @@ public class ExitTests
         Assert.True(ExitManager.instance.saving);
         Engine.Seconds(0.2f);
         Assert.False(ExitManager.instance.saving);
-        Assert.Equal(quit, Active("savePopBox"));
+        Assert.Equal("Save failed.", Play.Text("savePopText"));
         Engine.Seconds(3.2f);
 
         Assert.Equal(scene, Play.Scene);
@@ -308,5 +308,28 @@ public class ExitTests
 
         Assert.Equal(camp.position, icon.localPosition);
         Assert.Equal(new[] { "0FFF", "LubiaoMapUntagged_0" }, Tags());
+    }
+
+    [Fact]
+    public void ACampShownAfterTheSignpostKeepsOneIconThatFollowsItAtTheMapsOffset()
+    {
+        Play.Level(1);
+        GameObject camp = Object.FindObjectOfType<BarriorWupi>().gameObject;
+        camp.SetActive(false);
+        ProjectData.mapPositionInLocal = new Vector3(5f, 6f, 0f);
+        try
+        {
+            Engine.Frame();
+            camp.SetActive(true);
+            MapManager.instance.ShowTheBirdEyes();
+            Engine.Seconds(3.1f);
+
+            Assert.Equal(new[] { "LubiaoMapUntagged_0", "0FFF" }, Tags());
+            Assert.Equal(camp.transform.position + ProjectData.mapPositionInLocal, MapManager.instance.icons["0FFF"].transform.GetChild(1).localPosition);
+        }
+        finally
+        {
+            ProjectData.mapPositionInLocal = Vector3.zero;
+        }
     }
 }
