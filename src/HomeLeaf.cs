@@ -61,8 +61,8 @@ public class HomeLeaf : MonoBehaviour
         fengyeSpeedY = Random.Range(-85f, 45f);
         fengyeRotaSpeed = Random.Range(-45f, 45f);
 
-        // InvokeRepeating is never cancelled, so each cycle adds another repeating speed changer
-        // for this leaf.
+        // The last cycle's speed changer stops, so one changer runs for this leaf.
+        CancelInvoke("ChangeFengyeSpeed");
         InvokeRepeating("ChangeFengyeSpeed", fengyeChangeTime, fengyeChangeTime);
         yield return new WaitForSeconds(fengyeTotalTime);
         // A new cycle begins 1 to 4 seconds after the 10 to 15 second drift ends.
@@ -96,6 +96,7 @@ public class HomeLeaf : MonoBehaviour
         normalSpeedY = Random.Range(-85f, 45f);
         normalRotaSpeed = Random.Range(-45f, 45f);
 
+        CancelInvoke("ChangeNormalyeSpeed");
         InvokeRepeating("ChangeNormalyeSpeed", normalChangeTime, normalChangeTime);
         yield return new WaitForSeconds(normalTotalTime);
         StartCoroutine(InitNormalye(Random.Range(1f, 4f)));

@@ -67,6 +67,18 @@ public class HomeBoardTests
     }
 
     [Fact]
+    public void EachLeafKeepsOneSpeedChangerOverItsCycles()
+    {
+        Play.Home();
+        HomeLeaf leaf = Object.FindObjectOfType<HomeLeaf>();
+
+        Engine.Seconds(40f);
+
+        var invokes = (System.Collections.IEnumerable)typeof(Engine).GetField("invokes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        Assert.Equal(new[] { "ChangeFengyeSpeed", "ChangeNormalyeSpeed" }, invokes.Cast<object>().Where(c => Play.Field(c, "owner").GetValue(c) == leaf).Select(c => (string)Play.Field(c, "method").GetValue(c)).OrderBy(m => m));
+    }
+
+    [Fact]
     public void InChineseTheTipBubbleShowsALineOfItsGroupAndChangesAfterItsTimeElseOneOfEightImages()
     {
         Play.Home(language: "ChineseSimplified");
