@@ -393,6 +393,7 @@ public class AccountLoginManager: MonoBehaviour
             Debug.Log(request.error);
             ShowErrorText(StaticValues.instance.CHECK_NETWORK);
             posting = false;
+            newLoadingImage.SetActive(false);
         }
         else
         {
@@ -451,6 +452,7 @@ public class AccountLoginManager: MonoBehaviour
             {
                 ShowErrorText(msg);
                 posting = false;
+                newLoadingImage.SetActive(false);
             }
             else
             {
@@ -533,6 +535,7 @@ public class AccountLoginManager: MonoBehaviour
             Debug.Log(request.error);
             ShowLoginErrorText(StaticValues.instance.CHECK_NETWORK);
             posting = false;
+            loginLoadingImage.SetActive(false);
         }
         else
         {
@@ -582,6 +585,7 @@ public class AccountLoginManager: MonoBehaviour
             {
                 ShowLoginErrorText(msg);
                 posting = false;
+                loginLoadingImage.SetActive(false);
             }
             else
             {
