@@ -54,7 +54,7 @@ public class IndexRanking : BaseIndex
 			this.rankingDetail.CloseSkinShow();
 			this.rankingDetail.gameObject.SetActive(false);
 		}
-		this.StopCoroutine("RequestRanking");
+		this.StopAllCoroutines();
 	}
 
 	public override void ResetLangContext()
@@ -128,7 +128,10 @@ public class IndexRanking : BaseIndex
 	private IEnumerator RequestRanking(AccountInfo account, int level)
 	{
 		MyRankingInfo data;
-		global::UnityEngine.Object.Instantiate<IndexRankingContent>(Resources.Load<IndexRankingContent>(this.sceneContentPrefab), this.contentGrid);
+		if (this.sceneContent == null)
+		{
+			this.sceneContent = global::UnityEngine.Object.Instantiate<IndexRankingContent>(Resources.Load<IndexRankingContent>(this.sceneContentPrefab), this.contentGrid);
+		}
 		if (GlobalVariables.instance.ifNetOn)
 		{
 			WWWForm form = new WWWForm();
@@ -148,6 +151,9 @@ public class IndexRanking : BaseIndex
 			{
 				Debug.LogError(ex.Message);
 			}
+			// A failed or empty reply shows my row without a rank, in the account's skin.
+			data = data ?? new MyRankingInfo();
+			data.skinId = data.skinId ?? account.skinId ?? "Skin_Default";
 		}
 		else
 		{
@@ -278,6 +284,8 @@ public class IndexRanking : BaseIndex
 	public UnityEngine.UI.Text waitText;
 
 	private string sceneContentPrefab = "UI/UI_NewBook/SceneRankContentItem";
+
+	private IndexRankingContent sceneContent;
 
 	public Transform contentGrid;
 

@@ -81,6 +81,7 @@ public class RankingTests
         Assert.Equal("5000", Text("rankRow1/scoreText"));
         Assert.Equal("Days", Text("rankTab2/dayText"));
         Assert.NotEqual(Color.white, Play.Find("rankTab2/sceneImage").GetComponent<Image>().color);
+        Assert.Single(Play.Find("contentGrid").GetComponentsInChildren<IndexRankingContent>(), c => c.name == "SceneRankContentItem(Clone)");
     }
 
     [Fact]
@@ -257,6 +258,41 @@ public class RankingTests
         Assert.Equal(new[] { "（Desert，you）", "- - - - " }, new[] { "nameText", "scoreText" }.Select(t => Text("myRankRow/" + t)));
         Assert.Equal("Mine", Text("rankTab1/dayText"));
         Assert.True(Enumerable.Range(1, 8).All(i => !Active("rankRow" + i)));
+    }
+
+    [Fact]
+    public void AnErrorPageForTheRankingShowsMyRowWithNoScoreAndTheRowsStayEmpty()
+    {
+        using var page = new HttpListener();
+        page.Prefixes.Add("http://127.0.0.1:" + FreePort() + "/");
+        page.Start();
+        page.BeginGetContext(Answer, page);
+        Environment.SetEnvironmentVariable("SECURITY_SERVER", page.Prefixes.First());
+        Play.Home();
+
+        string log = Play.Output(() => Choose(1));
+
+        Assert.DoesNotContain("Exception", log);
+        Assert.False(Active("rankingIndex/waitText"));
+        Assert.Equal(new[] { "（Desert，you）", "- - - - " }, new[] { "nameText", "scoreText" }.Select(t => Text("myRankRow/" + t)));
+        Assert.True(Enumerable.Range(1, 8).All(i => !Active("rankRow" + i)));
+    }
+
+    /// <summary>Answers each request with a server's error page, until the listener is closed.</summary>
+    private static void Answer(IAsyncResult result)
+    {
+        var page = (HttpListener)result.AsyncState;
+        try
+        {
+            HttpListenerContext context = page.EndGetContext(result);
+            page.BeginGetContext(Answer, page);
+            context.Response.StatusCode = 502;
+            context.Response.OutputStream.Write(System.Text.Encoding.UTF8.GetBytes("<html><body>502 Bad Gateway</body></html>"));
+            context.Response.Close();
+        }
+        catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is InvalidOperationException)
+        {
+        }
     }
 
     [Fact]
