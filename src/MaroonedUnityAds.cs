@@ -7,15 +7,18 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 	private void InitUnityAds()
 	{
 		Debug.LogError("进行过 unity ad init " + Advertisement.isInitialized.ToString());
-		// Initializes only for adType 0 and only once; later calls are no-ops after the SDK
-		// reports initialized.
+		// Initializes only for adType 0 and only once; later calls load the ad while none has
+		// loaded.
 		if (this.adType == 0 && !Advertisement.isInitialized)
 		{
+			// The load is requested once initialize completes; OnUnityAdsAdLoaded sets
+			// adLoadFinished when it completes.
 			Advertisement.Initialize("YOUR_UNITY_GAME_ID", false, this);
-			// The load is requested right after initialize; OnUnityAdsAdLoaded sets adLoadFinished
-			// when it completes.
-			Advertisement.Load("InterstitialVideo", this);
 			Debug.LogError("进行过 unity ad init " + Advertisement.isInitialized.ToString());
+		}
+		else if (this.adType == 0 && !this.adLoadFinished)
+		{
+			Advertisement.Load("InterstitialVideo", this);
 		}
 	}
 
@@ -53,7 +56,7 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 		if (!this.adLoadFinished)
 		{
 			Debug.LogError("ad not load finished unity");
-			// Retries init, which does nothing once the SDK is initialized.
+			// Retries init, or the load once the SDK is initialized.
 			this.InitUnityAds();
 			return false;
 		}
@@ -68,7 +71,7 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 	}
 
 	/// <summary>
-	/// Rechecking reuses the init path, so it does nothing once the SDK is initialized.
+	/// Rechecking reuses the init path, so it loads the ad once the SDK is initialized.
 	/// </summary>
 	public override void RecheckAdsLoad()
 	{
@@ -77,6 +80,7 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 
 	public void OnInitializationComplete()
 	{
+		Advertisement.Load("InterstitialVideo", this);
 	}
 
 	public void OnInitializationFailed(UnityAdsInitializationError error, string message)
