@@ -305,9 +305,9 @@ public partial class FrogAI : BaseAI
 
 	public float speed;
 
-	private float speedNormal;
+	private float speedNormal = 1f;
 
-	private float speedDanger;
+	private float speedDanger = 1.6f;
 
 	private bool faceRight;
 

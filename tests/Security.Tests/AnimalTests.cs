@@ -257,6 +257,16 @@ public class AnimalTests
         Assert.Equal(0f, Frog.speed);
     }
 
+    [Fact]
+    public void AFrogOutOfItsHomeWalksAwayAtAUnitASecond()
+    {
+        Level();
+        Vector3 home = Home(Frog);
+        Frog.transform.position = home + new Vector3(3f, 0f, 0f);
+        Engine.Seconds(5f);
+        Assert.InRange(Frog.transform.position.x - home.x, 7.9f, 8f);
+    }
+
     [Theory]
     [InlineData(false, false, false)]
     [InlineData(true, false, true)]
