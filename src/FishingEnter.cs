@@ -20,13 +20,14 @@ public partial class FishingEnter : MonoBehaviour
 
 	public void StartFishing()
 	{
+		this.hourLucky = 0;
 		try
 		{
 			// CeilToInt maps any time after 15:00 up to 16:00 to 16, so this bonus applies in that
 			// hour.
 			if (Mathf.CeilToInt((float)(DateTime.Now.TimeOfDay.TotalSeconds / 3600.0 % 24.0)) == 16 && this.transform.parent.name == "娃娃公园")
 			{
-				this.addLucky = ((WupData.GetWupByName("mammaHat") == null) ? this.addLucky : (this.addLucky + 10));
+				this.hourLucky = ((WupData.GetWupByName("mammaHat") == null) ? 0 : 10);
 			}
 		}
 		catch
@@ -63,4 +64,6 @@ public partial class FishingEnter : MonoBehaviour
 	public List<int> lastWaterHashCode;
 
 	private int addLucky;
+
+	private int hourLucky;
 }
