@@ -160,18 +160,13 @@ public class LaolaPlayer : MonoBehaviour
         instance = this;
         charater = GetComponent<CharacterController>();
         StartCoroutine(InitParam());
-        // Awake runs this once, so the first real loss counted here is already the second; the
-        // "found" line plays only while the count is exactly 1.
-        LaolaSpeakAfterRanLose();
     }
 
     private IEnumerator InitParam() // 初始化参数协程方法
     {
         rigidBody = this.GetComponent<Rigidbody>();
         edPlayer = PeoplePlayer.instance;
-        // PeoplePlayer.instance is read once above, so if it was null at that moment this wait
-        // never ends and the companion never initialises.
-        yield return new WaitUntil(() => edPlayer != null);
+        yield return new WaitUntil(() => (edPlayer = PeoplePlayer.instance) != null);
         if (edPlayer != null)
         {
             StoryPlayer.instance.SetLaola(this);
@@ -212,8 +207,7 @@ public class LaolaPlayer : MonoBehaviour
             // The child's bar anchor sits 4 units to the side of the companion's, so the two bars
             // do not overlap.
             ranBloodTarget.localPosition = new Vector3(4f, 1.5f, 0);
-            // Called once, from this coroutine only, so the gain and auto-eat check below run a
-            // single time, not every frame.
+            // The first gain and auto-eat check; FixedUpdate repeats them every step.
             CountNPCShiwuAndWater();
         }
     }
@@ -539,6 +533,7 @@ public class LaolaPlayer : MonoBehaviour
         }
         CountMoveXY();
         AutoAddFireWood();
+        CountNPCShiwuAndWater();
     }
 
     private void CountMoveXY()

@@ -23,11 +23,11 @@ public class FamilyTests
     private static void AutoEat() => typeof(LaolaPlayer).GetMethod("AutoEatSomeThing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Laola, null);
 
     [Fact]
-    public void TheCompanionCallsHerChildForTwoSecondsThenAsksEatsAndDrinksOnceAndStillThirstyQueuesHerNextLine()
+    public void TheCompanionSaysNothingAtFirstAsksEatsAndDrinksOnceAndStillThirstyQueuesHerNextLine()
     {
         string output = Play.Output(() => Family(2));
 
-        Assert.Equal(new[] { "绒绒……" }, Talk);
+        Assert.Empty(Talk);
         Assert.Equal(2, output.Split("NPC eats binggan").Length - 1);
         Assert.Equal(1, output.Split("NPC drinks 800").Length - 1);
         Assert.Equal(0, Biscuits);
@@ -40,6 +40,32 @@ public class FamilyTests
         Assert.DoesNotContain("NPC", Play.Output(AutoEat));
         Engine.Seconds(2f);
         Assert.Empty(Talk);
+    }
+
+    [Fact]
+    public void FullAgainAndThenUnderHalfSheAsksAndEatsAgain()
+    {
+        Family();
+        PlayerDataManager.instance.ChangeThing(Wuping.binggan.id, 1);
+        Laola.InitShiwuWater(2400f, 2400f, 2400f, 2400f);
+        Engine.Frame();
+        Laola.InitShiwuWater(300f, 2400f, 2400f, 2400f);
+
+        Assert.Contains("NPC eats binggan", Play.Output(() => Engine.Frame()));
+        Assert.Equal(0, Biscuits);
+    }
+
+    [Fact]
+    public void PlayingRanHerFirstLossOfHimSaysSheFoundHimAndTheNextThatSheDidNot()
+    {
+        Family();
+        StoryPlayer.instance.isRanPlayer = true;
+
+        Laola.SetNextSpeakWord(null, true);
+        Assert.Equal(new[] { "找到你了，别再乱跑了。" }, Talk);
+        Engine.Seconds(2f);
+        Laola.SetNextSpeakWord(null, true);
+        Assert.Equal(new[] { "绒绒，你在哪里？" }, Talk);
     }
 
     [Fact]
