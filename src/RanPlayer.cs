@@ -285,6 +285,11 @@ public partial class RanPlayer : MonoBehaviour
         if (!this.anim.gameObject.activeSelf)
         {
             this.anim.gameObject.SetActive(true);
+            this.buttomLegs[0].transform.parent.GetComponent<SpriteRenderer>().enabled = true;
+            foreach (SpriteRenderer spriteRenderer in this.buttomLegs)
+            {
+                spriteRenderer.gameObject.SetActive(false);
+            }
             this.followMother = true;
             using (List<SpriteRenderer>.Enumerator enumerator = EffectController.instance.WaterEffect().GetComponentsInChildren<SpriteRenderer>().ToList<SpriteRenderer>().GetEnumerator())
             {
