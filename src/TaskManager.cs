@@ -34,7 +34,7 @@ public partial class TaskManager : MonoBehaviour {
     public GameObject bigTimeRect;
 
     /// <summary>
-    /// Keyed by the number of current big tasks, 1 to 3. ShowTaskBig throws for 0 or more than 3.
+    /// Keyed by the number of current big tasks, 1 to 3; with none the back is sized for 1.
     /// </summary>
     Dictionary<int, float> bigBordHeight = new Dictionary<int, float>() {
         { 1, 400.65f},
@@ -244,8 +244,7 @@ public partial class TaskManager : MonoBehaviour {
                     //扣除保持时间,也间接说明改定时了
                     item.bigParam.timingSave -= Time.deltaTime;
 
-                    // Each frame the timer is 0 or below, the task is failed again and the message
-                    // shown again.
+                    // Out of time, the task fails once: it leaves its slot, which takes a new task.
                     if (item.bigParam.timingSave <= 0) {
                         FanTools.PopInfoMsg("有大任务在" + item.bigParam.BaseInfo["Region"] + "过时失败啦");
 
@@ -369,6 +368,8 @@ public partial class TaskManager : MonoBehaviour {
             TaskControlManager.instance.bigTasksDic[param.id].ChangeOver();
             //删除任务
             TaskControlManager.instance.bigTasksDic.Remove(param.id);
+            MainsManager.instance.mainSave.bigTask.Remove(param.id);
+            bigItems[id].InitMySelf(null);
         }
 
         //如果获取大任务数量，之前大于0，现在0了，证明任务做完了
@@ -546,7 +547,7 @@ public partial class TaskManager : MonoBehaviour {
 
 
         //获取UI高度
-        float height = bigBordHeight[TaskControlManager.instance.currentTasksDic.Count];
+        float height = bigBordHeight[Mathf.Max(1, TaskControlManager.instance.currentTasksDic.Count)];
         Debug.Log("当前面板高度——" + height);
         // The Y scale stretches the back by height over its own height. For example, height 400.65
         // with sizeDelta.y 400.65 gives a Y scale of 0.4.

@@ -94,6 +94,17 @@ public class TaskTests
     }
 
     [Fact]
+    public void ATaskChangedOutOfAFullBoardLeavesItsSlotAndTheSaveAndTheSlotTakesANewOne()
+    {
+        Level("1:0,5,0,300;2:0,8,0,240;3:0,1,0,360");
+        TaskManager.instance.ChangeNewTask(0);
+
+        Assert.DoesNotContain(Slot(0).bigParam.id, new[] { 1, 2, 3 });
+        Assert.Equal(3, TaskControlManager.instance.currentTasksDic.Count);
+        Assert.DoesNotContain(PlayerPrefs.GetString("bigTask").Split(';'), t => t.StartsWith("1:"));
+    }
+
+    [Fact]
     public void GettingAThingCountsOnlyForTasksOfItsTypeAndThingUpToTheTarget()
     {
         Level("1:0,5,0,300");
