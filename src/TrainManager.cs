@@ -51,7 +51,7 @@ public partial class TrainManager : MonoBehaviour
 		if (this.showPoint && this.targetVe3 != null)
 		{
 			Vector3 targetVe = this.targetVe3;
-			targetVe.z = 0f;
+			targetVe.z = base.transform.position.z;
 			Vector3 position = base.transform.position;
 			float num = targetVe.x - position.x;
 			float num2 = targetVe.y - position.y;

@@ -78,6 +78,7 @@ public class TrainTaskManager : MonoBehaviour
 			this.textTran.localPosition = new Vector3(this.textTran.localPosition.x, -50f, this.textTran.localPosition.z);
 		}
 		this.text.text = msg;
+		this.isShow = true;
 		base.StartCoroutine("LazyShowText");
 	}
 

@@ -87,12 +87,15 @@ public class TrainTests
     [InlineData(265, 0f)]
     [InlineData(266, 500.08f)]
     [InlineData(300, 564f)]
-    public void TextsOf266CharactersOrMoreWidenThePanel(int length, float width)
+    public void TextsOf266CharactersOrMoreWidenThePanelAndEveryTextGrowsItToFullHeight(int length, float width)
     {
         Enter();
         Tip.ShowText(new string('a', length));
 
         Assert.Equal(width, Tip.backRect.sizeDelta.x, 0.01f);
+        Engine.Seconds(2.1f);
+        Assert.Equal(new Vector2(width, 130f), Tip.backRect.sizeDelta);
+        Assert.Equal(20f, Tip.textTran.localPosition.y);
     }
 
     [Theory]
