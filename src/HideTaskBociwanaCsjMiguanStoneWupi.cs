@@ -85,8 +85,10 @@ public class HideTaskBociwanaCsjMiguanStoneWupi : BaseWupi
             Destroy(csjTran.gameObject);
             Destroy(miguanTran.gameObject);
             InputScript.instance.RemoveObjMove(stoneBox.transform, stoneInObj.transform.localPosition);
-            // Removing the collider stops further trigger events once the stone has opened.
-            Destroy(GetComponent<Collider2D>());
+            // Removing the trigger stops further trigger events once the stone has opened, and the
+            // destroyed helpers are no longer in it.
+            Destroy(GetComponent<Collider>());
+            csjInBox = miguanInBox = false;
         }
 
     }

@@ -149,9 +149,9 @@ public class HideTaskOdinLevel6GhostEnity : MonoBehaviour
                 ghostAudio.clip = clip;
                 ghostAudio.volume = 0.0f;
                 ghostAudio.Play();
-                iTween.FadeTo(this.ghostAudio.gameObject, iTween.Hash(new object[]
+                iTween.AudioTo(this.ghostAudio.gameObject, iTween.Hash(new object[]
 {
-    "amount",
+    "volume",
     1,
     "time",
     time

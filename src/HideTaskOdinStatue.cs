@@ -85,8 +85,8 @@ public class HideTaskOdinStatue : BaseWupi
 
     private System.Collections.IEnumerator EndPutOdinBaoshi()
     {
-        // The coroutine runs this before its first yield, so the gem returns to the statue in the
-        // same frame it went to the hand.
+        // The gem shows in the player's hand for half a second, then sits on the statue.
+        yield return new WaitForSeconds(0.5f);
         baoshiObj.transform.SetParent(this.transform, false);
        
         yield break;

@@ -177,7 +177,6 @@ public static partial class LevelScene
         meerkat.AddComponent<HideTaskBociwanaMiguanFollow>().anim = meerkat.AddComponent<Animator>();
 
         HideTaskBociwanaCsjMiguanStoneWupi stone = Thing<HideTaskBociwanaCsjMiguanStoneWupi>("csjMiguanStone", at);
-        stone.gameObject.AddComponent<BoxCollider2D>();
         stone.stoneBox = Child("stoneBox", stone.transform, true);
         Art("stoneBoxSprite", stone.stoneBox.transform, true);
         stone.stoneInObj = Child("stoneInObj", stone.transform, true);

@@ -4,9 +4,9 @@ using DG.Tweening;
 using UnityEngine;
 
 /// <summary>
-/// Tweens by hash table, as DOTween's: a fade of the sprite's alpha ("amount"), a move to ("x",
-/// "y") or by ("amount"), a scale to ("scale") and a value ("from", "to", "onupdate"), each over
-/// "time" seconds. Every tween moves linearly.
+/// Tweens by hash table, as DOTween's: a fade of the sprite's alpha ("amount") or of the audio
+/// source's volume ("volume"), a move to ("x", "y") or by ("amount"), a scale to ("scale") and a
+/// value ("from", "to", "onupdate"), each over "time" seconds. Every tween moves linearly.
 /// </summary>
 public static class iTween
 {
@@ -40,6 +40,16 @@ public static class iTween
             return;
         }
         DOTween.To(() => new Vector3(sprite.color.a, 0f, 0f), v => sprite.color = new Color(sprite.color.r, sprite.color.g, sprite.color.b, v.x), new Vector3(Float(hash, "amount"), 0f, 0f), Float(hash, "time"));
+    }
+
+    public static void AudioTo(GameObject target, Hashtable hash)
+    {
+        AudioSource audio = target.GetComponent<AudioSource>();
+        if (audio == null)
+        {
+            return;
+        }
+        DOTween.To(() => new Vector3(audio.volume, 0f, 0f), v => audio.volume = v.x, new Vector3(Float(hash, "volume"), 0f, 0f), Float(hash, "time"));
     }
 
     public static void MoveTo(GameObject target, Hashtable hash)

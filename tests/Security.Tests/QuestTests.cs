@@ -118,6 +118,7 @@ public class QuestTests
         Engine.Frame();
         Assert.Null(GameObject.Find("csjCangpaoshu(Clone)"));
         Assert.Null(GameObject.Find("miguanCangpaoshu(Clone)"));
+        Assert.Null(stone.GetComponent<Collider>());
 
         Play.Do("click openWallBtn");
         Assert.True(Active("hideTaskOpenWall/wallOpen"));
@@ -251,7 +252,9 @@ public class QuestTests
         int queued = Singleton<CommandMgr>.Instance.pending.Count;
 
         Play.Do("click putBaoshiBtn");
-        Engine.Seconds(1f);
+        Engine.Seconds(0.4f);
+        Assert.Equal(dressed, statue.baoshiObj.transform.parent == Singleton<XEntityMgr>.Instance.GetPlayer().presentation.HandRoot);
+        Engine.Seconds(0.6f);
         Assert.Equal(dressed, Reported(server, "hide_task_event").Contains("entityType=HideEntity6 actionType=3"));
         Assert.Equal(dressed, Play.Find("mofaPeople").GetComponent<SpriteRenderer>().enabled);
         Assert.Same(statue.transform, statue.baoshiObj.transform.parent);
@@ -277,6 +280,18 @@ public class QuestTests
         Assert.Empty(Singleton<XEntityMgr>.Instance.GetPlayer().ksmgr.equipped);
         Engine.Seconds(1.1f);
         Assert.Equal(new[] { "HideTask/Wupin_Kr/shuashaTask2" }, Singleton<XEntityMgr>.Instance.GetPlayer().ksmgr.equipped);
+    }
+
+    [Fact]
+    public void TheGhostsSoundFadesInWhenItComesToRest()
+    {
+        Play.Start();
+        var ghost = Placeholder.Fill(new GameObject("ghost").AddComponent<HideTaskOdinLevel6GhostEnity>());
+        ghost.InitPosition();
+        Engine.Seconds(3f);
+
+        Assert.Same(ghost.ghostComeClip, ghost.ghostAudio.clip);
+        Assert.Equal(1f, ghost.ghostAudio.volume);
     }
 
     [Fact]
