@@ -131,10 +131,10 @@ public class HideTaskDibaotianxingTree : BaseStayHurtWupi
 		{
 			return;
 		}
-		// First visit while quest 571 is open starts the chase. There are four chained DOTween
-		// moves: 1.5 s, then 2 s, then 3.5 s, then 1 s. Each stage reads the player's position
-		// when it starts, so the route follows the player.
-		if (GlobalVariables.Instance.arcTaskDict.ContainsKey(571) && GlobalVariables.Instance.arcTaskDict[571].status == 0)
+		// A visit while quest 571 is open and no chase plays starts the chase. There are four
+		// chained DOTween moves: 1.5 s, then 2 s, then 3.5 s, then 1 s. Each stage reads the
+		// player's position when it starts, so the route follows the player.
+		if (GlobalVariables.Instance.arcTaskDict.ContainsKey(571) && GlobalVariables.Instance.arcTaskDict[571].status == 0 && !brokenShu)
 		{
 			GlobalVariables.Instance.playerGameObject.GetComponent<PlayerController>().SetChangeDirection(Direction.Right);
 			utils.PlayAudioClip(broken, GlobalVariables.Instance.playerGameObject.transform.localPosition);

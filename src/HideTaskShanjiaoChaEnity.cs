@@ -66,9 +66,11 @@ public class HideTaskShanjiaoChaEnity : MonoBehaviour
 		if (collider.gameObject.tag == "DuihuaTanchuang")
 		{
 			buttons.SetActive(value: false);
-			// Leaving with taskEnd 1 finishes quest 601. With 0 or 2, it closes dialog 174 or 175.
+			// Leaving with taskEnd 1 closes dialog 174 and finishes quest 601. With 0 or 2, it closes
+			// dialog 174 or 175.
 			if (taskEnd == 1)
 			{
+				GlobalVariables.Instance.dialogManage.ForceEndDialogShow(174);
 				ArchiveTask arc = DataLoader.Instance.GetArc(601, 2, 0, delegate
 				{
 					ClientMgr.Instance.ArchiveUpdate();
