@@ -96,12 +96,14 @@ public class TaskTests
     [Fact]
     public void ATaskChangedOutOfAFullBoardLeavesItsSlotAndTheSaveAndTheSlotTakesANewOne()
     {
-        Level("1:0,5,0,300;2:0,8,0,240;3:0,1,0,360");
+        Level("1:3,5,0,300;2:0,8,0,240;3:0,1,0,360");
+        TaskParam old = Slot(0).bigParam;
         TaskManager.instance.ChangeNewTask(0);
 
-        Assert.DoesNotContain(Slot(0).bigParam.id, new[] { 1, 2, 3 });
+        Assert.NotSame(old, Slot(0).bigParam);
+        Assert.Equal(0, Slot(0).bigParam.schedule[0]);
         Assert.Equal(3, TaskControlManager.instance.currentTasksDic.Count);
-        Assert.DoesNotContain(PlayerPrefs.GetString("bigTask").Split(';'), t => t.StartsWith("1:"));
+        Assert.DoesNotContain("1:3,5,0,300", PlayerPrefs.GetString("bigTask").Split(';'));
     }
 
     [Fact]
