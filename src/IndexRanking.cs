@@ -153,7 +153,7 @@ public class IndexRanking : BaseIndex
 			}
 			// A failed or empty reply shows my row without a rank, in the account's skin.
 			data = data ?? new MyRankingInfo();
-			data.skinId = data.skinId ?? account.skinId ?? "Skin_Default";
+			data.skinId = data.skinId ?? account.skinId;
 		}
 		else
 		{
