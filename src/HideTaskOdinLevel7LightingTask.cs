@@ -20,6 +20,13 @@ public class HideTaskOdinLevel7LightingTask : MonoBehaviour
         // First sign appears immediately in Start, the next after 2 seconds.
         produceTime = produceTime = 2f;
         lightPrefabName = "HideTask_Kr/Odin_Level7/HintEnity6";
+        // Added at run time, so the candles and the sign targets come from the hall's children.
+        signObj = transform.Find("signObj");
+        targetList = new List<Vector3>();
+        foreach (Transform target in transform.Find("signTargets"))
+        {
+            targetList.Add(target.position);
+        }
         ProduceSign();
         level7 = GetComponent<HideTaskOdinLevel7>();
         level7.doingNum = 99;
@@ -45,7 +52,6 @@ public class HideTaskOdinLevel7LightingTask : MonoBehaviour
         rowData.Tag = "LightingTaskOdinLevel7Sign";
         rowData.AssetDir = "HideTask_Kr/Odin_Level7/HintEnity6";
         rowData.TypeData = "7,1,1,1,1,0,1";
-        // targetList is never filled here, so it must hold at least one point before Start runs.
         Vector3 target = targetList[UnityEngine.Random.Range(0, targetList.Count)];
         MapManager.Instance.SpawnMapEntity(rowData, target, "");
     }

@@ -309,7 +309,8 @@ public static partial class LevelScene
     /// <summary>
     /// Odin: the statue (putBaoshiBtn) with its gem, the mage beside it (entity 2133) and the Odin
     /// server (entity "odinServer"); 6 north the seventh hall with its zither (playShuqinBtn plays
-    /// it and its tune); 12 north the bird on its tree (entity 2128); and the map's rooms, Odin's
+    /// it and its tune), its five candles (signObj) and the five points where its lighting task lays
+    /// the signs (signTargets); 12 north the bird on its tree (entity 2128); and the map's rooms, Odin's
     /// and the next west.
     /// </summary>
     private static void Odin(Vector3 at, List<Action> shows)
@@ -331,6 +332,14 @@ public static partial class LevelScene
         hall.suqinRender = Art("suqinRender", hall.transform, true);
         hall.taskObjs = new GameObject[] { Art("taskObj0", hall.transform, true).gameObject, Art("taskObj1", hall.transform, false).gameObject, Art("taskObj2", hall.transform, false).gameObject };
         hall.wupiId = 1507;
+        hall.gameObject.AddComponent<HideEntity>();
+        Transform candles = Child("signObj", hall.transform, true).transform;
+        Transform targets = Child("signTargets", hall.transform, true).transform;
+        for (int i = 0; i < 5; i++)
+        {
+            Art("candle" + i, candles, false);
+            Child("signTarget" + i, targets, true).transform.localPosition = new Vector3(i * 2f - 4f, 0f, 3f);
+        }
         shows.Add(() => hall.BeShow(at + North(6f), 1f, "odinLevel7", 0, true));
 
         HideTaskOdinLevel7SuqinEnity zither = QuestPart<HideTaskOdinLevel7SuqinEnity>("suqin", at + North(6f));

@@ -283,6 +283,29 @@ public class QuestTests
     }
 
     [Fact]
+    public void TheLightingTaskLaysSignsAtTheHallsTargetsAndTheFifthSignOpensTheZitherStage()
+    {
+        Level(4);
+        var hall = Thing<HideTaskOdinLevel7>();
+        var task = hall.gameObject.AddComponent<HideTaskOdinLevel7LightingTask>();
+        Engine.Seconds(2.1f);
+        var targets = hall.transform.Find("signTargets").Cast<Transform>().Select(t => t.position).ToList();
+        var signs = UnityEngine.Object.FindObjectsOfType<XObjectEntity>().Where(e => e.row?.ID == 12022).ToList();
+        Assert.Equal(2, signs.Count);
+        Assert.All(signs, s => Assert.Contains(s.transform.position, targets));
+
+        for (int i = 0; i < 5; i++)
+        {
+            task.AddSign();
+        }
+        Engine.Frame();
+        Assert.All(hall.transform.Find("signObj").Cast<Transform>(), c => Assert.True(c.gameObject.activeSelf));
+        Assert.Equal(3, hall.doingNum);
+        Assert.True(hall.signRender.enabled);
+        Assert.Null(hall.GetComponent<HideTaskOdinLevel7LightingTask>());
+    }
+
+    [Fact]
     public void TheGhostsSoundFadesInWhenItComesToRest()
     {
         Play.Start();
