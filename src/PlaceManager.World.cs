@@ -86,10 +86,10 @@ public partial class PlaceManager
         AfterSaveReBuildData();
     }
 
-    private void AddRankingParam(RankingParam param, int num)
+    private void AddRankingParam(RankingParam param, int amount)
     {
         rankingMap.TryGetValue(param, out int count);
-        rankingMap[param] = count + num;
+        rankingMap[param] = count + amount;
     }
 
     /// <summary>
@@ -119,11 +119,11 @@ public partial class PlaceManager
     /// </summary>
     private List<BaseWupi> NewMoveData(List<BaseWupi> baseWupis, Vector3 pos)
     {
-        List<BaseWupi> list = baseWupis.FindAll(baseWupi => baseWupi != null);
-        foreach (BaseWupi baseWupi in list)
+        List<BaseWupi> live = baseWupis.FindAll(baseWupi => baseWupi != null);
+        foreach (BaseWupi baseWupi in live)
         {
             baseWupi.gameDisPos = pos;
         }
-        return list;
+        return live;
     }
 }

@@ -120,8 +120,7 @@ public partial class PlaceManager : MonoBehaviour
         // today is created here.
         if (!datas.ContainsKey(dayCount))
         {
-            Dictionary<int, List<PlaceParam>> dict1 = new Dictionary<int, List<PlaceParam>>();
-            datas.Add(dayCount, dict1);
+            datas.Add(dayCount, new Dictionary<int, List<PlaceParam>>());
         }
         // Fills the 3x3 block of single cells centred on (NormalResourceLimitX,
         // NormalResourceLimitZ), as a first build.
@@ -134,8 +133,8 @@ public partial class PlaceManager : MonoBehaviour
                 if (i == MapUtil.NormalResourceLimitX + 1 && j == MapUtil.NormalResourceLimitZ - 1)
                 {
                     // Example: with X = 10 and Z = 5 the key is 11 * 100 + 4 = 1104.
-                    float xZ = (MapUtil.NormalResourceLimitX + 1) * 100 + (MapUtil.NormalResourceLimitZ - 1);
-                    if (datas[dayCount].ContainsKey((int)xZ) && datas[dayCount][(int)xZ].Count > 0)
+                    int xZ = (MapUtil.NormalResourceLimitX + 1) * 100 + (MapUtil.NormalResourceLimitZ - 1);
+                    if (datas[dayCount].ContainsKey(xZ) && datas[dayCount][xZ].Count > 0)
                     {
                         continue;
                     }
@@ -303,12 +302,12 @@ public partial class PlaceManager : MonoBehaviour
                 param.xMin = myPlaceDatas[i].xMin;
                 param.zMax = myPlaceDatas[i].zMax;
                 param.zMin = myPlaceDatas[i].zMin;
-                WupiType test;
-                test.prefabType = (PrefabType)myPlaceDatas[i].prefabType;
-                test.percent = 100;
+                WupiType kind;
+                kind.prefabType = (PrefabType)myPlaceDatas[i].prefabType;
+                kind.percent = 100;
                 param.prefabKinds = new List<WupiType>
                 {
-                    test
+                    kind
                 };
                 param.level = (WupiLevelType)myPlaceDatas[i].level;
                 for (int j = param.xMin; j <= param.xMax; j++)
@@ -329,12 +328,12 @@ public partial class PlaceManager : MonoBehaviour
                 param.xMin = myPlaceDatas[i].xMin;
                 param.zMax = myPlaceDatas[i].zMax;
                 param.zMin = myPlaceDatas[i].zMin;
-                WupiType test;
-                test.prefabType = (PrefabType)myPlaceDatas[i].prefabType;
-                test.percent = 100;
+                WupiType kind;
+                kind.prefabType = (PrefabType)myPlaceDatas[i].prefabType;
+                kind.percent = 100;
                 param.prefabKinds = new List<WupiType>
                 {
-                    test
+                    kind
                 };
                 param.level = (WupiLevelType)myPlaceDatas[i].level;
                 // A range that covers a single cell marks its objects ifOnly.
@@ -486,13 +485,13 @@ public partial class PlaceManager : MonoBehaviour
                 // objects. Other cells drop through to spawning.
                 if (!ifShowAll && Mathf.Abs(i - GameManager.instance.door1.transform.position.x) <= MapUtil.ShowLimitDis && Mathf.Abs(j - GameManager.instance.door1.transform.position.z) <= MapUtil.ShowLimitDis)
                 {
-                    float xZ = i * 100 + j;
-                    if (showObjs[dayCount].ContainsKey((int)xZ) && showObjs[dayCount][(int)xZ].Count != 0)
+                    int xZ = i * 100 + j;
+                    if (showObjs[dayCount].ContainsKey(xZ) && showObjs[dayCount][xZ].Count != 0)
                     {
-                        for (int n = showObjs[dayCount][(int)xZ].Count - 1; n >=0; --n) {
-                            BaseWupi baseWupi = showObjs[dayCount][(int)xZ][n];
+                        for (int n = showObjs[dayCount][xZ].Count - 1; n >=0; --n) {
+                            BaseWupi baseWupi = showObjs[dayCount][xZ][n];
                             if (baseWupi == null) {
-                                showObjs[dayCount][(int)xZ].RemoveAt(n);
+                                showObjs[dayCount][xZ].RemoveAt(n);
                             } else {
                                 // Toggling active off and on reruns OnEnable on objects not yet
                                 // shown. Objects already shown are only flagged repaired.
@@ -506,22 +505,22 @@ public partial class PlaceManager : MonoBehaviour
                                 }
                             }
                         }
-                        forNumber = forNumber + showObjs[dayCount][(int)xZ].Count;
+                        forNumber = forNumber + showObjs[dayCount][xZ].Count;
                         yield return null;
                         continue;
                     }
                 }
                 else if (ifShowAll)
                 {
-                    float xZ = i * 100 + j;
-                    if (showObjs[dayCount].ContainsKey((int)xZ) && showObjs[dayCount][(int)xZ].Count != 0)
+                    int xZ = i * 100 + j;
+                    if (showObjs[dayCount].ContainsKey(xZ) && showObjs[dayCount][xZ].Count != 0)
                     {
-                        for (int n = showObjs[dayCount][(int)xZ].Count - 1; n >= 0; --n)
+                        for (int n = showObjs[dayCount][xZ].Count - 1; n >= 0; --n)
                         {
-                            BaseWupi baseWupi = showObjs[dayCount][(int)xZ][n];
+                            BaseWupi baseWupi = showObjs[dayCount][xZ][n];
                             if (baseWupi == null)
                             {
-                                showObjs[dayCount][(int)xZ].RemoveAt(n);
+                                showObjs[dayCount][xZ].RemoveAt(n);
                             }
                             else
                             {
@@ -536,20 +535,20 @@ public partial class PlaceManager : MonoBehaviour
                                 }
                             }
                         }
-                        forNumber = forNumber + showObjs[dayCount][(int)xZ].Count;
+                        forNumber = forNumber + showObjs[dayCount][xZ].Count;
                         yield return null;
                         continue;
                     }
                 }
-                float xZ0 = i * 100 + j;
-                if (!datas[dayCount].ContainsKey((int)xZ0) || emptyCells.Contains((dayCount, (int)xZ0)))
+                int xZ0 = i * 100 + j;
+                if (!datas[dayCount].ContainsKey(xZ0) || emptyCells.Contains((dayCount, xZ0)))
                 {
                     yield return null;
                     continue;
                 }
                 // Works from a copy, because AddData and CheckModifyByParam may change the day's
                 // list while this walk is going on.
-                List<PlaceParam> datasCopy = new List<PlaceParam>(datas[dayCount][(int)xZ0]);
+                List<PlaceParam> datasCopy = new List<PlaceParam>(datas[dayCount][xZ0]);
                 if (!ifShowAll)
                 {
                     yield return null;
@@ -572,9 +571,9 @@ public partial class PlaceManager : MonoBehaviour
                     }
                 }
                 // A cell whose rolls made nothing keeps that, so a later pass does not roll it again.
-                if (!showObjs[dayCount].ContainsKey((int)xZ0))
+                if (!showObjs[dayCount].ContainsKey(xZ0))
                 {
-                    emptyCells.Add((dayCount, (int)xZ0));
+                    emptyCells.Add((dayCount, xZ0));
                 }
             }
         }
@@ -600,15 +599,15 @@ public partial class PlaceManager : MonoBehaviour
                     PlaceManager.instance.bigAnimalDay = GameManager.instance.dayCount;
                     // Special creatures spawn at y = 1 and are marked cleaned with clean off, so
                     // CleanObjs never removes them.
-                    GameObject gameObject = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.CigaBig, WupiLevelType.SmallLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
-                    if (gameObject != null)
+                    GameObject creatureObj = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.CigaBig, WupiLevelType.SmallLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
+                    if (creatureObj != null)
                     {
-                        BaseWupi baseWupi = gameObject.GetComponent<BaseWupi>();
-                        baseWupi.mergeData = param.mergeData4;
-                        baseWupi.showMoveType = 0f;
-                        baseWupi.masterTag = param.masterTag;
-                        baseWupi.clean = false;
-                        baseWupi.cleaned = true;
+                        BaseWupi creature = creatureObj.GetComponent<BaseWupi>();
+                        creature.mergeData = param.mergeData4;
+                        creature.showMoveType = 0f;
+                        creature.masterTag = param.masterTag;
+                        creature.clean = false;
+                        creature.cleaned = true;
                         // The return sits inside the null check. If the creature fails to spawn,
                         // the flag is still cleared and the ordinary object spawns in its place.
                         return;
@@ -618,15 +617,15 @@ public partial class PlaceManager : MonoBehaviour
                 {
                     PlaceManager.instance.placeData.ifMiddle = 0;
                     PlaceManager.instance.middleAnimalDay = GameManager.instance.dayCount;
-                    GameObject gameObject2 = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.CigaMiddle, WupiLevelType.MiddleLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
-                    if (gameObject2 != null)
+                    GameObject creatureObj = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.CigaMiddle, WupiLevelType.MiddleLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
+                    if (creatureObj != null)
                     {
-                        BaseWupi baseWupi2 = gameObject2.GetComponent<BaseWupi>();
-                        baseWupi2.mergeData = param.mergeData4;
-                        baseWupi2.showMoveType = 0f;
-                        baseWupi2.masterTag = param.masterTag;
-                        baseWupi2.clean = false;
-                        baseWupi2.cleaned = true;
+                        BaseWupi creature = creatureObj.GetComponent<BaseWupi>();
+                        creature.mergeData = param.mergeData4;
+                        creature.showMoveType = 0f;
+                        creature.masterTag = param.masterTag;
+                        creature.clean = false;
+                        creature.cleaned = true;
                         return;
                     }
                 }
@@ -634,15 +633,15 @@ public partial class PlaceManager : MonoBehaviour
                 {
                     PlaceManager.instance.placeData.ifAttack = 0;
                     PlaceManager.instance.attackAnimalDay = GameManager.instance.dayCount;
-                    GameObject gameObject3 = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.Dilong, WupiLevelType.Dilong, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
-                    if (gameObject3 != null)
+                    GameObject creatureObj = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.Dilong, WupiLevelType.Dilong, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
+                    if (creatureObj != null)
                     {
-                        BaseWupi baseWupi3 = gameObject3.GetComponent<BaseWupi>();
-                        baseWupi3.mergeData = param.mergeData4;
-                        baseWupi3.showMoveType = 0f;
-                        baseWupi3.masterTag = param.masterTag;
-                        baseWupi3.clean = false;
-                        baseWupi3.cleaned = true;
+                        BaseWupi creature = creatureObj.GetComponent<BaseWupi>();
+                        creature.mergeData = param.mergeData4;
+                        creature.showMoveType = 0f;
+                        creature.masterTag = param.masterTag;
+                        creature.clean = false;
+                        creature.cleaned = true;
                         return;
                     }
                 }
@@ -668,15 +667,15 @@ public partial class PlaceManager : MonoBehaviour
                 {
                     PlaceManager.instance.placeData.ifBig = 0;
                     PlaceManager.instance.bigAnimalDay = GameManager.instance.dayCount;
-                    GameObject gameObject5 = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.SnakeBig, WupiLevelType.MiddleLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
-                    if (gameObject5 != null)
+                    GameObject creatureObj = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.SnakeBig, WupiLevelType.MiddleLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
+                    if (creatureObj != null)
                     {
-                        BaseWupi baseWupi5 = gameObject5.GetComponent<BaseWupi>();
-                        baseWupi5.mergeData = param.mergeData4;
-                        baseWupi5.showMoveType = 0f;
-                        baseWupi5.masterTag = param.masterTag;
-                        baseWupi5.clean = false;
-                        baseWupi5.cleaned = true;
+                        BaseWupi creature = creatureObj.GetComponent<BaseWupi>();
+                        creature.mergeData = param.mergeData4;
+                        creature.showMoveType = 0f;
+                        creature.masterTag = param.masterTag;
+                        creature.clean = false;
+                        creature.cleaned = true;
                         return;
                     }
                 }
@@ -684,15 +683,15 @@ public partial class PlaceManager : MonoBehaviour
                 {
                     PlaceManager.instance.placeData.ifMiddle = 0;
                     PlaceManager.instance.middleAnimalDay = GameManager.instance.dayCount;
-                    GameObject gameObject6 = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.SnakeMiddle, WupiLevelType.MiddleLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
-                    if (gameObject6 != null)
+                    GameObject creatureObj = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.SnakeMiddle, WupiLevelType.MiddleLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
+                    if (creatureObj != null)
                     {
-                        BaseWupi baseWupi6 = gameObject6.GetComponent<BaseWupi>();
-                        baseWupi6.mergeData = param.mergeData4;
-                        baseWupi6.showMoveType = 0f;
-                        baseWupi6.masterTag = param.masterTag;
-                        baseWupi6.clean = false;
-                        baseWupi6.cleaned = true;
+                        BaseWupi creature = creatureObj.GetComponent<BaseWupi>();
+                        creature.mergeData = param.mergeData4;
+                        creature.showMoveType = 0f;
+                        creature.masterTag = param.masterTag;
+                        creature.clean = false;
+                        creature.cleaned = true;
                         return;
                     }
                 }
@@ -700,15 +699,15 @@ public partial class PlaceManager : MonoBehaviour
                 {
                     PlaceManager.instance.placeData.ifAttack = 0;
                     PlaceManager.instance.attackAnimalDay = GameManager.instance.dayCount;
-                    GameObject gameObject7 = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.SnakeMiddle, WupiLevelType.SmallLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
-                    if (gameObject7 != null)
+                    GameObject creatureObj = CreateManager.instance.CreatePlaceWupi(new Vector3((float)i, 1f, (float)j), PrefabType.SnakeMiddle, WupiLevelType.SmallLife, WupiFaceType.Normal, null, null, PlaceManager.instance.placeData.dayNight, PlaceManager.instance.placeData.weather, 0);
+                    if (creatureObj != null)
                     {
-                        BaseWupi baseWupi7 = gameObject7.GetComponent<BaseWupi>();
-                        baseWupi7.mergeData = param.mergeData4;
-                        baseWupi7.showMoveType = 0f;
-                        baseWupi7.masterTag = param.masterTag;
-                        baseWupi7.clean = false;
-                        baseWupi7.cleaned = true;
+                        BaseWupi creature = creatureObj.GetComponent<BaseWupi>();
+                        creature.mergeData = param.mergeData4;
+                        creature.showMoveType = 0f;
+                        creature.masterTag = param.masterTag;
+                        creature.clean = false;
+                        creature.cleaned = true;
                         return;
                     }
                 }
@@ -735,10 +734,10 @@ public partial class PlaceManager : MonoBehaviour
         {
             if (keyValuePair.Value.Count != 0 && keyValuePair.Key <= GameManager.instance.dayCount)
             {
-                List<int> list = new List<int>(keyValuePair.Value.Keys);
-                for (int i = 0; i < list.Count; i++)
+                List<int> cellKeys = new List<int>(keyValuePair.Value.Keys);
+                for (int i = 0; i < cellKeys.Count; i++)
                 {
-                    foreach (PlaceParam placeParam in keyValuePair.Value[list[i]])
+                    foreach (PlaceParam placeParam in keyValuePair.Value[cellKeys[i]])
                     {
                         if (placeParam.ifStackPrefab)
                         {
@@ -760,17 +759,17 @@ public partial class PlaceManager : MonoBehaviour
         try
         {
             Thread.Sleep(1);
-            bool flag = true;
+            bool placeDataPending = true;
             while (PlaceManager.instance != null)
             {
-                if (flag)
+                if (placeDataPending)
                 {
                     if (GoThreadSaveMyPlaceData())
                     {
                         inSaveCleaning = false;
                         break;
                     }
-                    flag = false;
+                    placeDataPending = false;
                 }
                 if (needSavetasks.Count != 0)
                 {
@@ -779,37 +778,37 @@ public partial class PlaceManager : MonoBehaviour
                     {
                         taskParam.lastSaveTime = DateTime.Now;
                         byte[] bytes = Encoding.UTF8.GetBytes(JsonFxUtil.ToJsonFx(taskParam.taskParam));
-                        string text = Application.persistentDataPath + "/RootTwo/" + GameManager.instance.uid + "/" + taskParam.parentDir + "/";
+                        string taskDir = Application.persistentDataPath + "/RootTwo/" + GameManager.instance.uid + "/" + taskParam.parentDir + "/";
                         // Reads the old file before overwriting it, because its last line picks
                         // the history slot.
-                        string[] array = File.ReadAllLines(text + taskParam.fileName + ".txt");
+                        string[] oldLines = File.ReadAllLines(taskDir + taskParam.fileName + ".txt");
                         File.WriteAllBytes(string.Concat(new string[]
                         {
-                        text,
+                        taskDir,
                         taskParam.fileName,
                         ".txt"
                         }), bytes);
-                        if (array != null && array.Length != 0)
+                        if (oldLines != null && oldLines.Length != 0)
                         {
                             // The slot is (last line + 1) % 10, which keeps ten rotating history
                             // files; e.g. a last line of 9 gives slot 0. If the line is not a
                             // number, the slot stays at 10, which lies outside the 0..9 ring.
-                            int num = 10;
+                            int slot = 10;
                             try
                             {
-                                num = int.Parse(array[array.Length - 1]) + 1;
-                                num = num % 10;
+                                slot = int.Parse(oldLines[oldLines.Length - 1]) + 1;
+                                slot = slot % 10;
                             }
                             catch (Exception)
                             {
                             }
-                            string text2 = text + "History/";
-                            if (!Directory.Exists(text2))
+                            string historyDir = taskDir + "History/";
+                            if (!Directory.Exists(historyDir))
                             {
-                                Directory.CreateDirectory(text2);
+                                Directory.CreateDirectory(historyDir);
                             }
-                            string str = taskParam.fileName + "_" + num;
-                            File.WriteAllText(text2 + str + ".txt", JsonFxUtil.ToJsonFx(taskParam.taskParam));
+                            string historyName = taskParam.fileName + "_" + slot;
+                            File.WriteAllText(historyDir + historyName + ".txt", JsonFxUtil.ToJsonFx(taskParam.taskParam));
                         }
                         needSavetasks.RemoveAt(0);
                     }
@@ -831,16 +830,16 @@ public partial class PlaceManager : MonoBehaviour
     {
         try
         {
-            List<PlaceSave> list = new List<PlaceSave>();
+            List<PlaceSave> saves = new List<PlaceSave>();
             for (int i = 0; i < mySaveData.Count; i++)
             {
                 if (mySaveData[i] != null)
                 {
                     mySaveData[i].RefreshDataToMapDic();
-                    list.Add(mySaveData[i].placeSave);
+                    saves.Add(mySaveData[i].placeSave);
                 }
             }
-            bool result = LocalPlaceDataManager.instance.SavePlaceData(list);
+            bool result = LocalPlaceDataManager.instance.SavePlaceData(saves);
             Thread.Sleep(10);
             return result;
         }
@@ -851,47 +850,47 @@ public partial class PlaceManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Works like one pass of SyncSaveAllData, but takes the newest task, the last one in the list,
+    /// Works like one pass of SyncSaveAllData, but takes the newest task, the last one in the saves,
     /// instead of the oldest.
     /// </summary>
     private void GoThreadSaveTask()
     {
         try
         {
-            int num = needSavetasks.Count - 1;
-            TaskParam taskParam = needSavetasks[num];
+            int lastIndex = needSavetasks.Count - 1;
+            TaskParam taskParam = needSavetasks[lastIndex];
             if ((DateTime.Now - taskParam.lastSaveTime).TotalMilliseconds >= MapUtil.SaveTimeDuration)
             {
                 taskParam.lastSaveTime = DateTime.Now;
                 byte[] bytes = Encoding.UTF8.GetBytes(JsonFxUtil.ToJsonFx(taskParam.taskParam));
-                string text = Application.persistentDataPath + "/RootTwo/" + GameManager.instance.uid + "/" + taskParam.parentDir + "/";
-                string[] array = File.ReadAllLines(text + taskParam.fileName + ".txt");
+                string taskDir = Application.persistentDataPath + "/RootTwo/" + GameManager.instance.uid + "/" + taskParam.parentDir + "/";
+                string[] oldLines = File.ReadAllLines(taskDir + taskParam.fileName + ".txt");
                 File.WriteAllBytes(string.Concat(new string[]
                 {
-                text,
+                taskDir,
                 taskParam.fileName,
                 ".txt"
                 }), bytes);
-                if (array != null && array.Length != 0)
+                if (oldLines != null && oldLines.Length != 0)
                 {
-                    int num2 = 10;
+                    int slot = 10;
                     try
                     {
-                        num2 = int.Parse(array[array.Length - 1]) + 1;
-                        num2 = num2 % 10;
+                        slot = int.Parse(oldLines[oldLines.Length - 1]) + 1;
+                        slot = slot % 10;
                     }
                     catch (Exception)
                     {
                     }
-                    string text2 = text + "History/";
-                    if (!Directory.Exists(text2))
+                    string historyDir = taskDir + "History/";
+                    if (!Directory.Exists(historyDir))
                     {
-                        Directory.CreateDirectory(text2);
+                        Directory.CreateDirectory(historyDir);
                     }
-                    string str = taskParam.fileName + "_" + num2;
-                    File.WriteAllText(text2 + str + ".txt", JsonFxUtil.ToJsonFx(taskParam.taskParam));
+                    string historyName = taskParam.fileName + "_" + slot;
+                    File.WriteAllText(historyDir + historyName + ".txt", JsonFxUtil.ToJsonFx(taskParam.taskParam));
                 }
-                needSavetasks.RemoveAt(num);
+                needSavetasks.RemoveAt(lastIndex);
             }
         }
         catch (Exception)
