@@ -31,25 +31,25 @@ public partial class BaseHuluWupi : BaseWupi
 
 	private void Init()
 	{
-		Transform transform = PlayerSystemScript.instance.GetTransform("huluEye");
-		for (int i = 0; i < transform.childCount; i++)
+		Transform marker = PlayerSystemScript.instance.GetTransform("huluEye");
+		for (int i = 0; i < marker.childCount; i++)
 		{
-			Transform child = transform.GetChild(i);
+			Transform child = marker.GetChild(i);
 			// Uses the first child whose name contains this entity's name; if none matches, the
 			// marker goes on the huluEye root itself.
 			if (child.name.Contains(orderInGame.enity.name))
 			{
-				transform = child;
+				marker = child;
 				break;
 			}
 		}
 		if (!wuping.allVisible)
 		{
 			// An existing renderer is reused, as below: a second one cannot be added.
-			SpriteRenderer spriteRenderer = transform.GetComponent<SpriteRenderer>();
+			SpriteRenderer spriteRenderer = marker.GetComponent<SpriteRenderer>();
 			if (spriteRenderer == null)
 			{
-				spriteRenderer = transform.gameObject.AddComponent<SpriteRenderer>();
+				spriteRenderer = marker.gameObject.AddComponent<SpriteRenderer>();
 			}
 			spriteRenderer.sprite = UnityTools.FindSprite2(orderInGame.orderInstr);
 			spriteRenderer.color = new Color(1f, 1f, 1f, 0.3f);
@@ -66,13 +66,13 @@ public partial class BaseHuluWupi : BaseWupi
 		else
 		{
 			// Reuses an existing renderer so that showing the item again does not add another one.
-			SpriteRenderer spriteRenderer2 = transform.GetComponent<SpriteRenderer>();
-			if (spriteRenderer2 == null)
+			SpriteRenderer spriteRenderer = marker.GetComponent<SpriteRenderer>();
+			if (spriteRenderer == null)
 			{
-				spriteRenderer2 = transform.gameObject.AddComponent<SpriteRenderer>();
+				spriteRenderer = marker.gameObject.AddComponent<SpriteRenderer>();
 			}
-			spriteRenderer2.sprite = UnityTools.FindSprite2(orderInGame.orderInstr);
-			spriteRenderer2.color = new Color(1f, 1f, 1f, 0.3f);
+			spriteRenderer.sprite = UnityTools.FindSprite2(orderInGame.orderInstr);
+			spriteRenderer.color = new Color(1f, 1f, 1f, 0.3f);
 		}
 	}
 

@@ -52,12 +52,12 @@ public partial class BlueHulu : BaseHuluWupi
 	{
 		// Turns off every child collider, then sends the first one's hide script to a point 2 left
 		// and 0.6 up from the gourd; at least one collider must exist.
-		Collider2D[] componentsInChildren = huluObj.GetComponentsInChildren<Collider2D>();
-		for (int i = 0; i < componentsInChildren.Length; i++)
+		Collider2D[] colliders = huluObj.GetComponentsInChildren<Collider2D>();
+		for (int i = 0; i < colliders.Length; i++)
 		{
-			componentsInChildren[i].enabled = false;
+			colliders[i].enabled = false;
 		}
-		componentsInChildren[0].gameObject.GetComponent<BlueHuluHideEnity>().Init(this, new Vector3(huluObj.localPosition.x - 2f, huluObj.localPosition.y + 0.6f, 0f));
+		colliders[0].gameObject.GetComponent<BlueHuluHideEnity>().Init(this, new Vector3(huluObj.localPosition.x - 2f, huluObj.localPosition.y + 0.6f, 0f));
 		Debug.Log("AAA");
 	}
 

@@ -13,35 +13,33 @@ public partial class HuluBaoshiEnity : MonoBehaviour
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("people");
-		if (flag)
+		if (collider.CompareTag("people"))
 		{
-			InItemId v;
+			InItemId gemId;
 			// Maps the slot's required colour to the matching gem item; any other colour maps to
 			// the empty item, so the button stays hidden unless the bag holds that item.
 			switch (this.needBaoshiType)
 			{
 			case Wuping.小柿子Orange:
-				v = InItemId.橙宝石;
+				gemId = InItemId.橙宝石;
 				break;
 			case Wuping.小柿子Yellow:
-				v = InItemId.黄宝石;
+				gemId = InItemId.黄宝石;
 				break;
 			case Wuping.小柿子Green:
-				v = InItemId.绿宝石;
+				gemId = InItemId.绿宝石;
 				break;
 			case Wuping.小柿子Red:
-				v = InItemId.红宝石;
+				gemId = InItemId.红宝石;
 				break;
 			case Wuping.小柿子Purple:
-				v = InItemId.紫宝石;
+				gemId = InItemId.紫宝石;
 				break;
 			default:
-				v = InItemId.无;
+				gemId = InItemId.无;
 				break;
 			}
-			bool flag2 = Singleton<GameIn>.Instance.CheckBagHasThisId(v);
-			if (flag2)
+			if (Singleton<GameIn>.Instance.CheckBagHasThisId(gemId))
 			{
 				// The put button only appears while the player is inside the trigger and carries
 				// the right gem.
@@ -52,8 +50,7 @@ public partial class HuluBaoshiEnity : MonoBehaviour
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("people");
-		if (flag)
+		if (collider.CompareTag("people"))
 		{
 			this.buttonObj.SetActive(false);
 		}
@@ -63,8 +60,7 @@ public partial class HuluBaoshiEnity : MonoBehaviour
 	{
 		// Ignored while canTouch is false, so a second tap during the placing coroutine cannot
 		// spend another gem.
-		bool flag = !Singleton<GameIn>.Instance.canTouch;
-		if (!flag)
+		if (Singleton<GameIn>.Instance.canTouch)
 		{
 			InItemId id;
 			// Same colour-to-gem mapping as in OnTriggerEnter; both switches must change together

@@ -6,13 +6,11 @@ public partial class HuluShanWupi : BaseWupi
 	{
 		// Once hiding starts the collect button is forced off every frame, and the object disables
 		// itself after about 0.1 s, since hideTime starts at 0.6 and stops at 0.5.
-		bool flag = this.startHide;
-		if (flag)
+		if (this.startHide)
 		{
 			this.caijiBtn.SetActive(false);
 			this.hideTime -= Time.deltaTime;
-			bool flag2 = this.hideTime < 0.5f;
-			if (flag2)
+			if (this.hideTime < 0.5f)
 			{
 				base.gameObject.SetActive(false);
 			}
@@ -26,8 +24,7 @@ public partial class HuluShanWupi : BaseWupi
 		base.CancelInvoke();
 		// Status 2 replays the placing of all gourds after 1.5 s; any other status resets the
 		// stand to its starting look.
-		bool flag = status == 2;
-		if (flag)
+		if (status == 2)
 		{
 			base.Invoke("PutAllHuluOn", 1.5f);
 		}
@@ -49,8 +46,7 @@ public partial class HuluShanWupi : BaseWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("people");
-		if (flag)
+		if (collider.CompareTag("people"))
 		{
 			this.putBtn.SetActive(true);
 			this.caijiBtn.SetActive(true);
@@ -59,8 +55,7 @@ public partial class HuluShanWupi : BaseWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("people");
-		if (flag)
+		if (collider.CompareTag("people"))
 		{
 			this.putBtn.SetActive(false);
 			this.caijiBtn.SetActive(false);
@@ -70,16 +65,13 @@ public partial class HuluShanWupi : BaseWupi
 	public void PutAllHuluOn()
 	{
 		// Requires the purple gourd in the bag and input to be open; otherwise nothing changes.
-		bool flag = !Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.紫色葫芦);
-		if (!flag)
+		if (Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.紫色葫芦))
 		{
-			bool flag2 = !Singleton<GameIn>.Instance.canTouch;
-			if (!flag2)
+			if (Singleton<GameIn>.Instance.canTouch)
 			{
-				int num = Singleton<GameIn>.Instance.CheckAllHuluNum();
+				int huluCount = Singleton<GameIn>.Instance.CheckAllHuluNum();
 				// With all four gourds placed, the plain stand sprite is hidden.
-				bool flag3 = num == 4;
-				if (flag3)
+				if (huluCount == 4)
 				{
 					this.huluShan.SetActive(false);
 				}
@@ -87,7 +79,7 @@ public partial class HuluShanWupi : BaseWupi
 				int startIndex;
 				// When the count is 0 the loop below never runs, so the 2051 start index is never
 				// used as an array offset.
-				if (num == 0)
+				if (huluCount == 0)
 				{
 					startIndex = 2051;
 				}
@@ -95,20 +87,17 @@ public partial class HuluShanWupi : BaseWupi
 				{
 					startIndex = 0;
 				}
-				int num2 = startIndex;
-				int num3 = this.windows.Length;
-				for (int i = 0; i < num; i++)
+				for (int i = 0; i < huluCount; i++)
 				{
-					// Marks the first num window slots as placed (2). With num = 3 and start 0,
-					// slots 0, 1 and 2 become 2.
-					this.windows[i + num2] = 2;
+					// Marks the first huluCount window slots as placed (2). With huluCount = 3 and
+					// start 0, slots 0, 1 and 2 become 2.
+					this.windows[i + startIndex] = 2;
 				}
-				for (int j = 0; j < num3; j++)
+				for (int j = 0; j < this.windows.Length; j++)
 				{
 					// Any slot still pending (1) goes back to empty (0), so only placed slots
 					// survive the reset.
-					bool flag4 = this.windows[j] == 1;
-					if (flag4)
+					if (this.windows[j] == 1)
 					{
 						this.windows[j] = 0;
 					}
@@ -128,11 +117,9 @@ public partial class HuluShanWupi : BaseWupi
 		Singleton<GameIn>.Instance.canTouch = false;
 		Singleton<GameIn>.Instance.StartQicaiHulu();
 		// Pending slots are cleared in the same way as in PutAllHuluOn.
-		int num = this.windows.Length;
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < this.windows.Length; i++)
 		{
-			bool flag = this.windows[i] == 1;
-			if (flag)
+			if (this.windows[i] == 1)
 			{
 				this.windows[i] = 0;
 			}

@@ -9,24 +9,24 @@ public partial class OrangeHulu : BaseHuluWupi
 
 	private void SpeakMyWords()
 	{
-		// The vector starts at zero, so the swap lines keep it at zero and the result is just the
+		// The meetPos starts at zero, so the swap lines keep it at zero and the result is just the
 		// gourd position minus the camera position. For example, a gourd at x 5 with the camera at
 		// x 3 gives x 2.
-		Vector2 vector = new Vector2(0f, 0f);
-		vector.y = -vector.x;
-		vector.x = vector.y;
-		vector.x = 0.3f * vector.x - Camera.main.transform.position.x + base.transform.position.x;
-		vector.y = 0.3f * vector.y - Camera.main.transform.position.y + base.transform.position.y;
+		Vector2 meetPos = new Vector2(0f, 0f);
+		meetPos.y = -meetPos.x;
+		meetPos.x = meetPos.y;
+		meetPos.x = 0.3f * meetPos.x - Camera.main.transform.position.x + base.transform.position.x;
+		meetPos.y = 0.3f * meetPos.y - Camera.main.transform.position.y + base.transform.position.y;
 		Debug.LogError(string.Concat(new object[]
 		{
-			vector.x,
+			meetPos.x,
 			",",
-			vector.y,
+			meetPos.y,
 			"uuuuuuuuuuuuuuuuuuuuuu"
 		}));
 		// Input stays off until the ResetMouse coroutine turns it back on.
 		InputManager.GetInstance().SetCurrentInputState(false, false);
-		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, vector, false, true);
+		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, meetPos, false, true);
 		base.StartCoroutine(this.ResetMouse());
 	}
 
@@ -34,8 +34,7 @@ public partial class OrangeHulu : BaseHuluWupi
 	{
 		// The try tip shows only while hidden buttons are enabled and this gourd has not been
 		// touched yet.
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
 			UIView.PushViewToStack("tryGetTip", null, null);
@@ -45,8 +44,7 @@ public partial class OrangeHulu : BaseHuluWupi
 	private void OnTriggerExit(Collider collider)
 	{
 		// The leave check skips the touched test, so the tip is always closed on exit.
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();
 			UIView.PopStaticView("tryGetTip", false, false, null);
@@ -57,8 +55,7 @@ public partial class OrangeHulu : BaseHuluWupi
 	public override void TryDoing()
 	{
 		// Works only when the bag holds the orange gourd, and spends it.
-		bool flag = !Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.橙葫芦);
-		if (!flag)
+		if (Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.橙葫芦))
 		{
 			Singleton<GameIn>.Instance.CancleReleseTip();
 			this.deepSound.Play();

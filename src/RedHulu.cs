@@ -9,24 +9,20 @@ public partial class RedHulu : BaseHuluWupi
 	/// </summary>
 	private new void Update()
 	{
-		bool flag = this.success;
-		if (flag)
+		if (this.success)
 		{
 			// Checks run only while hanging succeeds and the player is left of the camera centre.
-			bool flag2 = Singleton<GameIn>.Instance.peopleNowControl.transform.position.x < Camera.main.transform.position.x;
-			if (flag2)
+			if (Singleton<GameIn>.Instance.peopleNowControl.transform.position.x < Camera.main.transform.position.x)
 			{
 				// Both offsets use the same aspect factor, so the 10-unit test compares their
 				// horizontal gap scaled by aspect.
-				bool flag3 = Math.Abs(((this.hungTran.position.x - Camera.main.transform.position.x) * Camera.main.aspect - (Singleton<GameIn>.Instance.peopleNowControl.transform.position.x - Camera.main.transform.position.x) * Camera.main.aspect)) <= 10f;
-				if (flag3)
+				if (Math.Abs(((this.hungTran.position.x - Camera.main.transform.position.x) * Camera.main.aspect - (Singleton<GameIn>.Instance.peopleNowControl.transform.position.x - Camera.main.transform.position.x) * Camera.main.aspect)) <= 10f)
 				{
 					this.CheckPeopleHand();
 				}
 				// Letting go happens once the player is more than 1.53 units right of the hang
 				// point.
-				bool flag4 = Singleton<GameIn>.Instance.peopleNowControl.transform.position.x - this.hungTran.position.x > 1.53f;
-				if (flag4)
+				if (Singleton<GameIn>.Instance.peopleNowControl.transform.position.x - this.hungTran.position.x > 1.53f)
 				{
 					this.ResetHulu();
 				}
@@ -38,8 +34,7 @@ public partial class RedHulu : BaseHuluWupi
 	{
 		// The 0.8 scale applies to both sides, so in world units the player's hand must rise more
 		// than about 1.41 above the hang point, since 1.13 / 0.8 ≈ 1.41.
-		bool flag = (Singleton<GameIn>.Instance.peopleNowControl.transform.position.y - Camera.main.transform.position.y) * 0.8f > (this.hungTran.position.y - Camera.main.transform.position.y) * 0.8f + 1.13f;
-		if (flag)
+		if ((Singleton<GameIn>.Instance.peopleNowControl.transform.position.y - Camera.main.transform.position.y) * 0.8f > (this.hungTran.position.y - Camera.main.transform.position.y) * 0.8f + 1.13f)
 		{
 			this.ResetHulu();
 		}
@@ -49,13 +44,11 @@ public partial class RedHulu : BaseHuluWupi
 	{
 		// Guarded by success, so calls from both Update checks in the same frame release only
 		// once.
-		bool flag = !this.success;
-		if (!flag)
+		if (this.success)
 		{
 			this.success = false;
 			this.tryBtn.SetActive(true);
-			bool flag2 = this.hungSound.isPlaying;
-			if (flag2)
+			if (this.hungSound.isPlaying)
 			{
 				this.hungSound.Stop();
 			}
@@ -63,14 +56,12 @@ public partial class RedHulu : BaseHuluWupi
 			// Each fall counts toward hasPlayFallTask, which the cave object compares against 4.
 			Singleton<GameIn>.Instance.hasPlayFallTask++;
 			// An empty sound array or a missing entry plays no sound instead of throwing.
-			bool flag3 = this.fallSounds.Length > 0;
-			if (flag3)
+			if (this.fallSounds.Length > 0)
 			{
-				int num = UnityEngine.Random.Range(0, this.fallSounds.Length);
-				bool flag4 = this.fallSounds[num];
-				if (flag4)
+				int soundIndex = UnityEngine.Random.Range(0, this.fallSounds.Length);
+				if (this.fallSounds[soundIndex])
 				{
-					this.fallSounds[num].Play();
+					this.fallSounds[soundIndex].Play();
 				}
 			}
 			// Resets the throw baseline to the current height so the gourd does not snap back
@@ -78,15 +69,14 @@ public partial class RedHulu : BaseHuluWupi
 			this.initY = base.transform.position.y;
 			this.createY = base.transform.position.y;
 			this.isThrowing = false;
-			Rigidbody component = base.GetComponent<Rigidbody>();
-			component.velocity = Vector2.zero;
+			Rigidbody body = base.GetComponent<Rigidbody>();
+			body.velocity = Vector2.zero;
 			this.moveDirection = Vector2.zero;
 			this.targetAngle = 0f;
 			base.transform.up = new Vector2(0f, 1f);
-			Transform transform = base.transform;
 			// Moves by 0.85 times (b − a + 0.3 up). For example, with b − a = (1, 0, 0) the move
 			// is (0.85, 0.255, 0).
-			transform.position += (this.b - this.a + Vector3.up * 0.3f) * 0.85f;
+			base.transform.position += (this.b - this.a + Vector3.up * 0.3f) * 0.85f;
 			base.transform.position = new Vector3(base.transform.position.x + 0.035f, base.transform.position.y, base.transform.position.z);
 			ShakeBoard.GetInstance().PlayShake();
 		}
@@ -99,21 +89,20 @@ public partial class RedHulu : BaseHuluWupi
 
 	private void SpeakMyWords()
 	{
-		Vector2 vector = new Vector2(0f, 0f);
-		vector.y = -vector.x;
-		vector.x = vector.y;
-		vector.x = 0.3f * vector.x - Camera.main.transform.position.x + base.transform.position.x;
-		vector.y = 0.3f * vector.y - Camera.main.transform.position.y + base.transform.position.y;
+		Vector2 meetPos = new Vector2(0f, 0f);
+		meetPos.y = -meetPos.x;
+		meetPos.x = meetPos.y;
+		meetPos.x = 0.3f * meetPos.x - Camera.main.transform.position.x + base.transform.position.x;
+		meetPos.y = 0.3f * meetPos.y - Camera.main.transform.position.y + base.transform.position.y;
 		InputManager.GetInstance().SetCurrentInputState(false, false);
-		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, vector, false, true);
+		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, meetPos, false, true);
 		base.StartCoroutine(this.SpeakAfterWords());
 		base.StartCoroutine(this.ResetMouse());
 	}
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
 			UIView.PushViewToStack("tryGetTip", null, null);
@@ -122,8 +111,7 @@ public partial class RedHulu : BaseHuluWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();
 			UIView.PopStaticView("tryGetTip", false, false, null);
@@ -135,8 +123,7 @@ public partial class RedHulu : BaseHuluWupi
 	{
 		// Requires the red gourd; the player hangs from hungTran and the message follows 2 s
 		// later.
-		bool flag = !Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.红葫芦);
-		if (!flag)
+		if (Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.红葫芦))
 		{
 			Singleton<GameIn>.Instance.CancleReleseTip();
 			this.tryBtn.SetActive(false);

@@ -10,20 +10,19 @@ public partial class YellowHulu : BaseHuluWupi
 
 	private void SpeakMyWords()
 	{
-		Vector2 vector = new Vector2(0f, 0f);
-		vector.y = -vector.x;
-		vector.x = vector.y;
-		vector.x = 0.3f * vector.x - Camera.main.transform.position.x + base.transform.position.x;
-		vector.y = 0.3f * vector.y - Camera.main.transform.position.y + base.transform.position.y;
+		Vector2 meetPos = new Vector2(0f, 0f);
+		meetPos.y = -meetPos.x;
+		meetPos.x = meetPos.y;
+		meetPos.x = 0.3f * meetPos.x - Camera.main.transform.position.x + base.transform.position.x;
+		meetPos.y = 0.3f * meetPos.y - Camera.main.transform.position.y + base.transform.position.y;
 		InputManager.GetInstance().SetCurrentInputState(false, false);
-		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, vector, false, true);
+		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, meetPos, false, true);
 		base.StartCoroutine(this.ResetMouse());
 	}
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
 			UIView.PushViewToStack("tryGetTip", null, null);
@@ -32,8 +31,7 @@ public partial class YellowHulu : BaseHuluWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();
 			UIView.PopStaticView("tryGetTip", false, false, null);
@@ -44,10 +42,9 @@ public partial class YellowHulu : BaseHuluWupi
 	public override void TryDoing()
 	{
 		// Without water the gourd speaks a complaint line and nothing is spent.
-		bool flag = Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.水);
-		if (!flag)
+		if (!Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.水))
 		{
-			string[] array = new string[]
+			string[] lines = new string[]
 			{
 				"我就...",
 				"我只想先喝口水...",
@@ -56,12 +53,11 @@ public partial class YellowHulu : BaseHuluWupi
 			};
 			// hurtNum starts at 0 and goes through the lines in order. After the last one it is
 			// re-rolled with an exclusive upper bound of 3, so it never picks the last line again.
-			UIToastView.ShowToast(array[this.hurtNum]);
+			UIToastView.ShowToast(lines[this.hurtNum]);
 			this.hurtNum++;
-			bool flag2 = this.hurtNum > array.Length - 1;
-			if (flag2)
+			if (this.hurtNum > lines.Length - 1)
 			{
-				this.hurtNum = UnityEngine.Random.Range(0, array.Length - 1);
+				this.hurtNum = UnityEngine.Random.Range(0, lines.Length - 1);
 			}
 		}
 		else

@@ -5,8 +5,7 @@ public class YellowHuluHurtEnity : MonoBehaviour
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Body state 2 does not trigger the hit.
-		bool flag = collider.CompareTag("People") && Singleton<GameIn>.Instance.peopleNowControl.bodyState != 2;
-		if (flag)
+		if (collider.CompareTag("People") && Singleton<GameIn>.Instance.peopleNowControl.bodyState != 2)
 		{
 			// Reuses the gourd's TryDoing, so a hit also spends water when the bag holds it.
 			this.hulu.TryDoing();

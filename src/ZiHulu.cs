@@ -10,20 +10,19 @@ public partial class ZiHulu : BaseHuluWupi
 
 	private void SpeakMyWords()
 	{
-		Vector2 vector = new Vector2(0f, 0f);
-		vector.y = -vector.x;
-		vector.x = vector.y;
-		vector.x = 0.3f * vector.x - Camera.main.transform.position.x + base.transform.position.x;
-		vector.y = 0.3f * vector.y - Camera.main.transform.position.y + base.transform.position.y;
+		Vector2 meetPos = new Vector2(0f, 0f);
+		meetPos.y = -meetPos.x;
+		meetPos.x = meetPos.y;
+		meetPos.x = 0.3f * meetPos.x - Camera.main.transform.position.x + base.transform.position.x;
+		meetPos.y = 0.3f * meetPos.y - Camera.main.transform.position.y + base.transform.position.y;
 		InputManager.GetInstance().SetCurrentInputState(false, false);
-		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, vector, false, true);
+		Singleton<GameIn>.Instance.StayMeet(1.5f, 0.2f, meetPos, false, true);
 		base.StartCoroutine(this.ResetMouse());
 	}
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton && !this.touched)
 		{
 			UIView.PopStaticView("tryGetTip", true, true, null);
 			UIView.PushViewToStack("tryGetTip", null, null);
@@ -32,8 +31,7 @@ public partial class ZiHulu : BaseHuluWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton;
-		if (flag)
+		if (collider.CompareTag("people") && Singleton<GameIn>.Instance.showHideButton)
 		{
 			Singleton<GameIn>.Instance.StopForgetTimer();
 			UIView.PopStaticView("tryGetTip", false, false, null);
@@ -46,8 +44,7 @@ public partial class ZiHulu : BaseHuluWupi
 	/// </summary>
 	public override void TryDoing()
 	{
-		bool flag = !Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.紫葫芦);
-		if (!flag)
+		if (Singleton<GameIn>.Instance.CheckBagHasThisId(InItemId.紫葫芦))
 		{
 			InputManager.GetInstance().SetCurrentInputState(false, false);
 			Singleton<GameIn>.Instance.StayMeet(0.5f, 0.6f, base.transform.position, true, false);
@@ -57,7 +54,7 @@ public partial class ZiHulu : BaseHuluWupi
 			if (this.hasSpeek)
 			{
 				this.deepSound.Play();
-				string[] array = new string[]
+				string[] lines = new string[]
 				{
 					"差点就揭开他的用意了！\n其实我根本不知道～",
 					"原来灰鼠满脑子在想这些...",
@@ -65,7 +62,7 @@ public partial class ZiHulu : BaseHuluWupi
 					"其实..只是个不能轻易打开的东西",
 					"还好没有把..藏在这里的地图交出去"
 				};
-				UIToastView.ShowToast(array[UnityEngine.Random.Range(0, array.Length)]);
+				UIToastView.ShowToast(lines[UnityEngine.Random.Range(0, lines.Length)]);
 			}
 			else
 			{
