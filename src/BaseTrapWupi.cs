@@ -100,10 +100,10 @@ public class BaseTrapWupi : BaseWupi
 		base.transform.SetParent(parent);
 		// Passing true includes inactive children, so every BaseWupi below this trap is
 		// re-enabled, including ones whose objects are hidden.
-		BaseWupi[] componentsInChildren = base.transform.GetComponentsInChildren<BaseWupi>(true);
-		for (int i = 0; i < componentsInChildren.Length; i++)
+		BaseWupi[] childWupis = base.transform.GetComponentsInChildren<BaseWupi>(true);
+		for (int i = 0; i < childWupis.Length; i++)
 		{
-			componentsInChildren[i].enabled = true;
+			childWupis[i].enabled = true;
 		}
 	}
 
@@ -112,7 +112,7 @@ public class BaseTrapWupi : BaseWupi
 	{
 		// Set to true only when the out-at-sea hide check did not hide this trap; it lets the
 		// display branch run even if activeSelf is false.
-		bool flag = false;
+		bool stayShown = false;
 		// An out-at-sea trap hides itself once Daohang reaches daoHangNeedFight or lastDayTime
 		// drops to GameOpenManager.lastDayTime. Clearing firstShowTrapAnimal stops the initial
 		// catch burst from running later.
@@ -123,7 +123,7 @@ public class BaseTrapWupi : BaseWupi
 		}
 		else
 		{
-			flag = true;
+			stayShown = true;
 		}
 		// Setting z to y makes objects lower on screen sit at a larger z, which gives the 2D depth
 		// order.
@@ -132,7 +132,7 @@ public class BaseTrapWupi : BaseWupi
 		base.transform.position = position;
 		// Catching runs only while the trap is shown, the game is playing and the main or building
 		// UI is open. Any other state arms willShowAnimal and empties the trap.
-		if (this.isShow && (Singleton<GameUI>.Instance.uiState == UIState.UIBuilding || Singleton<GameUI>.Instance.uiState == UIState.UIMain) && Singleton<GameDate>.Instance.isPlaying && (base.gameObject.activeSelf || flag))
+		if (this.isShow && (Singleton<GameUI>.Instance.uiState == UIState.UIBuilding || Singleton<GameUI>.Instance.uiState == UIState.UIMain) && Singleton<GameDate>.Instance.isPlaying && (base.gameObject.activeSelf || stayShown))
 		{
 			// The first time it is shown, the trap fills over several frames. When it returns
 			// later, CommInit resets it once instead.
@@ -163,13 +163,13 @@ public class BaseTrapWupi : BaseWupi
 		// item is then swapped for catchNum of getEnd.
 		float range = 8f;
 		bool result = false;
-		Vector2 vector = trapPos;
-		Vector2 vector2 = default(Vector2);
-		vector2.x = Singleton<GameDate>.Instance.Player.transform.position.x;
-		vector2.y = Singleton<GameDate>.Instance.Player.transform.position.y;
+		Vector2 trapPoint = trapPos;
+		Vector2 playerPoint = default(Vector2);
+		playerPoint.x = Singleton<GameDate>.Instance.Player.transform.position.x;
+		playerPoint.y = Singleton<GameDate>.Instance.Player.transform.position.y;
 		// ContainsKey is checked first so the indexer never throws for an item missing from the
 		// bag. A count of zero also blocks the catch.
-		if (!this.buttons.activeSelf && Vector2.Distance(vector, vector2) < range && Singleton<GameDate>.Instance.Bags.ContainsKey(trapType.getBorn()) && Singleton<GameDate>.Instance.Bags[trapType.getBorn()] > 0)
+		if (!this.buttons.activeSelf && Vector2.Distance(trapPoint, playerPoint) < range && Singleton<GameDate>.Instance.Bags.ContainsKey(trapType.getBorn()) && Singleton<GameDate>.Instance.Bags[trapType.getBorn()] > 0)
 		{
 			Singleton<GameDate>.Instance.changeBag(trapType.getBorn(), -1);
 			Singleton<GameDate>.Instance.changeBag(trapType.getEnd(), catchNum);
@@ -198,15 +198,15 @@ public class BaseTrapWupi : BaseWupi
 		// Assistants are checked first and the first match returns.
 		foreach (AssistantName assistantName in Singleton<GameDate>.Instance.assistantNames)
 		{
-			Vector2 vector = base.transform.position;
-			GameObject gameObject = Singleton<GameWorld>.Instance.FindAssistantOne(assistantName);
-			if (gameObject != null && gameObject.activeSelf && Vector2.Distance(vector, gameObject.transform.position) < 0.5f)
+			Vector2 trapPos = base.transform.position;
+			GameObject assistant = Singleton<GameWorld>.Instance.FindAssistantOne(assistantName);
+			if (assistant != null && assistant.activeSelf && Vector2.Distance(trapPos, assistant.transform.position) < 0.5f)
 			{
 				return true;
 			}
 		}
-		Vector2 vector2 = base.transform.position;
-		if (Vector2.Distance(vector2, Singleton<GameDate>.Instance.Player.transform.position) < 0.5f)
+		Vector2 trapPoint = base.transform.position;
+		if (Vector2.Distance(trapPoint, Singleton<GameDate>.Instance.Player.transform.position) < 0.5f)
 		{
 			return true;
 		}
@@ -242,12 +242,10 @@ public class BaseTrapWupi : BaseWupi
 		// The first yield skips one frame, then one catch attempt runs per frame, catchMax times.
 		// With catchMax 3 this is up to 3 attempts over 4 frames.
 		yield return null;
-		int num;
-		for (int i = 0; i < this.catchMax; i = num + 1)
+		for (int i = 0; i < this.catchMax; i++)
 		{
 			this.ThinkCatchSomeThing();
 			yield return null;
-			num = i;
 		}
 		yield break;
 	}
@@ -292,20 +290,20 @@ public class BaseTrapWupi : BaseWupi
 	// Token: 0x0600184B RID: 6219 RVA: 0x00E70370 File Offset: 0x00E70370
 	private void ShowThingsInTrap()
 	{
-		int num = 0;
+		int slot = 0;
 		EncyclopediaInfo encyclopediaInfo = new EncyclopediaInfo();
-		List<Wuping> list = new List<Wuping>();
-		// Slot num follows dictionary order. More than catchInWupings.Length entries would index
+		List<Wuping> shownKinds = new List<Wuping>();
+		// The slot follows dictionary order. More than catchInWupings.Length entries would index
 		// past the array, so catchMax must not exceed the slot count.
 		foreach (KeyValuePair<Wuping, int> keyValuePair in this.catchThings)
 		{
-			this.catchInWupings[num].gameObject.SetActive(true);
-			if (!list.Contains(keyValuePair.Key))
+			this.catchInWupings[slot].gameObject.SetActive(true);
+			if (!shownKinds.Contains(keyValuePair.Key))
 			{
-				list.Add(keyValuePair.Key);
-				this.catchInWupings[num].sprite = encyclopediaInfo.GetSpriteByName(keyValuePair.Key.Name);
+				shownKinds.Add(keyValuePair.Key);
+				this.catchInWupings[slot].sprite = encyclopediaInfo.GetSpriteByName(keyValuePair.Key.Name);
 			}
-			num++;
+			slot++;
 		}
 	}
 
@@ -492,22 +490,21 @@ public class BaseTrapWupi : BaseWupi
 	{
 		if (collider.CompareTag("TrapHolder"))
 		{
-			GameObject gameObject = collider.gameObject;
-			TrapHolder component = gameObject.GetComponent<TrapHolder>();
-			if (component == null)
+			TrapHolder holder = collider.gameObject.GetComponent<TrapHolder>();
+			if (holder == null)
 			{
 				return;
 			}
 			// While disabled, the trap hands the holder to GoneFind instead of merging catches.
 			if (!this.enabled)
 			{
-				component.GoneFind(this, 13);
+				holder.GoneFind(this, 13);
 			}
 			else
 			{
 				// A holder's catches are merged into this trap, limited by grabNum, and then
 				// drawn.
-				GameDate.refreshTwoArrays<Wuping>(this.catchThings, component.catchThings, component.grabNum);
+				GameDate.refreshTwoArrays<Wuping>(this.catchThings, holder.catchThings, holder.grabNum);
 				this.ShowThingsInTrap();
 			}
 		}
@@ -518,21 +515,20 @@ public class BaseTrapWupi : BaseWupi
 	{
 		if (collider.CompareTag("TrapHolder"))
 		{
-			GameObject gameObject = collider.gameObject;
-			TrapHolder component = gameObject.GetComponent<TrapHolder>();
-			if (component == null)
+			TrapHolder holder = collider.gameObject.GetComponent<TrapHolder>();
+			if (holder == null)
 			{
 				return;
 			}
 			// Leaving a holder resets its grabNum unless the trap is disabled or the holder keeps
 			// its items.
-			if (!this.enabled || component.keepWuping)
+			if (!this.enabled || holder.keepWuping)
 			{
-				component.GoneFind(this, 13);
+				holder.GoneFind(this, 13);
 			}
 			else
 			{
-				component.grabNum = 0;
+				holder.grabNum = 0;
 			}
 		}
 	}
