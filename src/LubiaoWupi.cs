@@ -11,13 +11,13 @@ public partial class LubiaoWupi : BaseYingdiWupi
 
 	private void Awake()
 	{
-		HomeItem component = base.GetComponent<HomeItem>();
+		HomeItem homeItem = base.GetComponent<HomeItem>();
 		// The begin action gives back one signpost from the placed count and flags the tile above
 		// its cell and layer as open again.
-		component.SetBeginAction(delegate
+		homeItem.SetBeginAction(delegate
 		{
 			HomeData.AddLubiaoNum(-1);
-			HomeData.GetCellHouse(component.xIndex).GetHeightPlace(component.ceng, new BaseMonster[0]).isOutUpTile = true;
+			HomeData.GetCellHouse(homeItem.xIndex).GetHeightPlace(homeItem.ceng, new BaseMonster[0]).isOutUpTile = true;
 		});
 	}
 
@@ -44,13 +44,13 @@ public partial class LubiaoWupi : BaseYingdiWupi
 	{
 		if (this.windSpeeds != null && this.imHouse == null && this.altar == null)
 		{
-			HomeItem component = base.GetComponent<HomeItem>();
-			HomePlace placeParams = component.GetPlaceParams();
+			HomeItem homeItem = base.GetComponent<HomeItem>();
+			HomePlace placeParams = homeItem.GetPlaceParams();
 			int cycleDays;
 			// A snowy placement uses a 5-day cycle, otherwise 2. The stop index is (day + 1) %
 			// cycle, so with 2 days only blades 0 and 1 are ever chosen; with 5 days results 3
 			// and 4 wrap round the three blades to 0 and 1.
-			if (placeParams != null && component.isSnow)
+			if (placeParams != null && homeItem.isSnow)
 			{
 				cycleDays = 5;
 			}
@@ -178,10 +178,10 @@ public partial class LubiaoWupi : BaseYingdiWupi
 		PlaceSaveLubiao placeSaveLubiao = data as PlaceSaveLubiao;
 		if (placeSaveLubiao != null)
 		{
-			HomeItem component = base.GetComponent<HomeItem>();
-			component.cellHouse = placeSaveLubiao.cellHouse;
-			component.xIndex = placeSaveLubiao.xIndex;
-			component.ceng = placeSaveLubiao.ceng;
+			HomeItem homeItem = base.GetComponent<HomeItem>();
+			homeItem.cellHouse = placeSaveLubiao.cellHouse;
+			homeItem.xIndex = placeSaveLubiao.xIndex;
+			homeItem.ceng = placeSaveLubiao.ceng;
 			// Loading treats today as already checked and sets the blades from today's day number.
 			this.checkPutDay = DataSave.GetCurDay(0);
 			this.InitWindSpeed(this.checkPutDay);
@@ -191,8 +191,8 @@ public partial class LubiaoWupi : BaseYingdiWupi
 	public void HuishouLubiao()
 	{
 		SoundBase.PlaySound("huishou");
-		HomeItem component = base.GetComponent<HomeItem>();
+		HomeItem homeItem = base.GetComponent<HomeItem>();
 		// The amount returned on recycling is twice the cell's peiliao.
-		HomeItem.RecycleItem(new Action(this.HuishouEnd), base.gameObject, HomeData.GetCellHouse(component.xIndex).peiliao * 2);
+		HomeItem.RecycleItem(new Action(this.HuishouEnd), base.gameObject, HomeData.GetCellHouse(homeItem.xIndex).peiliao * 2);
 	}
 }

@@ -93,39 +93,39 @@ public partial class NituWupi : BaseWupi
 				// Every button presses through PressCheck with the soil as its render reference.
 				// All buttons start hidden, and CheckAllbtnShow in InitState decides which to
 				// show.
-				PressCheck orAddComponent = ComponentTools.GetOrAddComponent<PressCheck>(this.wormBtn);
-				orAddComponent.SetFunction(new Action(this.DoKillWorm));
-				orAddComponent.checkRenderId = this.nituObj.transform;
+				PressCheck press = ComponentTools.GetOrAddComponent<PressCheck>(this.wormBtn);
+				press.SetFunction(new Action(this.DoKillWorm));
+				press.checkRenderId = this.nituObj.transform;
 			}
 			if (this.waterBtn != null)
 			{
-				PressCheck orAddComponent2 = ComponentTools.GetOrAddComponent<PressCheck>(this.waterBtn);
-				orAddComponent2.SetFunction(new Action(this.DoGiveWater));
-				orAddComponent2.checkRenderId = this.nituObj.transform;
+				PressCheck press = ComponentTools.GetOrAddComponent<PressCheck>(this.waterBtn);
+				press.SetFunction(new Action(this.DoGiveWater));
+				press.checkRenderId = this.nituObj.transform;
 			}
 			if (this.caijiBtn != null)
 			{
-				PressCheck orAddComponent3 = ComponentTools.GetOrAddComponent<PressCheck>(this.caijiBtn);
-				orAddComponent3.SetFunction(new Action(this.DoCaiji));
-				orAddComponent3.checkRenderId = this.nituObj.transform;
+				PressCheck press = ComponentTools.GetOrAddComponent<PressCheck>(this.caijiBtn);
+				press.SetFunction(new Action(this.DoCaiji));
+				press.checkRenderId = this.nituObj.transform;
 			}
 			if (this.shifeiBtn != null)
 			{
-				PressCheck orAddComponent4 = ComponentTools.GetOrAddComponent<PressCheck>(this.shifeiBtn);
-				orAddComponent4.SetFunction(new Action(this.DoShifei));
-				orAddComponent4.checkRenderId = this.nituObj.transform;
+				PressCheck press = ComponentTools.GetOrAddComponent<PressCheck>(this.shifeiBtn);
+				press.SetFunction(new Action(this.DoShifei));
+				press.checkRenderId = this.nituObj.transform;
 			}
 			if (this.wajueBtn != null)
 			{
-				PressCheck orAddComponent5 = ComponentTools.GetOrAddComponent<PressCheck>(this.wajueBtn);
-				orAddComponent5.SetFunction(new Action(this.DoWajue));
-				orAddComponent5.checkRenderId = this.nituObj.transform;
+				PressCheck press = ComponentTools.GetOrAddComponent<PressCheck>(this.wajueBtn);
+				press.SetFunction(new Action(this.DoWajue));
+				press.checkRenderId = this.nituObj.transform;
 			}
 			if (this.kanfaBtn != null)
 			{
-				PressCheck orAddComponent6 = ComponentTools.GetOrAddComponent<PressCheck>(this.kanfaBtn);
-				orAddComponent6.SetFunction(new Action(this.DoKanfa));
-				orAddComponent6.checkRenderId = this.nituObj.transform;
+				PressCheck press = ComponentTools.GetOrAddComponent<PressCheck>(this.kanfaBtn);
+				press.SetFunction(new Action(this.DoKanfa));
+				press.checkRenderId = this.nituObj.transform;
 			}
 			if (this.wormBtn != null)
 			{
@@ -248,8 +248,7 @@ public partial class NituWupi : BaseWupi
 			}
 			else if (plant == Wuping.NituF1)
 			{
-				Hashtable obj = new Hashtable();
-				ActiveDataManager.CostTypePlant[plant] = obj;
+				ActiveDataManager.CostTypePlant[plant] = new Hashtable();
 				base.StartCoroutine(this.EndZhongzhi());
 			}
 			else
@@ -307,14 +306,14 @@ public partial class NituWupi : BaseWupi
 			GameObject prefabFromName = GameDataPath.GetPrefabFromName(this.plantName);
 			if (prefabFromName != null)
 			{
-				ItemW component = prefabFromName.GetComponent<ItemW>();
-				if (component != null)
+				ItemW itemW = prefabFromName.GetComponent<ItemW>();
+				if (itemW != null)
 				{
-					GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(prefabFromName);
-					gameObject.GetComponent<Agent>().SetParam(component.agentType, 10, 1);
-					gameObject.transform.position = new Vector3(0f, 1f, 0f) + base.transform.position;
-					gameObject.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
-					this.agentWuping = gameObject.GetComponent<Agent>();
+					GameObject drop = UnityEngine.Object.Instantiate<GameObject>(prefabFromName);
+					drop.GetComponent<Agent>().SetParam(itemW.agentType, 10, 1);
+					drop.transform.position = new Vector3(0f, 1f, 0f) + base.transform.position;
+					drop.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
+					this.agentWuping = drop.GetComponent<Agent>();
 					this.agentWuping.mTag = this.BornObj.name;
 					this.agentWuping.dontRecycle = true;
 					this.pickNum++;
@@ -331,12 +330,12 @@ public partial class NituWupi : BaseWupi
 		if (this.pickNum >= HomeData.GetPickMax(this.plantName) && this.agentWuping == null)
 		{
 			GameObject prefabFromName = GameDataPath.GetPrefabFromName(this.plantName);
-			ItemW component = prefabFromName.GetComponent<ItemW>();
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(prefabFromName);
-			gameObject.GetComponent<Agent>().SetParam(component.agentType, 1, 10);
-			gameObject.transform.position = base.transform.position + new Vector3(1f, -0.3f, 1f);
-			gameObject.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
-			this.agentWuping = gameObject.GetComponent<Agent>();
+			ItemW itemW = prefabFromName.GetComponent<ItemW>();
+			GameObject drop = UnityEngine.Object.Instantiate<GameObject>(prefabFromName);
+			drop.GetComponent<Agent>().SetParam(itemW.agentType, 1, 10);
+			drop.transform.position = base.transform.position + new Vector3(1f, -0.3f, 1f);
+			drop.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
+			this.agentWuping = drop.GetComponent<Agent>();
 			this.agentWuping.mTag = this.BornObj.name;
 			this.agentWuping.dontRecycle = true;
 			Wuping[] plantsF1 = HomeData.GetCondition_NituPlantsHave(Wuping.NituF1);
@@ -702,13 +701,13 @@ public partial class NituWupi : BaseWupi
 		string layerName = LayerMask.LayerToName(collider.gameObject.layer);
 		if (layerName.Equals("WupiLayer"))
 		{
-			Agent component = collider.gameObject.GetComponent<Agent>();
+			Agent agent = collider.gameObject.GetComponent<Agent>();
 			// Any item that meets the state condition is recorded as the last plant offered when
 			// it enters. On exit it must also have status 0, carry the "nitu" tag, and have last
 			// stayed on this planter.
-			if (HomeData.Condition_CheckNitu(component.gangci, this.plantState))
+			if (HomeData.Condition_CheckNitu(agent.gangci, this.plantState))
 			{
-				this.lastPlantWater = component.gangci;
+				this.lastPlantWater = agent.gangci;
 			}
 		}
 		else if (layerName.Equals("ItemCollider"))
@@ -722,10 +721,10 @@ public partial class NituWupi : BaseWupi
 		string layerName = LayerMask.LayerToName(collider.gameObject.layer);
 		if (layerName.Equals("WupiLayer"))
 		{
-			Agent component = collider.gameObject.GetComponent<Agent>();
-			if (HomeData.Condition_CheckNitu(component.gangci, this.plantState) && component.status == 0 && component.mTag.Equals("nitu") && component.lastStayPlace == base.gameObject)
+			Agent agent = collider.gameObject.GetComponent<Agent>();
+			if (HomeData.Condition_CheckNitu(agent.gangci, this.plantState) && agent.status == 0 && agent.mTag.Equals("nitu") && agent.lastStayPlace == base.gameObject)
 			{
-				this.lastPlantWater = component.gangci;
+				this.lastPlantWater = agent.gangci;
 			}
 		}
 	}
@@ -779,11 +778,11 @@ public partial class NituWupi : BaseWupi
 	{
 		if (!this.isDead)
 		{
-			HomeItem component = base.GetComponent<HomeItem>();
-			HomePlace placeParams = component.GetPlaceParams();
+			HomeItem homeItem = base.GetComponent<HomeItem>();
+			HomePlace placeParams = homeItem.GetPlaceParams();
 			int snowState = 0;
 			// Snow is passed on only when place parameters exist.
-			if (placeParams != null && component.isSnow)
+			if (placeParams != null && homeItem.isSnow)
 			{
 				snowState = 1;
 			}
@@ -863,7 +862,7 @@ public partial class NituWupi : BaseWupi
 					}
 					this.ChangeNituWaterDay(waterAdd);
 					this.ChangeNituHealthDay(healthAdd);
-					Hashtable obj = new Hashtable
+					Hashtable eventParams = new Hashtable
 					{
 						{
 							"当前植物名",
@@ -882,7 +881,7 @@ public partial class NituWupi : BaseWupi
 							this.healthDay
 						}
 					};
-					mmviMgr.GetInstance().ADClick("苔藓计数", obj);
+					mmviMgr.GetInstance().ADClick("苔藓计数", eventParams);
 				}
 			}
 			else
@@ -985,7 +984,7 @@ public partial class NituWupi : BaseWupi
 				}
 				this.ChangeNituWaterDay(waterAdd);
 				this.ChangeNituHealthDay(healthAdd);
-				Hashtable obj2 = new Hashtable
+				Hashtable eventParams = new Hashtable
 				{
 					{
 						"当前植物名",
@@ -1004,7 +1003,7 @@ public partial class NituWupi : BaseWupi
 						this.healthDay
 					}
 				};
-				mmviMgr.GetInstance().ADClick("苔藓计数", obj2);
+				mmviMgr.GetInstance().ADClick("苔藓计数", eventParams);
 			}
 		}
 	}

@@ -26,11 +26,11 @@ public partial class ShanlanWupi : BaseYingdiWupi
 
 	private void Awake()
 	{
-		HomeItem component = base.GetComponent<HomeItem>();
-		component.SetBeginAction(delegate
+		HomeItem homeItem = base.GetComponent<HomeItem>();
+		homeItem.SetBeginAction(delegate
 		{
 			HomeData.AddShanlanNum(-1);
-			HomeData.GetCellHouse(component.xIndex).GetHeightPlace(component.ceng, new BaseMonster[0]).isOutUpTile = true;
+			HomeData.GetCellHouse(homeItem.xIndex).GetHeightPlace(homeItem.ceng, new BaseMonster[0]).isOutUpTile = true;
 		});
 	}
 
@@ -78,11 +78,11 @@ public partial class ShanlanWupi : BaseYingdiWupi
 		this.isEnd = -1;
 		this.isExist = true;
 		// Building also drops one item from entry 19 next to the fence, with physics switched on.
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(GameDataPath.GetPrefabFromName(GameDataPath.GetAllDrug2()[19]));
-		gameObject.GetComponent<Agent>().SetParam(9, 1, 1);
-		gameObject.transform.position = this.itemTrans.position + new Vector3(0.5f, -1f, -0.5f);
-		gameObject.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
-		gameObject.GetComponent<Agent>().EnableRigidComponent();
+		GameObject drop = UnityEngine.Object.Instantiate<GameObject>(GameDataPath.GetPrefabFromName(GameDataPath.GetAllDrug2()[19]));
+		drop.GetComponent<Agent>().SetParam(9, 1, 1);
+		drop.transform.position = this.itemTrans.position + new Vector3(0.5f, -1f, -0.5f);
+		drop.transform.eulerAngles = new Vector3(0f, (float)UnityEngine.Random.Range(0, 360), 0f);
+		drop.GetComponent<Agent>().EnableRigidComponent();
 	}
 
 	public override void StartPick()
@@ -109,23 +109,23 @@ public partial class ShanlanWupi : BaseYingdiWupi
 
 	public override void SureToPut()
 	{
-		HomeItem component = base.GetComponent<HomeItem>();
+		HomeItem homeItem = base.GetComponent<HomeItem>();
 		bool applyPut = true;
-		if (component != null)
+		if (homeItem != null)
 		{
 			// While PuttingState is 1 the put is not applied. In a pick zone the item is hidden
 			// and put back in place instead of being settled.
-			if (component.PuttingState == 1)
+			if (homeItem.PuttingState == 1)
 			{
 				applyPut = false;
 			}
 			else
 			{
-				HomePlace placeParams = component.GetPlaceParams();
+				HomePlace placeParams = homeItem.GetPlaceParams();
 				if (placeParams != null && placeParams.isPickZone)
 				{
-					component.HideSelf();
-					component.ResetObjsPlace();
+					homeItem.HideSelf();
+					homeItem.ResetObjsPlace();
 					if (UIName.currentUI == UIName.BuildingSettingView)
 					{
 						BuildingSettingView.IsBuildingRecycle = new bool?(true);
@@ -135,7 +135,7 @@ public partial class ShanlanWupi : BaseYingdiWupi
 				else
 				{
 					UIAlllizi.instance.hideWindow();
-					component.isPutOk = true;
+					homeItem.isPutOk = true;
 					this.itemObj.GetComponent<HomeItem>().Settle();
 					if (UIName.currentUI == UIName.BuildingSettingView)
 					{
@@ -230,12 +230,12 @@ public partial class ShanlanWupi : BaseYingdiWupi
 			this.lastPutDay = placeSaveShanlan.lastPutDay;
 			this.checkPutDay = placeSaveShanlan.checkPutDay;
 			this.isEnd = placeSaveShanlan.isEnd;
-			HomeItem component = base.GetComponent<HomeItem>();
-			component.cellHouse = placeSaveShanlan.cellHouse;
-			component.xIndex = placeSaveShanlan.xIndex;
-			component.ceng = placeSaveShanlan.ceng;
-			component.isQueRen = placeSaveShanlan.isQueRen;
-			this.barrMaxDay = GameDataPath.GetAllDrug2()[18].Equals(component.GetGangci()) ? 3 : 5;
+			HomeItem homeItem = base.GetComponent<HomeItem>();
+			homeItem.cellHouse = placeSaveShanlan.cellHouse;
+			homeItem.xIndex = placeSaveShanlan.xIndex;
+			homeItem.ceng = placeSaveShanlan.ceng;
+			homeItem.isQueRen = placeSaveShanlan.isQueRen;
+			this.barrMaxDay = GameDataPath.GetAllDrug2()[18].Equals(homeItem.GetGangci()) ? 3 : 5;
 			// A saved isEnd of 1 is loaded as broken; -1 restores the intact look, standing against
 			// enemies; 0 (never finished) keeps its look. The break check runs again in every case.
 			if (this.isEnd == 1)
@@ -261,8 +261,8 @@ public partial class ShanlanWupi : BaseYingdiWupi
 	public void HuishouShanlan()
 	{
 		SoundBase.PlaySound("huishou");
-		HomeItem component = base.GetComponent<HomeItem>();
+		HomeItem homeItem = base.GetComponent<HomeItem>();
 		// The amount returned on recycling is twice the cell's peiliao.
-		HomeItem.RecycleItem(new Action(this.HuishouEnd), base.gameObject, HomeData.GetCellHouse(component.xIndex).peiliao * 2);
+		HomeItem.RecycleItem(new Action(this.HuishouEnd), base.gameObject, HomeData.GetCellHouse(homeItem.xIndex).peiliao * 2);
 	}
 }
