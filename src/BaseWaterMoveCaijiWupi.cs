@@ -27,15 +27,15 @@ public partial class BaseWaterMoveCaijiWupi : BaseCaijiWupi
 			// higher speeds make the drift slower. For example, shakeTime 1.3 gives 2.6; with no
 			// speed bonuses and a deltaTime of 0.026, each frame moves 1% of the way toward the
 			// target.
-			float num = this.shakeTime * 2f;
-			if (num <= 1f)
+			float slowness = this.shakeTime * 2f;
+			if (slowness <= 1f)
 			{
-				num = 1f;
+				slowness = 1f;
 			}
-			float num2 = Time.deltaTime / (num + this.wpSpeed / 100f + this.unLockSpeed / 100f + UnlockData.otherUnlockSpeed() / 100f);
+			float step = Time.deltaTime / (slowness + this.wpSpeed / 100f + this.unLockSpeed / 100f + UnlockData.otherUnlockSpeed() / 100f);
 			// This is an exponential ease toward (toX, toY), with z set to y for depth order.
-			float x = base.transform.position.x * (1f - num2) + this.toX * num2;
-			float y = base.transform.position.y * (1f - num2) + this.toY * num2;
+			float x = base.transform.position.x * (1f - step) + this.toX * step;
+			float y = base.transform.position.y * (1f - step) + this.toY * step;
 			base.transform.position = new Vector3(x, y, base.transform.position.y);
 		}
 	}
@@ -49,37 +49,37 @@ public partial class BaseWaterMoveCaijiWupi : BaseCaijiWupi
 			this.shakeStart = true;
 			// shakeTime is 0.8 plus a random value between 1.38·scaleY and twice that plus 0.5.
 			// With scaleY 1, the random part falls between 1.38 and 3.26.
-			float num = base.transform.localScale.y * 1.38f;
-			float max = num * 2f + 0.5f;
-			float random2 = position.GetRandom(num, max);
-			this.shakeTime = 0.8f + random2;
+			float minExtra = base.transform.localScale.y * 1.38f;
+			float max = minExtra * 2f + 0.5f;
+			float extra = position.GetRandom(minExtra, max);
+			this.shakeTime = 0.8f + extra;
 			this.toX = base.transform.position.x + 0.1f;
 			this.toY = base.transform.position.y + 0.2f;
-			SeaManager instance = Singleton<SeaManager>.Instance;
-			bool flag = instance.pointInSea(this.toX, this.toY);
-			bool pointInSea = instance.pointInSea(base.transform.position.x, base.transform.position.y);
+			SeaManager sea = Singleton<SeaManager>.Instance;
+			bool targetInSea = sea.pointInSea(this.toX, this.toY);
+			bool pointInSea = sea.pointInSea(base.transform.position.x, base.transform.position.y);
 			// A nudged point off the sea moves the target onto the water collider.
-			if (!flag)
+			if (!targetInSea)
 			{
-				Transform transform = collider.transform;
-				this.toX = transform.position.x;
-				this.toY = transform.position.y;
-				Vector3 localScale = transform.localScale;
+				Transform water = collider.transform;
+				this.toX = water.position.x;
+				this.toY = water.position.y;
+				Vector3 localScale = water.localScale;
 				// For a stretched water collider, the target moves toward the right edge, then the
 				// left edge, then the vertical centre shifted by 0.5·scaleY minus 0.45, whichever
 				// point is sea first.
-				if (transform.localScale.x != transform.localScale.y)
+				if (water.localScale.x != water.localScale.y)
 				{
-					float num2 = 0.1F;
-					this.toX = transform.position.x + localScale.x * 0.5f - num2;
-					this.toY = transform.position.y + localScale.y * num2;
-					if (!instance.pointInSea(this.toX, this.toY))
+					float edgeInset = 0.1F;
+					this.toX = water.position.x + localScale.x * 0.5f - edgeInset;
+					this.toY = water.position.y + localScale.y * edgeInset;
+					if (!sea.pointInSea(this.toX, this.toY))
 					{
-						this.toX = transform.position.x - localScale.x * 0.5f + num2;
-						if (!instance.pointInSea(this.toX, this.toY))
+						this.toX = water.position.x - localScale.x * 0.5f + edgeInset;
+						if (!sea.pointInSea(this.toX, this.toY))
 						{
-							this.toX = transform.position.x;
-							this.toY = transform.position.y + localScale.y * 0.5f - 0.45f;
+							this.toX = water.position.x;
+							this.toY = water.position.y + localScale.y * 0.5f - 0.45f;
 						}
 					}
 				}
