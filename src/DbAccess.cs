@@ -58,9 +58,8 @@ public partial class DbAccess
 	/// </summary>
 	public SqliteDataReader ExecuteQuery(string sqlQuery)
 	{
-		object obj = this.obj;
 		SqliteDataReader result;
-		lock (obj)
+		lock (this.lockObj)
 		{
 			if (this.reader != null)
 			{
@@ -80,9 +79,8 @@ public partial class DbAccess
 	/// </summary>
 	private SqliteDataReader ExecuteQuery(string sqlQuery, List<string> args)
 	{
-		object obj = this.obj;
 		SqliteDataReader result;
-		lock (obj)
+		lock (this.lockObj)
 		{
 			if (this.reader != null)
 			{
@@ -108,9 +106,8 @@ public partial class DbAccess
 	/// </summary>
 	public int ExecuteNonQuery(string sqlQuery)
 	{
-		object obj = this.obj;
 		int result;
-		lock (obj)
+		lock (this.lockObj)
 		{
 			SqliteCommand sqliteCommand = this.dbConnection.CreateCommand();
 			sqliteCommand.CommandText = sqlQuery;
@@ -121,9 +118,8 @@ public partial class DbAccess
 
 	private int ExecuteNonQuery(string sqlQuery, List<string> args)
 	{
-		object obj = this.obj;
 		int result;
-		lock (obj)
+		lock (this.lockObj)
 		{
 			SqliteCommand sqliteCommand = this.dbConnection.CreateCommand();
 			sqliteCommand.CommandText = sqlQuery;
@@ -145,8 +141,7 @@ public partial class DbAccess
 	/// </summary>
 	public void ExecuteNonQueryAsync(string sqlQuery)
 	{
-		object obj = this.obj;
-		lock (obj)
+		lock (this.lockObj)
 		{
 			SqliteCommand sqliteCommand = this.dbConnection.CreateCommand();
 			sqliteCommand.CommandText = sqlQuery;
@@ -173,9 +168,8 @@ public partial class DbAccess
 	/// </summary>
 	public int BatchInsertInto(string tableName, List<string[]> values)
 	{
-		object obj = this.obj;
 		int result;
-		lock (obj)
+		lock (this.lockObj)
 		{
 			IDbCommand dbCommand = this.dbConnection.CreateCommand();
 			dbCommand.CommandText = string.Concat(new string[]
@@ -186,29 +180,29 @@ public partial class DbAccess
 				string.Join(",", Enumerable.Repeat("?", values[0].Length).ToArray()),
 				")"
 			});
-			DbParameter[] array = new DbParameter[values[0].Length];
+			DbParameter[] parameters = new DbParameter[values[0].Length];
 			for (int i = 0; i < values[0].Length; i++)
 			{
-				array[i] = new SqliteParameter();
-				dbCommand.Parameters.Add(array[i]);
+				parameters[i] = new SqliteParameter();
+				dbCommand.Parameters.Add(parameters[i]);
 			}
-			int num = 0;
+			int inserted = 0;
 			for (int j = 0; j < values.Count; j++)
 			{
 				for (int k = 0; k < values[j].Length; k++)
 				{
-					array[k].Value = values[j][k];
+					parameters[k].Value = values[j][k];
 				}
 				try
 				{
-					num += dbCommand.ExecuteNonQuery();
+					inserted += dbCommand.ExecuteNonQuery();
 				}
 				catch (Exception ex)
 				{
 					Debug.LogWarning("Exception: " + ex.ToString());
 				}
 			}
-			result = num;
+			result = inserted;
 		}
 		return result;
 	}
@@ -219,42 +213,42 @@ public partial class DbAccess
 	/// </summary>
 	public int UpdateInto(string tableName, string[] cols, string[] colsvalues, string whereParam)
 	{
-		string text = "UPDATE " + tableName + " SET ";
+		string sqlQuery = "UPDATE " + tableName + " SET ";
 		List<string> args = new List<string>();
 		for (int i = 0; i < cols.Length; i++)
 		{
 			if (i == 0)
 			{
-				text = text + cols[i] + "=?";
+				sqlQuery = sqlQuery + cols[i] + "=?";
 			}
 			else
 			{
-				text = text + "," + cols[i] + "=?";
+				sqlQuery = sqlQuery + "," + cols[i] + "=?";
 			}
 			args.Add(colsvalues[i]);
 		}
-		text = text + " WHERE " + whereParam + ";";
-		return this.ExecuteNonQuery(text, args);
+		sqlQuery = sqlQuery + " WHERE " + whereParam + ";";
+		return this.ExecuteNonQuery(sqlQuery, args);
 	}
 
 	public int UpdateIntoNoWhere(string tableName, string[] cols, string[] colsvalues)
 	{
-		string text = "UPDATE " + tableName + " SET ";
+		string sqlQuery = "UPDATE " + tableName + " SET ";
 		List<string> args = new List<string>();
 		for (int i = 0; i < cols.Length; i++)
 		{
 			if (i == 0)
 			{
-				text = text + cols[i] + "=?";
+				sqlQuery = sqlQuery + cols[i] + "=?";
 			}
 			else
 			{
-				text = text + "," + cols[i] + "=?";
+				sqlQuery = sqlQuery + "," + cols[i] + "=?";
 			}
 			args.Add(colsvalues[i]);
 		}
-		text += ";";
-		return this.ExecuteNonQuery(text, args);
+		sqlQuery += ";";
+		return this.ExecuteNonQuery(sqlQuery, args);
 	}
 
 	/// <summary>
@@ -327,13 +321,13 @@ public partial class DbAccess
 			throw new SqliteException("col.Length != operation.Length != values.Length");
 		}
 		List<string> args = new List<string> { values[0] };
-		string str = "SELECT " + this.AddComma(items) + " FROM " + tableName + " WHERE " + col[0] + operation[0] + "? ";
+		string sqlQuery = "SELECT " + this.AddComma(items) + " FROM " + tableName + " WHERE " + col[0] + operation[0] + "? ";
 		for (int i = 1; i < col.Length; i++)
 		{
-			str = str + "AND " + col[i] + operation[i] + "? ";
+			sqlQuery = sqlQuery + "AND " + col[i] + operation[i] + "? ";
 			args.Add(values[i]);
 		}
-		return this.ExecuteQuery(str, args);
+		return this.ExecuteQuery(sqlQuery, args);
 	}
 
 	public SqliteDataReader SelectWhereLimit(string tableName, string[] items, string[] col, string[] operation, string[] values, int limit)
@@ -343,7 +337,7 @@ public partial class DbAccess
 			throw new SqliteException("col.Length != operation.Length != values.Length");
 		}
 		List<string> args = new List<string> { values[0] };
-		string str = string.Concat(new string[]
+		string sqlQuery = string.Concat(new string[]
 		{
 			"SELECT ",
 			this.AddComma(items),
@@ -356,12 +350,12 @@ public partial class DbAccess
 		});
 		for (int i = 1; i < col.Length; i++)
 		{
-			str = str + "AND " + col[i] + operation[i] + "? ";
+			sqlQuery = sqlQuery + "AND " + col[i] + operation[i] + "? ";
 			args.Add(values[i]);
 		}
 		// The extra space before LIMIT is ignored by SQLite.
-		str = str + " LIMIT " + limit;
-		return this.ExecuteQuery(str, args);
+		sqlQuery = sqlQuery + " LIMIT " + limit;
+		return this.ExecuteQuery(sqlQuery, args);
 	}
 
 	public SqliteDataReader SelectWhereOrderLimit(string tableName, string[] items, string[] col, string[] operation, string[] values, string orderStr, int limit)
@@ -371,7 +365,7 @@ public partial class DbAccess
 			throw new SqliteException("col.Length != operation.Length != values.Length");
 		}
 		List<string> args = new List<string> { values[0] };
-		string str = string.Concat(new string[]
+		string sqlQuery = string.Concat(new string[]
 		{
 			"SELECT ",
 			this.AddComma(items),
@@ -384,13 +378,13 @@ public partial class DbAccess
 		});
 		for (int i = 1; i < col.Length; i++)
 		{
-			str = str + "AND " + col[i] + operation[i] + "? ";
+			sqlQuery = sqlQuery + "AND " + col[i] + operation[i] + "? ";
 			args.Add(values[i]);
 		}
 		// orderStr goes into the text as is, unbound.
-		str = str + " ORDER BY " + orderStr;
-		str = str + " LIMIT " + limit;
-		return this.ExecuteQuery(str, args);
+		sqlQuery = sqlQuery + " ORDER BY " + orderStr;
+		sqlQuery = sqlQuery + " LIMIT " + limit;
+		return this.ExecuteQuery(sqlQuery, args);
 	}
 
 	private SqliteConnection dbConnection;
@@ -404,5 +398,5 @@ public partial class DbAccess
 	/// <summary>
 	/// This is the lock shared by every query, so commands on this connection run one at a time.
 	/// </summary>
-	private readonly object obj = new object();
+	private readonly object lockObj = new object();
 }
