@@ -53,12 +53,12 @@ public partial class BaoxiangWupi : BaseWupi
                 this.openCountDown = 6f;
                 GameUI.instance.buildMain.ButtonController(true, 2);
                 GameEff.instance.InGame("ui_read_page_final", 0.5f, 0f);
-                SelectBaoxiang componentInChildren = this.notOpenObj.GetComponentInChildren<SelectBaoxiang>();
+                SelectBaoxiang selectBaoxiang = this.notOpenObj.GetComponentInChildren<SelectBaoxiang>();
                 // A pending select mask on the chest is cancelled so it cannot run alongside the
                 // countdown.
-                if (componentInChildren.mask.gameObject.activeSelf)
+                if (selectBaoxiang.mask.gameObject.activeSelf)
                 {
-                    componentInChildren.InvokeCancel();
+                    selectBaoxiang.InvokeCancel();
                 }
                 GameUI.instance.buildMain.panelContent.transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
             }
@@ -103,58 +103,57 @@ public partial class BaoxiangWupi : BaseWupi
         base.BeShow(pos, scal, tag, status, isFirstBuild);
         // Each listed id enables the matching shop animal component on the closed chest and starts
         // its sleep animation; other ids skip all of these.
-        int num = this.id;
-        if (num == 105)
+        if (this.id == 105)
         {
             this.notOpenObj.GetComponent<ShopAnimal>().enabled = true;
             this.notOpenObj.GetComponent<ShopAnimal>().StartSleepAnim();
         }
-        if (num == 117)
+        if (this.id == 117)
         {
             this.notOpenObj.GetComponent<ShopDog>().enabled = true;
             this.notOpenObj.GetComponent<ShopDog>().StartSleepAnim();
         }
-        if (num == 144)
+        if (this.id == 144)
         {
             this.notOpenObj.GetComponent<ShopCow>().enabled = true;
             this.notOpenObj.GetComponent<ShopCow>().StartSleepAnim();
         }
-        if (num == 146)
+        if (this.id == 146)
         {
             this.notOpenObj.GetComponent<ShopPig>().enabled = true;
             this.notOpenObj.GetComponent<ShopPig>().StartSleepAnim();
         }
-        if (num == 224)
+        if (this.id == 224)
         {
             this.notOpenObj.GetComponent<ShopLong>().enabled = true;
             this.notOpenObj.GetComponent<ShopLong>().StartSleepAnim();
         }
-        if (num == 225)
+        if (this.id == 225)
         {
             this.notOpenObj.GetComponent<ShopA>().enabled = true;
             this.notOpenObj.GetComponent<ShopA>().StartSleepAnim();
         }
-        if (num == 270)
+        if (this.id == 270)
         {
             this.notOpenObj.GetComponent<ShopST>().enabled = true;
             this.notOpenObj.GetComponent<ShopST>().StartSleepAnim();
         }
-        if (num == 269)
+        if (this.id == 269)
         {
             this.notOpenObj.GetComponent<ShopTang>().enabled = true;
             this.notOpenObj.GetComponent<ShopTang>().StartSleepAnim();
         }
-        if (num == 136)
+        if (this.id == 136)
         {
             this.notOpenObj.GetComponent<ShopGE>().enabled = true;
             this.notOpenObj.GetComponent<ShopGE>().StartSleepAnim();
         }
-        if (num == 98)
+        if (this.id == 98)
         {
             this.notOpenObj.GetComponent<ShopTK>().enabled = true;
             this.notOpenObj.GetComponent<ShopTK>().StartSleepAnim();
         }
-        if (num == 257)
+        if (this.id == 257)
         {
             this.notOpenObj.GetComponent<ShopHu>().enabled = true;
             this.notOpenObj.GetComponent<ShopHu>().StartSleepAnim();

@@ -43,8 +43,8 @@ public partial class BarriorWupi : BaseYingdiWupi
         if (this.currentTime - this.checkPutDay >= 1)
         {
             TaskService.instance.Task("送堡桑伯昨天走了", false);
-            int num = Mathf.Min(this.currentTime - this.checkPutDay, this.barrMaxDay);
-            this.currentFood = Mathf.Min(this.currentFood + num, this.barrMaxDay);
+            int grown = Mathf.Min(this.currentTime - this.checkPutDay, this.barrMaxDay);
+            this.currentFood = Mathf.Min(this.currentFood + grown, this.barrMaxDay);
             if (this.currentFood <= this.barrMaxDay)
             {
                 this.checkPutDay = this.currentTime;
@@ -58,17 +58,17 @@ public partial class BarriorWupi : BaseYingdiWupi
         List<KeyValuePair<Human, Dictionary<string, Vector3>>> garridis = GameSysManager.instance.GetSaveData().garridis;
         // The garrison house key is the barrier position offset by (+5.4, -0.8, -1); HuishouBarr
         // must build the same offset to find the same entry.
-        Vector3 vector = new Vector3((float)((double)this.transform.localPosition.x + 5.4), (float)((double)this.transform.localPosition.y - 0.8), this.transform.localPosition.z - 1f);
-        bool flag = false;
+        Vector3 houseKey = new Vector3((float)((double)this.transform.localPosition.x + 5.4), (float)((double)this.transform.localPosition.y - 0.8), this.transform.localPosition.z - 1f);
+        bool garrisonFreed = false;
         foreach (KeyValuePair<Human, Dictionary<string, Vector3>> current in garridis)
         {
-            if (current.Key.house == vector)
+            if (current.Key.house == houseKey)
             {
                 // Only a garrison entry whose day plus 480 has already passed nowTime is freed,
                 // and that makes the barrier exist with its food reset.
                 if (current.Key.day + (long)this.barrMaxDay <= (long)GameSysManager.instance.nowTime)
                 {
-                    flag = true;
+                    garrisonFreed = true;
                     current.Key.house = new Vector3(0f, 0f, 0f);
                 }
                 break;
@@ -76,7 +76,7 @@ public partial class BarriorWupi : BaseYingdiWupi
         }
         if (SceneManager.GetActiveScene().name == "GameScene")
         {
-            if (flag)
+            if (garrisonFreed)
             {
                 this.isExist = true;
                 this.currentTime = (int)(GameSysManager.instance.day + (long)GameSysManager.instance.gameHour);
@@ -94,16 +94,16 @@ public partial class BarriorWupi : BaseYingdiWupi
     public override void StartPick()
     {
         this.normalObj.GetComponent<ObjectRotating>().enabled = true;
-        ObjectRotating[] componentsInChildren = this.normalObj.transform.GetComponentsInChildren<ObjectRotating>();
-        for (int i = 0; i < componentsInChildren.Length; i++)
+        ObjectRotating[] rotators = this.normalObj.transform.GetComponentsInChildren<ObjectRotating>();
+        for (int i = 0; i < rotators.Length; i++)
         {
-            componentsInChildren[i].enabled = true;
+            rotators[i].enabled = true;
         }
         this.updateObj.GetComponent<ObjectRotating>().enabled = true;
-        componentsInChildren = this.updateObj.transform.GetComponentsInChildren<ObjectRotating>();
-        for (int j = 0; j < componentsInChildren.Length; j++)
+        rotators = this.updateObj.transform.GetComponentsInChildren<ObjectRotating>();
+        for (int j = 0; j < rotators.Length; j++)
         {
-            componentsInChildren[j].enabled = true;
+            rotators[j].enabled = true;
         }
         base.StartPick();
     }
@@ -111,16 +111,16 @@ public partial class BarriorWupi : BaseYingdiWupi
     public override void ReadyToPut()
     {
         this.normalObj.GetComponent<ObjectRotating>().enabled = false;
-        ObjectRotating[] componentsInChildren = this.normalObj.transform.GetComponentsInChildren<ObjectRotating>();
-        for (int i = 0; i < componentsInChildren.Length; i++)
+        ObjectRotating[] rotators = this.normalObj.transform.GetComponentsInChildren<ObjectRotating>();
+        for (int i = 0; i < rotators.Length; i++)
         {
-            componentsInChildren[i].enabled = false;
+            rotators[i].enabled = false;
         }
         this.updateObj.GetComponent<ObjectRotating>().enabled = false;
-        componentsInChildren = this.updateObj.transform.GetComponentsInChildren<ObjectRotating>();
-        for (int j = 0; j < componentsInChildren.Length; j++)
+        rotators = this.updateObj.transform.GetComponentsInChildren<ObjectRotating>();
+        for (int j = 0; j < rotators.Length; j++)
         {
-            componentsInChildren[j].enabled = false;
+            rotators[j].enabled = false;
         }
         // Rotators are switched off and rotation is zeroed so the object is placed upright, not at
         // whatever angle the pick-up spin left it.
@@ -219,11 +219,11 @@ public partial class BarriorWupi : BaseYingdiWupi
 
     public void HuishouBarr()
     {
-        Vector3 vector = new Vector3((float)((double)this.transform.localPosition.x + 5.4), (float)((double)this.transform.localPosition.y - 0.8), this.transform.localPosition.z - 1f);
+        Vector3 houseKey = new Vector3((float)((double)this.transform.localPosition.x + 5.4), (float)((double)this.transform.localPosition.y - 0.8), this.transform.localPosition.z - 1f);
         List<KeyValuePair<Human, Dictionary<string, Vector3>>> garridis = GameSysManager.instance.GetSaveData().garridis;
         foreach (KeyValuePair<Human, Dictionary<string, Vector3>> current in garridis)
         {
-            if (current.Key.house == vector)
+            if (current.Key.house == houseKey)
             {
                 current.Key.house = new Vector3(0f, 0f, 0f);
                 break;
