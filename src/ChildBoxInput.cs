@@ -93,10 +93,7 @@ public class ChildBoxInput : MonoBehaviour
 			// the name is removed.
 			if (this.includes.ContainsKey(collider.name))
 			{
-				Dictionary<string, int> dictionary = this.includes;
-				string name = collider.name;
-				int num = dictionary[collider.name];
-				dictionary[name] = num + 1;
+				this.includes[collider.name]++;
 			}
 			else
 			{
@@ -110,11 +107,9 @@ public class ChildBoxInput : MonoBehaviour
 	{
 		if ((collider.gameObject.name.Equals("waterEntity") || collider.gameObject.name.Equals("waterRealEntity") || collider.gameObject.name.Equals("fireCicleEntity") || collider.gameObject.name.Equals("dangerTrapEntity") || collider.gameObject.name.Equals("AnimalCatchEnity") || collider.gameObject.name.Equals("zhakaEntity")) && this.includes.ContainsKey(collider.name))
 		{
-			Dictionary<string, int> dictionary = this.includes;
-			string name = collider.name;
 			// Entries are dropped when the count reaches zero, so includes.Count is the number of
 			// distinct zone names still overlapped.
-			dictionary[name] = dictionary[name] - 1;
+			this.includes[collider.name]--;
 			if (this.includes[collider.name] < 1)
 			{
 				this.includes.Remove(collider.name);
