@@ -79,7 +79,7 @@ public abstract partial class BaseWupi
     /// The thing is held as found (with the item id and number it gave, -1 for none): it counts in
     /// the level's summary.
     /// </summary>
-    protected void HoldOnWupiById(int id, int num)
+    protected void HoldOnWupiById(int id, int count)
     {
         GlobalVariables.Instance.LevelUpSummary.AddLevelUpSummaryWupiKey(this.wupiId);
     }

@@ -29,11 +29,11 @@ public partial class BaseYingdiWupi : BaseWupi
     public Dictionary<int, int> storeWupings = new Dictionary<int, int>();
 
     /// <summary>
-    /// Stores up to num of the item; the count stored.
+    /// Stores up to count of the item; the count stored.
     /// </summary>
-    public int StoreSomeThing(Wuping wp, int num)
+    public int StoreSomeThing(Wuping wp, int count)
     {
-        int stored = Mathf.Min(num, this.NowCanStoreNum);
+        int stored = Mathf.Min(count, this.NowCanStoreNum);
         if (stored > 0)
         {
             this.storeWupings.TryGetValue(wp.Model, out int now);

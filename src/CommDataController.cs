@@ -11,10 +11,10 @@ public class CommDataController
 
     public int barrTime;
 
-    public void AddAmountOfType(ItemType type, int num)
+    public void AddAmountOfType(ItemType type, int amount)
     {
         int now;
         this.amounts.TryGetValue(type, out now);
-        this.amounts[type] = now + num;
+        this.amounts[type] = now + amount;
     }
 }

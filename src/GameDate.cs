@@ -46,24 +46,24 @@ public class GameDate
         }
     }
 
-    public void changeBag(Wuping wp, int num)
+    public void changeBag(Wuping wp, int count)
     {
-        PlayerDataManager.instance.ChangeThing(wp.id, num);
+        PlayerDataManager.instance.ChangeThing(wp.id, count);
     }
 
-    public void changeBag(Wuping? wp, int num)
+    public void changeBag(Wuping? wp, int count)
     {
-        this.changeBag(wp.Value, num);
+        this.changeBag(wp.Value, count);
     }
 
-    public void changeBag(string id, int num)
+    public void changeBag(string id, int count)
     {
-        PlayerDataManager.instance.ChangeThing(int.Parse(id), num);
+        PlayerDataManager.instance.ChangeThing(int.Parse(id), count);
     }
 
-    public bool IsHaveItem(string id, int num)
+    public bool IsHaveItem(string id, int count)
     {
-        return PlayerDataManager.instance.hasBuildWuping(int.Parse(id)) >= num;
+        return PlayerDataManager.instance.hasBuildWuping(int.Parse(id)) >= count;
     }
 
     public Wuping FindWuping(string id)

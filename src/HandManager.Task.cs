@@ -3,7 +3,7 @@
 /// </summary>
 public partial class HandManager
 {
-    public void GetOpalFormTask(int num, int taskId)
+    public void GetOpalFormTask(int count, int taskId)
     {
     }
 }

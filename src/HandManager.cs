@@ -8,8 +8,8 @@ public partial class HandManager
     /// <summary>
     /// num of the item id go to the player's bag.
     /// </summary>
-    public void GetSomeThing(EquipModel equip, int type, int id, int num, bool show)
+    public void GetSomeThing(EquipModel equip, int type, int id, int count, bool show)
     {
-        PlayerDataManager.instance.ChangeThing(id, num);
+        PlayerDataManager.instance.ChangeThing(id, count);
     }
 }

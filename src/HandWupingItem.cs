@@ -31,9 +31,9 @@ public class HandWupingItem : MonoBehaviour
         this.ChangeSelectBack(select);
     }
 
-    public void AddNewThing(int num)
+    public void AddNewThing(int count)
     {
-        this.storeThisNum = num;
+        this.storeThisNum = count;
         this.ChangeSelectBack(this.selected);
     }
 

@@ -139,13 +139,13 @@ public static class HomeData
         return cell;
     }
 
-    public static void AddLubiaoNum(int num)
+    public static void AddLubiaoNum(int amount)
     {
-        lubiaoNum += num;
+        lubiaoNum += amount;
     }
 
-    public static void AddShanlanNum(int num)
+    public static void AddShanlanNum(int amount)
     {
-        shanlanNum += num;
+        shanlanNum += amount;
     }
 }

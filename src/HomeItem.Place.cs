@@ -63,17 +63,17 @@ public partial class HomeItem
     }
 
     /// <summary>
-    /// Recycles obj: its begin action runs, num of the camp's material (Install) goes to the bag,
-    /// then end runs.
+    /// Recycles obj: its begin action runs, amount of the camp's material (Install) goes to the
+    /// bag, then end runs.
     /// </summary>
-    public static void RecycleItem(Action end, GameObject obj, int num)
+    public static void RecycleItem(Action end, GameObject obj, int amount)
     {
         HomeItem item = obj.GetComponent<HomeItem>();
         if (item.beginAction != null)
         {
             item.beginAction();
         }
-        Singleton<GameDate>.Instance.changeBag(Wuping.Install, num);
+        Singleton<GameDate>.Instance.changeBag(Wuping.Install, amount);
         end();
     }
 }

@@ -287,17 +287,17 @@ public class StoreWupingManager : MonoBehaviour {
     }
 
     //移除自己背包东西-支持穿戴物品的移除-不会删除在使用的东西！
-    private void RemoveHandThing(Wuping wp, int num) {
+    private void RemoveHandThing(Wuping wp, int count) {
         //包类移除
 
         //删除物品背包数据
-        MainsManager.instance.mainSave.handThings[wp.Model] -= num;
+        MainsManager.instance.mainSave.handThings[wp.Model] -= count;
         //判断如果等于0了，就那csv里的wupings也移除了
         if (HandBoardController.instance.handWupings.ContainsKey(wp.Model)) {
             // The entry is dropped once it reaches 0 or below, so the hand list never keeps empty
             // or negative counts. The saved handThings indexer above throws if the model is
             // missing.
-            HandBoardController.instance.handWupings[wp.Model] -= num;
+            HandBoardController.instance.handWupings[wp.Model] -= count;
             if (HandBoardController.instance.handWupings[wp.Model] <= 0) {
                 HandBoardController.instance.handWupings.Remove(wp.Model);
             }

@@ -41,8 +41,8 @@ public class TrapShowItem : MonoBehaviour
             item.distance = Mathf.Min(item.distance, Vector3.Distance(pos.pos, player));
             foreach (var ani in pos.anis)
             {
-                item.animals.TryGetValue(ani.Key, out int num);
-                item.animals[ani.Key] = num + ani.Value;
+                item.animals.TryGetValue(ani.Key, out int count);
+                item.animals[ani.Key] = count + ani.Value;
             }
         }
         distanceText.text = Mathf.RoundToInt(item.distance) + "m";
