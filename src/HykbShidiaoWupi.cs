@@ -69,7 +69,7 @@ public class HykbShidiaoWupi : BaseWupi
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Fires once per instance, for the player only.
-		if (!(collider.tag == "Player") || isFound)
+		if (!(collider.tag == Tags.Player) || isFound)
 		{
 			return;
 		}
@@ -93,9 +93,9 @@ public class HykbShidiaoWupi : BaseWupi
 				ymCtrl.showTanhaoTime = 4f;
 				utils.PlayAudioClip(coin, GlobalVariables.Instance.playerGameObject.transform.localPosition);
 				DialogManage dialogManage = GlobalVariables.Instance.dialogManage;
-				string obj = thingName.ChangeToString_1();
-				string changeToString_ = base.hp.ToString().ChangeToString_1();
-				dialogManage.SetDialogShowIntervalByChatChild("[720d93]探明[-]" + obj + " " + changeToString_ + "[-7632cc]获得[-]" + ChatDialogManage.Instance.expName + "+" + expChange.ToString().ChangeToString_1() + "  [468a24]" + UpLevelManage.Instance.GetItemName(thingId).ChangeToString_1() + "+" + thingNum.ToString().ChangeToString_1() + "[-]", 1.3f);
+				string thingText = thingName.ChangeToString_1();
+				string hpText = base.hp.ToString().ChangeToString_1();
+				dialogManage.SetDialogShowIntervalByChatChild("[720d93]探明[-]" + thingText + " " + hpText + "[-7632cc]获得[-]" + ChatDialogManage.Instance.expName + "+" + expChange.ToString().ChangeToString_1() + "  [468a24]" + UpLevelManage.Instance.GetItemName(thingId).ChangeToString_1() + "+" + thingNum.ToString().ChangeToString_1() + "[-]", 1.3f);
 			}
 			else
 			{
@@ -113,7 +113,7 @@ public class HykbShidiaoWupi : BaseWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		if (collider.tag == "Player")
+		if (collider.tag == Tags.Player)
 		{
 			HideTips();
 		}
@@ -132,14 +132,14 @@ public class HykbShidiaoWupi : BaseWupi
 	private IEnumerator EndEatShidiao()
 	{
 		objAnim.SetBool("end", value: true);
-		float num = 3f;
-		while (num > 0f)
+		float timeLeft = 3f;
+		while (timeLeft > 0f)
 		{
 			yield return new WaitForEndOfFrame();
-			if (num > 0f)
+			if (timeLeft > 0f)
 			{
-				num -= Time.deltaTime;
-				if (num <= 0f)
+				timeLeft -= Time.deltaTime;
+				if (timeLeft <= 0f)
 				{
 					// Uses thingName when the item table returns an empty name for thingId. The
 					// amount comes from obtailItem[0, 2], cast to int for the event.
