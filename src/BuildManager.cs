@@ -82,9 +82,9 @@ public partial class BuildManager : MonoBehaviour
 
 	public void HideAllItems()
 	{
-		foreach (GameObject list in this.Lists())
+		foreach (GameObject panel in this.Lists())
 		{
-			list.SetActive(false);
+			panel.SetActive(false);
 		}
 		this.buildDetail.SetActive(false);
 	}

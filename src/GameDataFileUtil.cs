@@ -19,11 +19,11 @@ public class GameDataFileUtil : MonoBehaviour
 		else
 		{
 			FileStream fileStream = File.Open(src, FileMode.Open);
-			byte[] array = new byte[fileStream.Length];
-			fileStream.Read(array, 0, array.Length);
+			byte[] bytes = new byte[fileStream.Length];
+			fileStream.Read(bytes, 0, bytes.Length);
 			fileStream.Close();
-			string @string = Encoding.Default.GetString(array);
-			result = @string.Split(new char[]
+			string text = Encoding.Default.GetString(bytes);
+			result = text.Split(new char[]
 			{
 				'\n'
 			});

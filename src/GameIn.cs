@@ -36,15 +36,15 @@ public partial class GameIn
     /// </summary>
     public int CheckAllHuluNum()
     {
-        int num = 0;
+        int count = 0;
         foreach (InItemId hulu in hulus)
         {
             if (this.CheckBagHasThisId(hulu))
             {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     public void RemoveAllHulu()

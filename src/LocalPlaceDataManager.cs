@@ -20,7 +20,7 @@ public class LocalPlaceDataManager : MonoBehaviour
     public List<PlaceSave> LoadPlaceData()
     {
         SqliteUtil sqlUtil = PlaceManager.instance.sqlUtil;
-        List<PlaceSave> list = new List<PlaceSave>();
+        List<PlaceSave> saves = new List<PlaceSave>();
         SqliteDataReader reader = sqlUtil.ReadFullTable(PlaceDBSql.tableName);
         while (reader.Read())
         {
@@ -29,10 +29,10 @@ public class LocalPlaceDataManager : MonoBehaviour
             {
                 column.SetValue(placeSave, Convert.ChangeType(reader[column.Name], column.FieldType, CultureInfo.InvariantCulture));
             }
-            list.Add(placeSave);
+            saves.Add(placeSave);
         }
         sqlUtil.CloseReader();
-        return list;
+        return saves;
     }
 
     /// <summary>

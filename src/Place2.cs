@@ -99,32 +99,32 @@ public class Place2 : BasePlace
         // Filled through the indexer, so assigning the same BuildThing twice quietly keeps only
         // the last value. The collection-initializer tables below throw ArgumentException on a
         // repeated key instead.
-        Dictionary<BuildThing, string[]> dictionary = new Dictionary<BuildThing, string[]>();
-        dictionary[BuildThing.TongjingTrap] = new string[] { "286f", "-70f" };
-        dictionary[BuildThing.SoilChameleon] = new string[] { "283f", "-56f" };
-        dictionary[BuildThing.BirdTrap2] = new string[] { "203f", "0f" };
-        dictionary[BuildThing.FishingBoat3] = new string[] { "258f", "0f" };
-        dictionary[BuildThing.BirdTrap] = new string[] { "207f", "0f" };
-        dictionary[BuildThing.BigFlamingoTrap] = new string[] { "294f", "0f" };
-        dictionary[BuildThing.SmallFrogTrap] = new string[] { "257f", "0f" };
-        dictionary[BuildThing.WaterFlowerTrap] = new string[] { "256f", "0f" };
-        dictionary[BuildThing.FishingHutTrap] = new string[] { "235f", "0f" };
-        dictionary[BuildThing.FishingBoat2] = new string[] { "223f", "0f" };
-        dictionary[BuildThing.IceFishingHut] = new string[] { "260f", "0f" };
-        dictionary[BuildThing.StoneFish1] = new string[] { "250f", "0f" };
-        dictionary[BuildThing.StoneShoreFlower] = new string[] { "210f", "0f" };
-        dictionary[BuildThing.StoneSand] = new string[] { "230f", "0f" };
-        dictionary[BuildThing.MapleChameleon] = new string[] { "214f", "-59f" };
-        dictionary[BuildThing.MapleSnakeTrap] = new string[] { "214f", "0f" };
-        dictionary[BuildThing.RabbitTrap] = new string[] { "214f", "-60f" };
-        dictionary[BuildThing.FishingHut] = new string[] { "214f", "0f" };
-        dictionary[BuildThing.ToadTrap] = new string[] { "222f", "0f" };
-        dictionary[BuildThing.FishingBoat] = new string[] { "203f", "0f" };
-        dictionary[BuildThing.IceTrap] = new string[] { "258f", "-70f" };
-        dictionary[BuildThing.SnowRabbitTrap] = new string[] { "290f", "0f" };
-        dictionary[BuildThing.PigeonTrap] = new string[] { "215f", "0f" };
-        dictionary[BuildThing.RainbowTrap] = new string[] { "203f", "0f" };
-        return dictionary;
+        Dictionary<BuildThing, string[]> zones = new Dictionary<BuildThing, string[]>();
+        zones[BuildThing.TongjingTrap] = new string[] { "286f", "-70f" };
+        zones[BuildThing.SoilChameleon] = new string[] { "283f", "-56f" };
+        zones[BuildThing.BirdTrap2] = new string[] { "203f", "0f" };
+        zones[BuildThing.FishingBoat3] = new string[] { "258f", "0f" };
+        zones[BuildThing.BirdTrap] = new string[] { "207f", "0f" };
+        zones[BuildThing.BigFlamingoTrap] = new string[] { "294f", "0f" };
+        zones[BuildThing.SmallFrogTrap] = new string[] { "257f", "0f" };
+        zones[BuildThing.WaterFlowerTrap] = new string[] { "256f", "0f" };
+        zones[BuildThing.FishingHutTrap] = new string[] { "235f", "0f" };
+        zones[BuildThing.FishingBoat2] = new string[] { "223f", "0f" };
+        zones[BuildThing.IceFishingHut] = new string[] { "260f", "0f" };
+        zones[BuildThing.StoneFish1] = new string[] { "250f", "0f" };
+        zones[BuildThing.StoneShoreFlower] = new string[] { "210f", "0f" };
+        zones[BuildThing.StoneSand] = new string[] { "230f", "0f" };
+        zones[BuildThing.MapleChameleon] = new string[] { "214f", "-59f" };
+        zones[BuildThing.MapleSnakeTrap] = new string[] { "214f", "0f" };
+        zones[BuildThing.RabbitTrap] = new string[] { "214f", "-60f" };
+        zones[BuildThing.FishingHut] = new string[] { "214f", "0f" };
+        zones[BuildThing.ToadTrap] = new string[] { "222f", "0f" };
+        zones[BuildThing.FishingBoat] = new string[] { "203f", "0f" };
+        zones[BuildThing.IceTrap] = new string[] { "258f", "-70f" };
+        zones[BuildThing.SnowRabbitTrap] = new string[] { "290f", "0f" };
+        zones[BuildThing.PigeonTrap] = new string[] { "215f", "0f" };
+        zones[BuildThing.RainbowTrap] = new string[] { "203f", "0f" };
+        return zones;
     }
 
     /// <summary>
@@ -186,98 +186,98 @@ public class Place2 : BasePlace
     /// </summary>
     public override Dictionary<BuildThing, Wuping[]> ListTrap2Wuping()
     {
-        Dictionary<BuildThing, Wuping[]> dictionary = new Dictionary<BuildThing, Wuping[]>();
+        Dictionary<BuildThing, Wuping[]> catches = new Dictionary<BuildThing, Wuping[]>();
         // Also filled through the indexer: a repeated trap key overwrites the earlier array
         // without any error.
-        dictionary[BuildThing.BirdTrap2] = new Wuping[]
+        catches[BuildThing.BirdTrap2] = new Wuping[]
         {
             Wuping.Pigeon, Wuping.Flamingo, Wuping.Eagle, Wuping.Newt, Wuping.Coconut
         };
         // FishingBoat3, FishingBoat2 and FishingBoat list the same four creatures. Editing one of
         // these arrays leaves the other two unchanged.
-        dictionary[BuildThing.FishingBoat3] = new Wuping[]
+        catches[BuildThing.FishingBoat3] = new Wuping[]
         {
             Wuping.Shrimp,  Wuping.SmallFish, Wuping.Carp, Wuping.Butterfly
         };
-        dictionary[BuildThing.BirdTrap] = new Wuping[]
+        catches[BuildThing.BirdTrap] = new Wuping[]
         {
             Wuping.Rainbow
         };
-        dictionary[BuildThing.BigFlamingoTrap] = new Wuping[]
+        catches[BuildThing.BigFlamingoTrap] = new Wuping[]
         {
             Wuping.Lizard
         };
-        dictionary[BuildThing.WaterFlowerTrap] = new Wuping[]
+        catches[BuildThing.WaterFlowerTrap] = new Wuping[]
         {
             Wuping.Crab,  Wuping.BigFish
         };
-        dictionary[BuildThing.FishingHutTrap] = new Wuping[]
+        catches[BuildThing.FishingHutTrap] = new Wuping[]
         {
             Wuping.Monkey
         };
-        dictionary[BuildThing.FishingBoat2] = new Wuping[]
+        catches[BuildThing.FishingBoat2] = new Wuping[]
         {
             Wuping.Shrimp,  Wuping.SmallFish, Wuping.Carp, Wuping.Butterfly
         };
-        dictionary[BuildThing.IceFishingHut] = new Wuping[]
+        catches[BuildThing.IceFishingHut] = new Wuping[]
         {
             Wuping.Firefly,  Wuping.Rainbow
         };
-        dictionary[BuildThing.StoneFish1] = new Wuping[]
+        catches[BuildThing.StoneFish1] = new Wuping[]
         {
             Wuping.FreshBird, Wuping.Swallow
         };
-        dictionary[BuildThing.StoneShoreFlower] = new Wuping[]
+        catches[BuildThing.StoneShoreFlower] = new Wuping[]
         {
             Wuping.CoolFeeling, Wuping.Emu
         };
-        dictionary[BuildThing.StoneSand] = new Wuping[]
+        catches[BuildThing.StoneSand] = new Wuping[]
         {
             Wuping.FreshBird,Wuping.Swallow
         };
-        dictionary[BuildThing.MapleChameleon] = new Wuping[]
+        catches[BuildThing.MapleChameleon] = new Wuping[]
         {
             Wuping.MapleChameleon
         };
-        dictionary[BuildThing.MapleSnakeTrap] = new Wuping[]
+        catches[BuildThing.MapleSnakeTrap] = new Wuping[]
         {
             Wuping.Honey, Wuping.Snake
         };
-        dictionary[BuildThing.RabbitTrap] = new Wuping[]
+        catches[BuildThing.RabbitTrap] = new Wuping[]
         {
             Wuping.Rabbit
         };
-        dictionary[BuildThing.FishingHut] = new Wuping[]
+        catches[BuildThing.FishingHut] = new Wuping[]
         {
             Wuping.FreshBird,Wuping.Swallow
         };
-        dictionary[BuildThing.ToadTrap] = new Wuping[]
+        catches[BuildThing.ToadTrap] = new Wuping[]
         {
             Wuping.GoldFish,Wuping.Toad
         };
-        dictionary[BuildThing.TongjingTrap] = new Wuping[]
+        catches[BuildThing.TongjingTrap] = new Wuping[]
         {
             Wuping.Chameleon
         };
-        dictionary[BuildThing.FishingBoat] = new Wuping[]
+        catches[BuildThing.FishingBoat] = new Wuping[]
         {
             Wuping.Shrimp,Wuping.SmallFish, Wuping.Carp, Wuping.Butterfly
         };
-        dictionary[BuildThing.SnowRabbitTrap] = new Wuping[]
+        catches[BuildThing.SnowRabbitTrap] = new Wuping[]
         {
             Wuping.Rabbit, Wuping.Wolf
         };
         // PigeonTrap holds MapleChameleon here. In Place3, the same trap holds the five birds
         // instead.
-        dictionary[BuildThing.PigeonTrap] = new Wuping[]
+        catches[BuildThing.PigeonTrap] = new Wuping[]
         {
             Wuping.MapleChameleon
         };
-        dictionary[BuildThing.RainbowTrap] = new Wuping[]
+        catches[BuildThing.RainbowTrap] = new Wuping[]
         {
             Wuping.Rainbow,Wuping.Firefly
         };
-        return dictionary;
+        return catches;
     }
 
     /// <summary>
