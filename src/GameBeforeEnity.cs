@@ -11,25 +11,25 @@ public class GameBeforeEnity : MonoBehaviour
 	}
 
 	/// <summary>
-	/// m is the phase: 0 fades out, 1 waits, 2 moves to 3, and 3 fades back in until the object is
+	/// The phase: 0 fades out, 1 waits, 2 moves to 3, and 3 fades back in until the object is
 	/// destroyed.
 	/// </summary>
 	private void Update()
 	{
 		// totalTime counts down; once it is out, the wait (1) moves on to 2.
-		if (this.m != 2 && this.totalTime > 0f)
+		if (this.phase != 2 && this.totalTime > 0f)
 		{
 			this.totalTime -= Time.deltaTime;
 		}
-		else if (this.m == 1)
+		else if (this.phase == 1)
 		{
-			this.m = 2;
+			this.phase = 2;
 		}
-		else if (this.m == 2)
+		else if (this.phase == 2)
 		{
-			this.m = 3;
+			this.phase = 3;
 		}
-		if (this.m == 0)
+		if (this.phase == 0)
 		{
 			for (int i = 0; i < this.childImages.Length; i++)
 			{
@@ -39,11 +39,11 @@ public class GameBeforeEnity : MonoBehaviour
 				}
 				else
 				{
-					this.n++;
-					// n counts children already invisible each frame, so it keeps growing; the
-					// test against the image count alone ends phase 0 once enough have been
-					// counted.
-					this.m = ((this.n >= this.childImages.Length) ? 1 : 0);
+					this.doneCount++;
+					// doneCount counts children already invisible each frame, so it keeps
+					// growing; the test against the image count alone ends phase 0 once enough
+					// have been counted.
+					this.phase = ((this.doneCount >= this.childImages.Length) ? 1 : 0);
 				}
 			}
 			for (int j = 0; j < this.childTexts.Length; j++)
@@ -54,12 +54,12 @@ public class GameBeforeEnity : MonoBehaviour
 				}
 				else
 				{
-					this.n++;
-					this.m = ((this.n >= this.childImages.Length) ? 1 : 0);
+					this.doneCount++;
+					this.phase = ((this.doneCount >= this.childImages.Length) ? 1 : 0);
 				}
 			}
 		}
-		else if (this.m == 3)
+		else if (this.phase == 3)
 		{
 			for (int k = 0; k < this.childImages.Length; k++)
 			{
@@ -69,7 +69,7 @@ public class GameBeforeEnity : MonoBehaviour
 				}
 				else
 				{
-					this.n++;
+					this.doneCount++;
 				}
 			}
 			for (int l = 0; l < this.childTexts.Length; l++)
@@ -80,12 +80,12 @@ public class GameBeforeEnity : MonoBehaviour
 				}
 				else
 				{
-					this.n++;
+					this.doneCount++;
 				}
 			}
-			// n keeps counting from phase 0, so the doubled child total is reached after fully
-			// opaque children are counted again.
-			if (this.n >= (this.childImages.Length + this.childTexts.Length) * 2)
+			// doneCount keeps counting from phase 0, so the doubled child total is reached after
+			// fully opaque children are counted again.
+			if (this.doneCount >= (this.childImages.Length + this.childTexts.Length) * 2)
 			{
 				UIManagerDown2.instance.SetChangeAllEnd();
 				this.EndMengban();
@@ -104,7 +104,7 @@ public class GameBeforeEnity : MonoBehaviour
 
 	private Text[] childTexts;
 
-	private int m;
+	private int phase;
 
-	private int n;
+	private int doneCount;
 }
