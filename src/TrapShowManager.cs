@@ -97,9 +97,9 @@ public class TrapShowManager : MonoBehaviour
 		}
 	}
 
-	public void AddAnimal(Wuping bt, Vector3 p, Dictionary<Wuping, int> anis)
+	public void AddAnimal(Wuping trap, Vector3 pos, Dictionary<Wuping, int> anis)
 	{
-		if (bt.isTrap <= 0)
+		if (trap.isTrap <= 0)
 		{
 			return;
 		}
@@ -107,18 +107,18 @@ public class TrapShowManager : MonoBehaviour
 		// one.
 		for (int i = 0; i < this.traps.Count; i++)
 		{
-			if (this.traps[i].trapType == bt)
+			if (this.traps[i].trapType == trap)
 			{
-				this.traps[i].posAndNum.Add(new TrapShowing.TrapShowPosAndNum(p, anis));
+				this.traps[i].posAndNum.Add(new TrapShowing.TrapShowPosAndNum(pos, anis));
 				return;
 			}
 		}
-		TrapShowing trapShowing = new TrapShowing(bt);
+		TrapShowing trapShowing = new TrapShowing(trap);
 		this.traps.Add(trapShowing);
-		trapShowing.posAndNum.Add(new TrapShowing.TrapShowPosAndNum(p, anis));
+		trapShowing.posAndNum.Add(new TrapShowing.TrapShowPosAndNum(pos, anis));
 	}
 
-	public void AddAnimalStay(BuildThing bt, Vector3 p, Dictionary<Wuping, int> anis)
+	public void AddAnimalStay(BuildThing bt, Vector3 pos, Dictionary<Wuping, int> anis)
 	{
 		if (bt.type != BuildThingType.ProverbyTrap)
 		{
@@ -129,6 +129,6 @@ public class TrapShowManager : MonoBehaviour
 		{
 			return;
 		}
-		this.AddAnimal(logicWuping, p, anis);
+		this.AddAnimal(logicWuping, pos, anis);
 	}
 }
