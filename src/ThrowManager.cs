@@ -99,27 +99,23 @@ public class ThrowManager : MonoBehaviour
 			{
 				for (int j = 0; j < this.bloods.Length; j++)
 				{
-					Transform transform = this.bloods[j].transform;
-					Vector3 eulerAngles = transform.eulerAngles;
-					float x = eulerAngles.x;
-					float y = eulerAngles.y;
-					float z = eulerAngles.z;
-					double d = (double)((float)z);
-					float num = 1.2f;
-					// With num = 1.2, num2 = 1.2 * sqrt(2) ≈ 1.697 and acos(num / num2) is 45
+					Transform blood = this.bloods[j].transform;
+					double angle = (double)blood.eulerAngles.z;
+					float side = 1.2f;
+					// With side = 1.2, step = 1.2 * sqrt(2) ≈ 1.697 and acos(side / step) is 45
 					// degrees, so each frame moves the sprite about 1.7 units at its own z angle
 					// minus 45 degrees.
-					float num2 = (float)Math.Sqrt(num * num + num * num);
-					double num3 = d - Math.Acos((double)(num / num2)) * 57.295780181884766;
-					float num4 = (float)Math.PI;
-					double num5 = Math.Cos(num3 / 180.0 * (double)num4) * (double)num2;
-					double num6 = -Math.Sin(num3 / 180.0 * (double)num4) * (double)num2;
-					Color color2 = this.bloods[j].color;
+					float step = (float)Math.Sqrt(side * side + side * side);
+					double moveAngle = angle - Math.Acos((double)(side / step)) * 57.295780181884766;
+					float pi = (float)Math.PI;
+					double dx = Math.Cos(moveAngle / 180.0 * (double)pi) * (double)step;
+					double dy = -Math.Sin(moveAngle / 180.0 * (double)pi) * (double)step;
+					Color color = this.bloods[j].color;
 					// Alpha rises by 0.28 per frame during the drift; Unity clamps sprite colour
 					// on display, so several frames saturate it.
-					color2.a += 0.28f;
-					this.bloods[j].color = color2;
-					transform.position += new Vector3((float)num5, (float)num6, 0f);
+					color.a += 0.28f;
+					this.bloods[j].color = color;
+					blood.position += new Vector3((float)dx, (float)dy, 0f);
 				}
 			}
 		}
@@ -134,30 +130,25 @@ public class ThrowManager : MonoBehaviour
 			}
 			else if (this.showMissTime > 0.2f)
 			{
-				SpriteRenderer component = this.missObj.GetComponent<SpriteRenderer>();
-				Color color3 = component.color;
-				color3.a -= 0.025f;
-				component.color = color3;
+				SpriteRenderer missSprite = this.missObj.GetComponent<SpriteRenderer>();
+				Color color = missSprite.color;
+				color.a -= 0.025f;
+				missSprite.color = color;
 			}
 			else
 			{
-				Transform transform2 = this.missObj;
-				Vector3 eulerAngles2 = transform2.eulerAngles;
-				float x2 = eulerAngles2.x;
-				float y2 = eulerAngles2.y;
-				float z2 = eulerAngles2.z;
-				double d2 = (double)((float)z2);
-				float num7 = 1.2f;
-				float num8 = (float)Math.Sqrt(num7 * num7 + num7 * num7);
-				double num9 = d2 - Math.Acos((double)(num7 / num8)) * 57.295780181884766;
-				float num10 = (float)Math.PI;
-				double num11 = Math.Cos(num9 / 180.0 * (double)num10) * (double)num8;
-				double num12 = -Math.Sin(num9 / 180.0 * (double)num10) * (double)num8;
-				SpriteRenderer component2 = this.missObj.GetComponent<SpriteRenderer>();
-				Color color4 = component2.color;
-				color4.a += 0.08f;
-				component2.color = color4;
-				transform2.position += new Vector3((float)num11, (float)num12, 0f);
+				double angle = (double)this.missObj.eulerAngles.z;
+				float side = 1.2f;
+				float step = (float)Math.Sqrt(side * side + side * side);
+				double moveAngle = angle - Math.Acos((double)(side / step)) * 57.295780181884766;
+				float pi = (float)Math.PI;
+				double dx = Math.Cos(moveAngle / 180.0 * (double)pi) * (double)step;
+				double dy = -Math.Sin(moveAngle / 180.0 * (double)pi) * (double)step;
+				SpriteRenderer missSprite = this.missObj.GetComponent<SpriteRenderer>();
+				Color color = missSprite.color;
+				color.a += 0.08f;
+				missSprite.color = color;
+				this.missObj.position += new Vector3((float)dx, (float)dy, 0f);
 			}
 		}
 		// A bloodBoxTime of zero or less means no bar is showing; ShowAnimalBloodBox sets it to
@@ -204,79 +195,73 @@ public class ThrowManager : MonoBehaviour
 	/// </summary>
 	public void ShowStone(Vector3 pos, bool inWater)
 	{
-		Transform[] array = this.stones;
-		array[0].gameObject.SetActive(true);
-		array[0].position = pos + new Vector3(0f, 20f, 0f);
-		float num = 0.9f;
-		float num2 = 20f;
-		float num3 = 0f;
-		float num4 = 0f;
+		this.stones[0].gameObject.SetActive(true);
+		this.stones[0].position = pos + new Vector3(0f, 20f, 0f);
+		float duration = 0.9f;
+		float rise = 20f;
+		float driftX = 0f;
 		if (inWater)
 		{
-			num3 = -20f;
-			num4 = 20f;
+			driftX = 20f;
 			if (Damon.isLeft)
 			{
-				num3 = 20f;
-				num4 = -20f;
+				driftX = -20f;
 			}
-			num = 1.7f;
+			duration = 1.7f;
 		}
-		TweenPosition tweenPosition = TweenPosition.Begin(array[0].gameObject, num);
+		TweenPosition tweenPosition = TweenPosition.Begin(this.stones[0].gameObject, duration);
 		tweenPosition.from = pos + new Vector3(0f, 20f, 0f);
-		tweenPosition.to = pos + new Vector3(num4, num2, 0f);
-		TweenPosition tweenPosition2 = TweenPosition.Begin(array[1].gameObject, num);
+		tweenPosition.to = pos + new Vector3(driftX, rise, 0f);
+		TweenPosition tweenPosition2 = TweenPosition.Begin(this.stones[1].gameObject, duration);
 		tweenPosition2.from = pos + new Vector3(0f, 20f, 0f);
-		tweenPosition2.to = pos + new Vector3(num4 * 0.7f, num2 * 0f, 0f);
-		TweenRotation tweenRotation = TweenRotation.Begin(array[0].gameObject, num);
+		tweenPosition2.to = pos + new Vector3(driftX * 0.7f, rise * 0f, 0f);
+		TweenRotation tweenRotation = TweenRotation.Begin(this.stones[0].gameObject, duration);
 		tweenRotation.from = new Vector3(0f, 0f, 0f);
 		tweenRotation.to = new Vector3(0f, 0f, 100f);
-		TweenRotation tweenRotation2 = TweenRotation.Begin(array[1].gameObject, num);
+		TweenRotation tweenRotation2 = TweenRotation.Begin(this.stones[1].gameObject, duration);
 		tweenRotation2.from = new Vector3(0f, 0f, 0f);
 		tweenRotation2.to = new Vector3(0f, 0f, -90f);
 		// The second stone is placed after its tweens begin, so its start point matches
 		// tweenPosition2.from.
-		array[1].gameObject.SetActive(true);
-		array[1].position = pos + new Vector3(0f, 20f, 0f);
+		this.stones[1].gameObject.SetActive(true);
+		this.stones[1].position = pos + new Vector3(0f, 20f, 0f);
 	}
 
 	public void ShowZuzi(Vector3 pos, bool isRight, bool inWater, GameObject target)
 	{
-		Transform[] array = this.zuzis;
-		Transform transform = array[0];
-		Transform transform2 = array[1];
-		transform.gameObject.SetActive(true);
+		Transform first = this.zuzis[0];
+		Transform second = this.zuzis[1];
+		first.gameObject.SetActive(true);
 		if (target != null)
 		{
 			// A live target anchors the first piece 25 units to its side; otherwise pos is used.
 			// Needs at least two entries in zuzis.
-			transform.position = target.transform.position + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+			first.position = target.transform.position + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
 		}
 		else
 		{
-			transform.position = pos + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+			first.position = pos + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
 		}
-		transform2.gameObject.SetActive(true);
-		transform2.position = pos;
+		second.gameObject.SetActive(true);
+		second.position = pos;
 	}
 
 	public void ShowArrow(Vector3 pos, bool isRight, bool inWater, GameObject target)
 	{
-		Transform[] array = this.arrows;
-		Transform transform = array[0];
-		Transform transform2 = array[1];
-		transform.gameObject.SetActive(true);
+		Transform first = this.arrows[0];
+		Transform second = this.arrows[1];
+		first.gameObject.SetActive(true);
 		if (target != null)
 		{
 			// Same placement as ShowZuzi, for the arrows pair.
-			transform.position = target.transform.position + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+			first.position = target.transform.position + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
 		}
 		else
 		{
-			transform.position = pos + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
+			first.position = pos + new Vector3((!isRight) ? -25f : 25f, 0f, 0f);
 		}
-		transform2.gameObject.SetActive(true);
-		transform2.position = pos;
+		second.gameObject.SetActive(true);
+		second.position = pos;
 	}
 
 	public void ShowWaterSlash(Vector3 pos)
@@ -308,12 +293,12 @@ public class ThrowManager : MonoBehaviour
 	{
 		this.showMiss = true;
 		this.showMissTime = 0f;
-		SpriteRenderer component = this.missObj.GetComponent<SpriteRenderer>();
-		Color color = component.color;
+		SpriteRenderer missSprite = this.missObj.GetComponent<SpriteRenderer>();
+		Color color = missSprite.color;
 		// Alpha starts above 1 so the sprite stays fully visible for a few fade-out frames before
 		// dropping below 1.
 		color.a = 2f;
-		component.color = color;
+		missSprite.color = color;
 		this.missObj.gameObject.SetActive(true);
 		this.missObj.position = pos + new Vector3(0f, 50f, 0f);
 	}
