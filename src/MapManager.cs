@@ -50,22 +50,20 @@ public partial class MapManager : MonoBehaviour
 			BarriorWupi money = AreaManager.instance.currentArea.FindMoneyInArea();
 			if (money != null)
 			{
-				Vector3 position = money.transform.position;
 				// The money position gets the "0FFF" tag, which skips the findDistance search and
 				// keys its own icon slot.
-				this.BuildNewItemShowIcon("0FFF", position, 3, this.yingdiSprite);
+				this.BuildNewItemShowIcon("0FFF", money.transform.position, 3, this.yingdiSprite);
 			}
 			LubiaoWupi lubiao = AreaManager.instance.currentArea.FindLubiaoInArea();
 			if (lubiao != null)
 			{
-				Vector3 position2 = lubiao.transform.position;
 				this.BuildLubiaoShowIcon(string.Concat(new object[]
 				{
 					"LubiaoMap",
 					lubiao.tag,
 					"_",
 					lubiao.lubiaoId
-				}), position2, 5);
+				}), lubiao.transform.position, 5);
 			}
 			if (SaveManager.playerPrefs.GetBool("useGuideMap", false))
 			{
@@ -73,58 +71,56 @@ public partial class MapManager : MonoBehaviour
 				{
 					// Looks up a fixed child path under nearestArea; if "ATN" is absent, this Find
 					// returns null and the next line throws.
-					Transform transform = AreaManager.instance.nearestArea.transform.Find("anquangwuceshi (1)/guidemessages/ATN");
-					Transform transform2 = transform.Find("message (1)");
-					if (transform2 == null)
+					Transform guideNode = AreaManager.instance.nearestArea.transform.Find("anquangwuceshi (1)/guidemessages/ATN");
+					Transform message = guideNode.Find("message (1)");
+					if (message == null)
 					{
-						transform2 = transform.transform.Find("message");
+						message = guideNode.transform.Find("message");
 					}
-					if (transform2 != null)
+					if (message != null)
 					{
-						Vector3 position3 = transform2.transform.position;
-						this.BuildNewItemShowIcon("guideThing_" + transform.name, position3, 3, null);
+						this.BuildNewItemShowIcon("guideThing_" + guideNode.name, message.transform.position, 3, null);
 					}
 				}
 				if (GuideManager.instance.IsActivePassType("1318GETB"))
 				{
-					Transform transform3 = AreaManager.instance.nearestArea.transform.Find("anquangwuceshi (1)/guidemessages/BTN");
-					Transform transform4 = transform3.Find("message (1)");
-					if (transform4 == null)
+					Transform guideNode = AreaManager.instance.nearestArea.transform.Find("anquangwuceshi (1)/guidemessages/BTN");
+					Transform message = guideNode.Find("message (1)");
+					if (message == null)
 					{
-						transform4 = transform3.transform.Find("message");
+						message = guideNode.transform.Find("message");
 					}
-					if (transform4 != null)
+					if (message != null)
 					{
-						Vector3 position4 = transform4.transform.position;
-						this.BuildNewItemShowIcon("guideThing_" + transform3.name, position4, 3, null);
+						this.BuildNewItemShowIcon("guideThing_" + guideNode.name, message.transform.position, 3, null);
 					}
 				}
 				List<Wuping> myWuping = new List<Wuping>(Singleton<GameDate>.Instance.Bags.Keys);
-				HashSet<string> hashSet = new HashSet<string>();
+				HashSet<string> shownNames = new HashSet<string>();
 				for (int i = 0; i < myWuping.Count; i++)
 				{
 					if (myWuping[i].wuping.type != 3)
 					{
-						MapWupingData mapWupingDataByName = GameDataManager.instance.GetMapWupingDataByName(myWuping[i].wuping.name);
-						if (!(mapWupingDataByName.tag == "game_ama"))
+						MapWupingData mapData = GameDataManager.instance.GetMapWupingDataByName(myWuping[i].wuping.name);
+						if (!(mapData.tag == "game_ama"))
 						{
 							// A "game_win" item also marks "game" as the next area tag, and this
 							// happens even for duplicates.
-							if (mapWupingDataByName.tag == "game_win")
+							if (mapData.tag == "game_win")
 							{
 								AreaListManager.instance.SetNextAreaTag("game");
-								if (hashSet.Contains("游戏机"))
+								if (shownNames.Contains("游戏机"))
 								{
 									continue;
 								}
-								hashSet.Add("游戏机");
+								shownNames.Add("游戏机");
 							}
-							else if (hashSet.Contains(mapWupingDataByName.name))
+							else if (shownNames.Contains(mapData.name))
 							{
 								continue;
 							}
-							hashSet.Add(mapWupingDataByName.name);
-							this.BuildNewItemShowIcon(mapWupingDataByName.name, mapWupingDataByName.pos, 10, mapWupingDataByName.forImage);
+							shownNames.Add(mapData.name);
+							this.BuildNewItemShowIcon(mapData.name, mapData.pos, 10, mapData.forImage);
 						}
 					}
 				}
@@ -151,19 +147,19 @@ public partial class MapManager : MonoBehaviour
 				while (enumerator.MoveNext())
 				{
 					string key = enumerator.Current;
-					Wuping myAnimalByKey = GameDataManager.instance.GetMyAnimalByKey(key);
+					Wuping animal = GameDataManager.instance.GetMyAnimalByKey(key);
 					// Animals in a broken letterThing area are not drawn; an animal is drawn only
 					// while its findDistance object is active.
-					if (!AreaListManager.instance.HasBreak(myAnimalByKey.letterThing))
+					if (!AreaListManager.instance.HasBreak(animal.letterThing))
 					{
-						AnimalMap animalMap = myAnimalByKey.wuping.itemObject.GetComponent<AnimalMap>();
+						AnimalMap animalMap = animal.wuping.itemObject.GetComponent<AnimalMap>();
 						if (animalMap == null)
 						{
-							animalMap = myAnimalByKey.wuping.itemObject.GetComponentInChildren<AnimalMap>();
+							animalMap = animal.wuping.itemObject.GetComponentInChildren<AnimalMap>();
 						}
 						if (animalMap.findDistance.activeSelf)
 						{
-							this.BuildNewItemShowIcon(myAnimalByKey.letterThing + "_" + myAnimalByKey.id, animalMap.findDistance.transform.position, 9, null);
+							this.BuildNewItemShowIcon(animal.letterThing + "_" + animal.id, animalMap.findDistance.transform.position, 9, null);
 						}
 					}
 				}
@@ -173,8 +169,7 @@ public partial class MapManager : MonoBehaviour
 		}
 		if (GameDataManager.instance.questData.currentQuestTag == "quest1080")
 		{
-			Vector3 position5 = AreaManager.instance.nearestArea.transform.Find("bath").transform.position;
-			this.BuildNewItemShowIcon("TixingMap10801_ba", position5, 3, null);
+			this.BuildNewItemShowIcon("TixingMap10801_ba", AreaManager.instance.nearestArea.transform.Find("bath").transform.position, 3, null);
 		}
 	}
 
@@ -184,7 +179,7 @@ public partial class MapManager : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 vector = wp.wuping.transform.position;
+		Vector3 pos = wp.wuping.transform.position;
 		if (!SaveManager.playerPrefs.GetBool("useGuideMap", false))
 		{
 			// Without the guide map the icon goes to the world find object rather than the item
@@ -199,7 +194,7 @@ public partial class MapManager : MonoBehaviour
 			{
 				return;
 			}
-			vector = findObject.transform.position;
+			pos = findObject.transform.position;
 		}
 		// letterThing "2" never gets a found-item icon, even after the position lookup above.
 		if (wp.letterThing == "2")
@@ -213,7 +208,7 @@ public partial class MapManager : MonoBehaviour
 		// Built under the "<letterThing>" icon slot because the key is the text before the first
 		// underscore.
 		string tag = wp.letterThing + "_" + wp.id + "myFind";
-		this.BuildNewItemShowIcon(tag, vector, 3, null);
+		this.BuildNewItemShowIcon(tag, pos, 3, null);
 	}
 
 	public void BuildNewItemShowIcon(string tag, Vector3 pos, int type, Sprite sp)
@@ -224,35 +219,35 @@ public partial class MapManager : MonoBehaviour
 		this.flushTime = 1f;
 		// Icons are grouped by the tag prefix before the first '_'; a prefix missing from icons
 		// throws KeyNotFoundException.
-		Transform transform = this.icons[tag.Split(new char[]
+		Transform slot = this.icons[tag.Split(new char[]
 		{
 			'_'
 		})[0]].transform;
 		// An icon of that tag already in the slot is moved, with the map offset added below.
-		for (int i = 0; i < transform.childCount; i++)
+		for (int i = 0; i < slot.childCount; i++)
 		{
-			BackGroundTag component = transform.GetChild(i).GetComponent<BackGroundTag>();
-			if (component != null && component.tag == tag)
+			BackGroundTag iconTag = slot.GetChild(i).GetComponent<BackGroundTag>();
+			if (iconTag != null && iconTag.tag == tag)
 			{
-				transform.GetChild(i).GetComponent<ItemShowIcon>().FlushPosition(pos + ProjectData.mapPositionInLocal);
+				slot.GetChild(i).GetComponent<ItemShowIcon>().FlushPosition(pos + ProjectData.mapPositionInLocal);
 				return;
 			}
 		}
-		GameObject gameObject = new GameObject();
-		gameObject.name = "point";
-		Image onlyImage = gameObject.AddComponent<Image>();
+		GameObject icon = new GameObject();
+		icon.name = "point";
+		Image onlyImage = icon.AddComponent<Image>();
 		// Adds the map offset to turn a world position into a minimap-local one.
 		pos += ProjectData.mapPositionInLocal;
-		ItemShowIcon itemShowIcon = gameObject.AddComponent<ItemShowIcon>();
+		ItemShowIcon itemShowIcon = icon.AddComponent<ItemShowIcon>();
 		itemShowIcon.FlushPosition(pos);
 		itemShowIcon.SetOnlyImage(onlyImage, sp);
-		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
+		BackGroundTag backGroundTag = icon.AddComponent<BackGroundTag>();
 		backGroundTag.tag = tag;
-		gameObject.transform.SetParent(this.icons[tag.Split(new char[]
+		icon.transform.SetParent(this.icons[tag.Split(new char[]
 		{
 			'_'
 		})[0]].transform);
-		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+		icon.transform.localScale = new Vector3(1f, 1f, 1f);
 	}
 
 	public void ShowYingdiDistance(string tag)
@@ -261,16 +256,16 @@ public partial class MapManager : MonoBehaviour
 		{
 			return;
 		}
-		GameObject gameObject = GameObject.Find(tag);
-		if (gameObject != null)
+		GameObject target = GameObject.Find(tag);
+		if (target != null)
 		{
-			Transform[] componentsInChildren = gameObject.GetComponentsInChildren<Transform>(true);
-			for (int i = 0; i < componentsInChildren.Length; i++)
+			Transform[] children = target.GetComponentsInChildren<Transform>(true);
+			for (int i = 0; i < children.Length; i++)
 			{
-				Transform transform = componentsInChildren[i];
-				if (transform.name == "findDistance")
+				Transform child = children[i];
+				if (child.name == "findDistance")
 				{
-					transform.gameObject.SetActive(true);
+					child.gameObject.SetActive(true);
 					break;
 				}
 			}
@@ -287,13 +282,13 @@ public partial class MapManager : MonoBehaviour
 		{
 			return;
 		}
-		Transform transform = this.icons[key].transform;
-		for (int i = 0; i < transform.childCount; i++)
+		Transform slot = this.icons[key].transform;
+		for (int i = 0; i < slot.childCount; i++)
 		{
-			BackGroundTag component = transform.GetChild(i).GetComponent<BackGroundTag>();
-			if (component != null && component.tag == tag)
+			BackGroundTag iconTag = slot.GetChild(i).GetComponent<BackGroundTag>();
+			if (iconTag != null && iconTag.tag == tag)
 			{
-				UnityEngine.Object.Destroy(transform.GetChild(i).gameObject);
+				UnityEngine.Object.Destroy(slot.GetChild(i).gameObject);
 			}
 		}
 	}
@@ -313,13 +308,13 @@ public partial class MapManager : MonoBehaviour
 			child.gameObject.SetActive(true);
 			this.myPosIcon.transform.GetChild(0).gameObject.SetActive(false);
 		}
-		ItemShowIcon component = child.GetComponent<ItemShowIcon>();
-		if (this.playerPosition.x > component.rectPos.transform.localPosition.x)
+		ItemShowIcon icon = child.GetComponent<ItemShowIcon>();
+		if (this.playerPosition.x > icon.rectPos.transform.localPosition.x)
 		{
-			component.arrow.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
+			icon.arrow.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
 			return;
 		}
-		component.arrow.transform.rotation = Quaternion.Euler(0f, 0f, -90f);
+		icon.arrow.transform.rotation = Quaternion.Euler(0f, 0f, -90f);
 	}
 
 	public void SetLittleMapShow()
@@ -328,16 +323,16 @@ public partial class MapManager : MonoBehaviour
 		// at least that many children.
 		for (int i = 0; i < this.icons.Values.Count; i++)
 		{
-			Transform transform = this.itemParent.GetChild(i);
-			for (int j = 0; j < transform.childCount; j++)
+			Transform slot = this.itemParent.GetChild(i);
+			for (int j = 0; j < slot.childCount; j++)
 			{
-				Image component = transform.GetChild(j).GetComponent<Image>();
-				if (!(component == null))
+				Image image = slot.GetChild(j).GetComponent<Image>();
+				if (!(image == null))
 				{
-					ItemShowIcon component2 = transform.GetChild(j).GetComponent<ItemShowIcon>();
-					if (!(component2 == null))
+					ItemShowIcon icon = slot.GetChild(j).GetComponent<ItemShowIcon>();
+					if (!(icon == null))
 					{
-						component2.SetLittleMapIcon(component, true);
+						icon.SetLittleMapIcon(image, true);
 					}
 				}
 			}
@@ -351,8 +346,8 @@ public partial class MapManager : MonoBehaviour
 
 	public void SetAnimalMap(string homeTag, Wuping animal, Vector3 pos)
 	{
-		AnimalMap component = animal.wuping.itemObject.GetComponent<AnimalMap>();
-		string circleRange = component.circleRange;
+		AnimalMap animalMap = animal.wuping.itemObject.GetComponent<AnimalMap>();
+		string circleRange = animalMap.circleRange;
 		string wupingName = animal.wuping.name;
 		if (circleRange != "-1")
 		{
@@ -364,8 +359,7 @@ public partial class MapManager : MonoBehaviour
 				wupingName = wupingName + "_" + wupingId;
 			}
 		}
-		AnimalMap value = new AnimalMap(homeTag, wupingName, pos, circleRange);
-		this.animalList[wupingName] = value;
+		this.animalList[wupingName] = new AnimalMap(homeTag, wupingName, pos, circleRange);
 	}
 
 	public void RemoveAnimalMap(string homeTag)
@@ -385,20 +379,20 @@ public partial class MapManager : MonoBehaviour
 
 	public void BuildYingdiShowIcon(string tag, Vector3 pos, int type)
 	{
-		GameObject gameObject = new GameObject();
-		gameObject.name = "point";
-		Image onlyImage = gameObject.AddComponent<Image>();
+		GameObject icon = new GameObject();
+		icon.name = "point";
+		Image onlyImage = icon.AddComponent<Image>();
 		pos += ProjectData.mapPositionInLocal;
-		ItemShowIcon itemShowIcon = gameObject.AddComponent<ItemShowIcon>();
+		ItemShowIcon itemShowIcon = icon.AddComponent<ItemShowIcon>();
 		itemShowIcon.FlushPosition(pos);
 		itemShowIcon.SetOnlyImage(onlyImage, this.yingdiSprite);
-		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
+		BackGroundTag backGroundTag = icon.AddComponent<BackGroundTag>();
 		backGroundTag.tag = tag;
-		gameObject.transform.SetParent(this.icons[tag.Split(new char[]
+		icon.transform.SetParent(this.icons[tag.Split(new char[]
 		{
 			'_'
 		})[0]].transform);
-		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+		icon.transform.localScale = new Vector3(1f, 1f, 1f);
 	}
 
 	public void BuildLubiaoShowIcon(string tag, Vector3 pos, int type)
@@ -411,18 +405,18 @@ public partial class MapManager : MonoBehaviour
 				return;
 			}
 		}
-		GameObject gameObject = new GameObject();
-		gameObject.name = "point";
-		Image onlyImage = gameObject.AddComponent<Image>();
+		GameObject icon = new GameObject();
+		icon.name = "point";
+		Image onlyImage = icon.AddComponent<Image>();
 		pos += ProjectData.mapPositionInLocal;
-		ItemShowIcon itemShowIcon = gameObject.AddComponent<ItemShowIcon>();
+		ItemShowIcon itemShowIcon = icon.AddComponent<ItemShowIcon>();
 		itemShowIcon.FlushPosition(pos);
 		itemShowIcon.SetOnlyImage(onlyImage, this.lubiaoSprite);
-		BackGroundTag backGroundTag = gameObject.AddComponent<BackGroundTag>();
+		BackGroundTag backGroundTag = icon.AddComponent<BackGroundTag>();
 		backGroundTag.tag = tag;
 		// Signposts always go under the "0FFF" slot.
-		gameObject.transform.SetParent(this.icons["0FFF"].transform);
-		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+		icon.transform.SetParent(this.icons["0FFF"].transform);
+		icon.transform.localScale = new Vector3(1f, 1f, 1f);
 	}
 
 	public static MapManager instance;
