@@ -14,7 +14,7 @@ public partial class CameraMove : MonoBehaviour
 	private void FixedUpdate()
 	{
 		// Camera and player are compared only in x/y; the camera keeps its own z throughout.
-		Vector3 b = new Vector3(this.player.localPosition.x, this.player.localPosition.y, 0f) - new Vector3(base.transform.localPosition.x, base.transform.localPosition.y, 0f);
+		Vector3 gap = new Vector3(this.player.localPosition.x, this.player.localPosition.y, 0f) - new Vector3(base.transform.localPosition.x, base.transform.localPosition.y, 0f);
 		// shakeY climbs once toward shakeYMax, fast (0.15 per step) until within 0.25 of it, then
 		// slowly (0.02), and latches shakeUp when it arrives.
 		if (!this.shakeUp)
@@ -33,22 +33,22 @@ public partial class CameraMove : MonoBehaviour
 				this.shakeUp = true;
 			}
 		}
-		b += new Vector3(0f, this.shakeY, 0f);
+		gap += new Vector3(0f, this.shakeY, 0f);
 		// The camera moves a fraction of the gap each physics step, so it eases toward the player
 		// rather than snapping.
-		base.transform.localPosition += b * Time.deltaTime * this.speed;
+		base.transform.localPosition += gap * Time.deltaTime * this.speed;
 		// Hard clamp: the camera never lags more than 1.25 units from the player in x, whatever
 		// the easing leaves.
 		if (Mathf.Abs(base.transform.localPosition.x - this.player.localPosition.x) > 1.25f)
 		{
-			float num = 1.25f * Math.Sign(base.transform.localPosition.x - this.player.localPosition.x);
-			base.transform.localPosition = new Vector3(this.player.localPosition.x + num, base.transform.localPosition.y, base.transform.localPosition.z);
+			float lagX = 1.25f * Math.Sign(base.transform.localPosition.x - this.player.localPosition.x);
+			base.transform.localPosition = new Vector3(this.player.localPosition.x + lagX, base.transform.localPosition.y, base.transform.localPosition.z);
 		}
 		// Same clamp in y, with a tighter 1-unit limit.
 		if (Mathf.Abs(base.transform.localPosition.y - this.player.localPosition.y) > 1f)
 		{
-			float num2 = 1f * Math.Sign(base.transform.localPosition.y - this.player.localPosition.y);
-			base.transform.localPosition = new Vector3(base.transform.localPosition.x, this.player.localPosition.y + num2, base.transform.localPosition.z);
+			float lagY = 1f * Math.Sign(base.transform.localPosition.y - this.player.localPosition.y);
+			base.transform.localPosition = new Vector3(base.transform.localPosition.x, this.player.localPosition.y + lagY, base.transform.localPosition.z);
 		}
 	}
 

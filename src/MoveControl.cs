@@ -55,39 +55,39 @@ public partial class MoveControl : MonoBehaviour, IPointerDownHandler, IEventSys
 
 	private void PcMove()
 	{
-		Vector2 vector = Vector2.zero;
+		Vector2 move = Vector2.zero;
 		if (this.isDown)
 		{
 			// The scale depends on moveSpeed and screen height against 720 px.
-			vector = new Vector2(this.movePos.x / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)));
+			move = new Vector2(this.movePos.x / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)));
 		}
 		else if (Input.GetKey(KeyCode.A))
 		{
 			// Horizontal key speed (336.5) is larger than vertical (209.5), both scaled by
 			// joystick reach.
-			vector += new Vector2(-336.5f / this.iconFar, 0f);
+			move += new Vector2(-336.5f / this.iconFar, 0f);
 			this.SetIconMove();
 		}
 		else if (Input.GetKey(KeyCode.D))
 		{
-			vector += new Vector2(336.5f / this.iconFar, 0f);
+			move += new Vector2(336.5f / this.iconFar, 0f);
 			this.SetIconMove();
 		}
 		else if (Input.GetKey(KeyCode.W))
 		{
-			vector += new Vector2(0f, 209.5f / this.iconFar);
+			move += new Vector2(0f, 209.5f / this.iconFar);
 			this.SetIconMove();
 		}
 		else if (Input.GetKey(KeyCode.S))
 		{
-			vector += new Vector2(0f, -209.5f / this.iconFar);
+			move += new Vector2(0f, -209.5f / this.iconFar);
 			this.SetIconMove();
 		}
 		else
 		{
-			// With no input, num is positive while the pointer is within reach of the center.
-			float num = (this.iconFar - (Input.mousePosition - (Vector3)this.centerPressPointer).magnitude) * 1f / this.iconFar;
-			this.basePointer.localPosition = ((num > 0f) ? Vector2.zero : (Vector2.zero + this.movePos * (-1f)));
+			// With no input, reachLeft is positive while the pointer is within reach of the center.
+			float reachLeft = (this.iconFar - (Input.mousePosition - (Vector3)this.centerPressPointer).magnitude) * 1f / this.iconFar;
+			this.basePointer.localPosition = ((reachLeft > 0f) ? Vector2.zero : (Vector2.zero + this.movePos * (-1f)));
 			this.movePointer.localPosition = this.centerPressPointer;
 			SceneManager.instance.player.GetComponent<PeoplePlayer>().SetMoveAndFaceYScale(Vector3.zero, 1f);
 			this.movePos = Vector3.zero;
@@ -95,17 +95,17 @@ public partial class MoveControl : MonoBehaviour, IPointerDownHandler, IEventSys
 		}
 		// Runs after the idle branch too, so the player gets a move call every step, zero when
 		// idle.
-		SceneManager.instance.player.GetComponent<PeoplePlayer>().SetMoveAndFaceYScale(vector, 1f);
+		SceneManager.instance.player.GetComponent<PeoplePlayer>().SetMoveAndFaceYScale(move, 1f);
 	}
 
 	private void PhoneMove()
 	{
-		Vector2 vector = Vector2.zero;
+		Vector2 move = Vector2.zero;
 		if (this.isDown)
 		{
-			vector = new Vector2(this.movePos.x / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)));
+			move = new Vector2(this.movePos.x / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)), this.movePos.y / (this.iconFar / this.moveSpeed * ((float)Screen.height / 720f)));
 		}
-		SceneManager.instance.player.GetComponent<PeoplePlayer>().SetMoveAndFaceYScale(vector, 1f);
+		SceneManager.instance.player.GetComponent<PeoplePlayer>().SetMoveAndFaceYScale(move, 1f);
 	}
 
 	public void OnDrag(PointerEventData eventData)

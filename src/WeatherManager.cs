@@ -148,23 +148,23 @@ public class WeatherManager : MonoBehaviour
 
 	private bool YoumingInSnowZone()
 	{
-		Vector3 position = Damon.instance.transform.position;
-		Vector3 position2 = this.snowObj.transform.position;
+		Vector3 playerPos = Damon.instance.transform.position;
+		Vector3 snowPos = this.snowObj.transform.position;
 		// Counts as in the snow zone only in the level scene, within 300 units vertically and 450
 		// horizontally of snowObj, and not past the area limits.
-		if (Math.Abs(position.y - position2.y) > 300f)
+		if (Math.Abs(playerPos.y - snowPos.y) > 300f)
 		{
 			return false;
 		}
-		if (Damon.instance.isOnJishi && position.x > -700f)
+		if (Damon.instance.isOnJishi && playerPos.x > -700f)
 		{
 			return false;
 		}
-		if (Damon.instance.isOnKuangshan && position.x > 600f)
+		if (Damon.instance.isOnKuangshan && playerPos.x > 600f)
 		{
 			return false;
 		}
-		if (Damon.instance.isOnSname && position.x > 1600f)
+		if (Damon.instance.isOnSname && playerPos.x > 1600f)
 		{
 			return false;
 		}
@@ -172,7 +172,7 @@ public class WeatherManager : MonoBehaviour
 		{
 			return false;
 		}
-		if (Math.Abs(position.x - position2.x) < 450f)
+		if (Math.Abs(playerPos.x - snowPos.x) < 450f)
 		{
 			return true;
 		}
