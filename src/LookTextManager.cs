@@ -34,11 +34,11 @@ public partial class LookTextManager : MonoBehaviour
 		}
 		if (this.mouseTran != null)
 		{
-			Vector2 vector;
+			Vector2 localPoint;
 			// Follows the tracked transform each frame by converting its screen position into
 			// canvas-local space; the bubble sits 50 units below it.
-			RectTransformUtility.ScreenPointToLocalPointInRectangle(NewMain.instance.canvF.GetComponent<RectTransform>(), this.mouseTran.position, ProjectData.camera2d, out vector);
-			this.rect.localPosition = new Vector3(vector.x, vector.y - 50f, 0f);
+			RectTransformUtility.ScreenPointToLocalPointInRectangle(NewMain.instance.canvF.GetComponent<RectTransform>(), this.mouseTran.position, ProjectData.camera2d, out localPoint);
+			this.rect.localPosition = new Vector3(localPoint.x, localPoint.y - 50f, 0f);
 		}
 	}
 

@@ -43,20 +43,20 @@ public partial class LookWhereManager : MonoBehaviour
 
 	public void OpenTip()
 	{
-		bool flag = EncounterManager.instance.IsPlayingEncounter();
+		bool playingEncounter = EncounterManager.instance.IsPlayingEncounter();
 		if (this.tipBox.activeSelf)
 		{
 			return;
 		}
-		if (flag)
+		if (playingEncounter)
 		{
 			return;
 		}
 		this.tipBox.SetActive(true);
 		this.tipOpen = true;
 		List<Wuping> myWuping = new List<Wuping>(Singleton<GameDate>.Instance.Bags.Keys);
-		HashSet<string> hashSet = new HashSet<string>();
-		int num = 0;
+		HashSet<string> listedNames = new HashSet<string>();
+		int foundCount = 0;
 		// Destroy takes effect at the end of the frame, so indexing the children while removing
 		// them is stable here.
 		for (int i = 0; i < this.itemParent.childCount; i++)
@@ -67,33 +67,33 @@ public partial class LookWhereManager : MonoBehaviour
 		{
 			if (myWuping[j].wuping.type != 3)
 			{
-				MapWupingData mapWupingDataByName = GameDataManager.instance.GetMapWupingDataByName(myWuping[j].wuping.name);
-				if (!(mapWupingDataByName.tag == "game_ama"))
+				MapWupingData mapData = GameDataManager.instance.GetMapWupingDataByName(myWuping[j].wuping.name);
+				if (!(mapData.tag == "game_ama"))
 				{
 					// Every "game_win" item counts as one shared entry, and "game_ama" items are
 					// never listed; other names are listed once each.
-					if (mapWupingDataByName.tag == "game_win")
+					if (mapData.tag == "game_win")
 					{
-						if (hashSet.Contains("游戏机"))
+						if (listedNames.Contains("游戏机"))
 						{
 							continue;
 						}
-						hashSet.Add("游戏机");
+						listedNames.Add("游戏机");
 					}
-					else if (hashSet.Contains(mapWupingDataByName.name))
+					else if (listedNames.Contains(mapData.name))
 					{
 						continue;
 					}
-					hashSet.Add(mapWupingDataByName.name);
-					GameObject gameObject = Object.Instantiate<GameObject>((GameObject)Resources.Load("prefab/uiprefab/" + NewMain.instance.lvList[ProjectData.languageType] + "/ShowFind"), this.itemParent);
-					gameObject.transform.GetComponent<ShowFind>().texts.text = mapWupingDataByName.name;
-					num++;
+					listedNames.Add(mapData.name);
+					GameObject row = Object.Instantiate<GameObject>((GameObject)Resources.Load("prefab/uiprefab/" + NewMain.instance.lvList[ProjectData.languageType] + "/ShowFind"), this.itemParent);
+					row.transform.GetComponent<ShowFind>().texts.text = mapData.name;
+					foundCount++;
 				}
 			}
 		}
-		Text component = this.itemParent.GetComponent<Text>();
+		Text countText = this.itemParent.GetComponent<Text>();
 		// Reports the number of distinct entries, so duplicates and skipped items are not counted.
-		component.text = ProjectD.Get("你已经找到：") + num.ToString();
+		countText.text = ProjectD.Get("你已经找到：") + foundCount.ToString();
 		// Blocks CloseTip for about half a second, so the same input that opened the tip cannot
 		// close it.
 		this.frozenTime = 0.51f;
