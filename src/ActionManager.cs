@@ -179,8 +179,8 @@ public class ActionManager : MonoBehaviour
     public void ReCountHuobaCailiao()
     {
         // Every voter registered on item 10134 recounts its materials.
-        Wuping wupingById = WupingManager.instance.GetWupingById(10134);
-        var enumerator = wupingById.huobaBukkVoters.GetEnumerator();
+        Wuping fireBox = WupingManager.instance.GetWupingById(10134);
+        var enumerator = fireBox.huobaBukkVoters.GetEnumerator();
         while (enumerator.MoveNext())
         {
             KeyValuePair<int, Wuping> keyValuePair = enumerator.Current;
@@ -206,9 +206,8 @@ public class ActionManager : MonoBehaviour
         if (DBManager.instance.GetNewFireNum() < 10)
         {
             GuideManager.instance.ShowActionForAward(5010, 0);
-            DateTime now = DateTime.Now;
-            long num = now.Ticks;
-            PlayerPrefs.SetString("newfireTime", num.ToString());
+            long ticks = DateTime.Now.Ticks;
+            PlayerPrefs.SetString("newfireTime", ticks.ToString());
         }
         else
         {
@@ -237,10 +236,9 @@ public class ActionManager : MonoBehaviour
     public void FastPlay()
     {
         this.fastPlayCancelBtn.SetActive(false);
-        DateTime now = DateTime.Now;
-        long num = now.Ticks;
+        long ticks = DateTime.Now.Ticks;
         // The start tick of fast play is stored so that elapsed time can be measured later.
-        PlayerPrefs.SetString("speedFishStartTime", num.ToString());
+        PlayerPrefs.SetString("speedFishStartTime", ticks.ToString());
         // Reports -1 as the action argument.
         GuideManager.instance.ShowActionForAward(5012, -1);
     }

@@ -7,14 +7,14 @@ public class CailiaoItem : MonoBehaviour
 	/// Shows owned/needed for the first of wp.ids, or wp.id when ids is empty. It is white when
 	/// enough is owned and amber when short.
 	/// </summary>
-	public void SetCailiaoEnable(Wuping wp, int num)
+	public void SetCailiaoEnable(Wuping wp, int needNum)
 	{
 		this.cailiaoImage.gameObject.SetActive(true);
 		this.cailiaoImage.sprite = SpriteCache.Instance.LoadIconSprite(wp.icon);
-		int ids = (wp.ids == null || wp.ids.Length <= 0) ? wp.id : wp.ids[0];
-		this.totalNum = PlayerDataManager.instance.hasBuildWuping(ids);
-		this.currentNum = num;
-		this.cailiaoNum.text = this.totalNum + "/" + num;
+		int id = (wp.ids == null || wp.ids.Length <= 0) ? wp.id : wp.ids[0];
+		this.totalNum = PlayerDataManager.instance.hasBuildWuping(id);
+		this.currentNum = needNum;
+		this.cailiaoNum.text = this.totalNum + "/" + needNum;
 		if (this.totalNum >= this.currentNum)
 		{
 			this.cailiaoNum.color = new Color(1f, 1f, 1f);

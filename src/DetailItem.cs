@@ -54,7 +54,7 @@ public class DetailItem : MonoBehaviour
 		}
 	}
 
-	public void SetDetailGetEnable(Wuping wp, int num)
+	public void SetDetailGetEnable(Wuping wp, int count)
 	{
 		this.detailImage.gameObject.SetActive(true);
 		this.detailImage.sprite = SpriteCache.Instance.LoadIconSprite(wp.icon);
@@ -62,7 +62,7 @@ public class DetailItem : MonoBehaviour
 		this.detailText.text = string.Concat(new object[]
 		{
 			"+",
-			num,
+			count,
 			" ",
 			LanguagesManager.Instance.GetValueByKey(wp.desc)
 		});
@@ -70,21 +70,21 @@ public class DetailItem : MonoBehaviour
 		this.addCailiao = true;
 	}
 
-	public void SetDetailLoseEnable(Wuping wp, int num)
+	public void SetDetailLoseEnable(Wuping wp, int count)
 	{
 		this.detailImage.gameObject.SetActive(true);
 		this.detailImage.sprite = SpriteCache.Instance.LoadIconSprite(wp.icon);
 		this.detailText.rectTransform.localPosition = Vector3.zero;
-		this.detailText.text = "-" + num + " " + LanguagesManager.Instance.GetValueByKey(wp.desc);
+		this.detailText.text = "-" + count + " " + LanguagesManager.Instance.GetValueByKey(wp.desc);
 		this.showTime = 1.5f;
 	}
 
-	public void SetDetailCostEnable(Wuping wp, int num)
+	public void SetDetailCostEnable(Wuping wp, int count)
 	{
 		this.detailImage.gameObject.SetActive(true);
 		this.detailImage.sprite = SpriteCache.Instance.LoadIconSprite(wp.icon);
 		this.detailText.rectTransform.localPosition = Vector3.zero;
-		this.detailText.text = "-" + num + " " + LanguagesManager.Instance.GetValueByKey(wp.desc);
+		this.detailText.text = "-" + count + " " + LanguagesManager.Instance.GetValueByKey(wp.desc);
 		this.showTime = 1.5f;
 		this.costCailiao = true;
 	}

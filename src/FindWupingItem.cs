@@ -6,18 +6,18 @@ public class FindWupingItem : MonoBehaviour
 	public void SetActive(Wuping wp)
 	{
 		this.icon.sprite = SpriteCache.Instance.LoadIconSprite(wp.icon);
-		int num;
+		int id;
 		if (wp.ids != null && wp.ids.Length > 0)
 		{
-			num = wp.ids[0];
+			id = wp.ids[0];
 		}
 		else
 		{
-			num = wp.id;
+			id = wp.id;
 		}
 		this.twp = wp;
 		// Always shows a needed count of 1, e.g. "0 /1".
-		this.tip.text = PlayerDataManager.instance.hasBuildWuping(num) + " /" + 1;
+		this.tip.text = PlayerDataManager.instance.hasBuildWuping(id) + " /" + 1;
 		base.gameObject.SetActive(true);
 	}
 

@@ -4,14 +4,15 @@
 public partial class PlayerDataManager
 {
     /// <summary>
-    /// Adds num of the item (takes it for a negative num); an item at 0 or less leaves the bag.
+    /// Adds amount of the item (takes it for a negative amount); an item at 0 or less leaves the
+    /// bag.
     /// </summary>
-    public void ChangeThing(int id, int num)
+    public void ChangeThing(int id, int amount)
     {
-        int now = this.hasBuildWuping(id) + num;
+        int now = this.hasBuildWuping(id) + amount;
         // The level's items (the storage list's rows) are those that came to the bag.
         Wuping wp;
-        if (num > 0 && WupingManager.instance.dicWupings.TryGetValue(id, out wp))
+        if (amount > 0 && WupingManager.instance.dicWupings.TryGetValue(id, out wp))
         {
             WupingManager.instance.currentWupings[wp] = now;
         }

@@ -15,8 +15,8 @@ public partial class PlayerDataManager
     /// </summary>
     public int hasBuildWuping(int id)
     {
-        int num;
-        return this.handThings.TryGetValue(id, out num) ? num : 0;
+        int count;
+        return this.handThings.TryGetValue(id, out count) ? count : 0;
     }
 
     public void removeTaskEnable(TaskType type)
