@@ -204,10 +204,10 @@ public class DituManager : MonoBehaviour
         }
         DiTuIconManager.instance.SpecialMap();
         // Find returns null when no object is named people_0, and GetComponent would then throw.
-        HeadPosManager pm1 = GameObject.Find("people_0").GetComponent<HeadPosManager>();
+        HeadPosManager head = GameObject.Find("people_0").GetComponent<HeadPosManager>();
         // Moves the map by minus the player's head position, plus a 4 unit upward offset, so the
         // player sits near the centre.
-        GetComponent<RectTransform>().localPosition = new Vector3(-pm1.curX, -pm1.curY + 4f);
+        GetComponent<RectTransform>().localPosition = new Vector3(-head.curX, -head.curY + 4f);
     }
 
     Vector2 V3ToV2(Vector3 pos) {

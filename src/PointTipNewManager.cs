@@ -50,9 +50,9 @@ public class PointTipNewManager : MonoBehaviour
             }
             else
             {
-                Color color2 = image.color;
-                color2.a -= alphaSpeed;
-                image.color = color2;
+                Color color = image.color;
+                color.a -= alphaSpeed;
+                image.color = color;
                 if (image.color.a <= 0f)
                 {
                     alphaUp = true;

@@ -5,8 +5,8 @@ public class TextMeshRender : MonoBehaviour
 	private void Awake()
 	{
 		// Cached at Awake from the MeshRenderer on the same object.
-		this.pr = base.GetComponent<MeshRenderer>();
+		this.meshRenderer = base.GetComponent<MeshRenderer>();
 	}
 
-	private MeshRenderer pr;
+	private MeshRenderer meshRenderer;
 }

@@ -41,9 +41,9 @@ public class TinengChangeManager : MonoBehaviour
 		// Iterates backwards so RemoveAt does not skip the next entry.
 		for (int i = this.tinengList.Count - 1; i >= 0; i--)
 		{
-			TinengChangeEnity tinengChangeEnity = this.tinengList[i];
-			tinengChangeEnity.Update();
-			if (tinengChangeEnity.isRelease)
+			TinengChangeEnity change = this.tinengList[i];
+			change.Update();
+			if (change.isRelease)
 			{
 				this.tinengList.RemoveAt(i);
 			}
@@ -60,7 +60,7 @@ public class TinengChangeManager : MonoBehaviour
 		{
 			return false;
 		}
-		TinengChangeItem item = change.Produce(this.mouseTran);
+		change.Produce(this.mouseTran);
 		this.tinengList.Add(change);
 		// Whether the popup was produced is judged by change.pos; the entity is queued either way.
 		return change.pos != null;
@@ -73,15 +73,15 @@ public class TinengChangeManager : MonoBehaviour
 
 	public void SetTinengChange(TinengChange type, float num)
 	{
-		float num2 = 0f;
+		float xieLv = 0f;
 		if (TinengManager.instance != null)
 		{
-			num2 = TinengManager.instance.GetXieLv();
+			xieLv = TinengManager.instance.GetXieLv();
 		}
 		// Only positive changes produce a popup; zero and negative amounts are ignored.
 		if (num > 0f)
 		{
-			if (this.ProduceItem(new TinengChangeEnity(type, num, num2, new Vector3(0f, 30f, 0f))))
+			if (this.ProduceItem(new TinengChangeEnity(type, num, xieLv, new Vector3(0f, 30f, 0f))))
 			{
 				this.showTime = 1.5f;
 			}
