@@ -474,7 +474,7 @@ public class ExitManager : MonoBehaviour
         if (!CheckPjSaveStatus())
         {
             //不能保存
-            MusicFadeOut.instance.BackToMenuScene(SceneMap.instance.menusdfsdfsfesfd);
+            MusicFadeOut.instance.BackToMenuScene(SceneMap.instance.menuScene);
             return;
         }
         saving = true;
@@ -497,7 +497,7 @@ public class ExitManager : MonoBehaviour
         
         yield return new WaitForSeconds(2.5f);
         
-        MusicFadeOut.instance.BackToMenuScene(SceneMap.instance.menusdfsdfsfesfd);
+        MusicFadeOut.instance.BackToMenuScene(SceneMap.instance.menuScene);
     }
 
     public void WillDieCantSave()

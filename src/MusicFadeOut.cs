@@ -23,7 +23,7 @@ public class MusicFadeOut : MonoBehaviour
     /// </summary>
     public void BackDesk()
     {
-        this.BackToMenuScene(SceneMap.instance.menusdfsdfsfesfd);
+        this.BackToMenuScene(SceneMap.instance.menuScene);
     }
 
     /// <summary>

@@ -8,5 +8,5 @@ public class SceneMap
     /// <summary>
     /// The home menu's scene.
     /// </summary>
-    public string menusdfsdfsfesfd = "home";
+    public string menuScene = "home";
 }
