@@ -1,4 +1,4 @@
-using ValdaVio.Api;
+using AnyThinkAds.Api;
 
 /// <summary>
 /// The TopOn network's rewarded video, made with the game's network number (1 plays TopOn).

@@ -1,5 +1,5 @@
 using System;
-using ValdaVio.Api;
+using AnyThinkAds.Api;
 using UnityEngine;
 
 public partial class MaroonedTopOnAds : BaseAds

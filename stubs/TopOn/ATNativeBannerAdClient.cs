@@ -1,10 +1,10 @@
 // Stand-in for the native (iOS) half of the TopOn SDK's native banner client, whose C# half is
-// src/ValdaVio/iOS/ATNativeBannerAdClient.cs: a banner loads at once and reports it; shown, it
+// src/AnyThinkAds/iOS/ATNativeBannerAdClient.cs: a banner loads at once and reports it; shown, it
 // prints where it would stand and reports its impression.
 using System;
 using System.Collections.Generic;
 
-namespace ValdaVio.iOS
+namespace AnyThinkAds.iOS
 {
     public partial class ATNativeBannerAdClient
     {

@@ -1,10 +1,10 @@
-// Stand-in for the TopOn ads SDK's API (ValdaVio.Api): a rewarded video loads at once and reports
+// Stand-in for the TopOn ads SDK's API (AnyThinkAds.Api): a rewarded video loads at once and reports
 // it; shown, it plays to its end at once and reports its start, the reward, its end and its close.
 // The network refills a shown placement at once.
 using System;
 using System.Collections.Generic;
 
-namespace ValdaVio.Api
+namespace AnyThinkAds.Api
 {
     public class ATAdEventArgs : EventArgs
     {

@@ -1,6 +1,6 @@
-// Stand-in for the TopOn ads SDK's client interfaces (ValdaVio.Common), which the SDK's platform
+// Stand-in for the TopOn ads SDK's client interfaces (AnyThinkAds.Common), which the SDK's platform
 // clients implement; the scripts call none of their members through them.
-namespace ValdaVio.Common
+namespace AnyThinkAds.Common
 {
     public interface IATDownloadClient
     {

@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ValdaVio.Api;
-using ValdaVio.Common;
+using AnyThinkAds.Api;
+using AnyThinkAds.Common;
 
-namespace ValdaVio.iOS
+namespace AnyThinkAds.iOS
 {
 	public partial class ATNativeBannerAdClient : IATNativeBannerAdClient, IATNativeAdEvents, IHCommonEvents {
 #region ioscallback

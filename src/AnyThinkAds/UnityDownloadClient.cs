@@ -1,7 +1,7 @@
-using ValdaVio.Api;
-using ValdaVio.Common;
+using AnyThinkAds.Api;
+using AnyThinkAds.Common;
 
-namespace ValdaVio
+namespace AnyThinkAds
 {
 	/// <summary>
 	/// Implements IATDownloadClient with no download behavior behind it.
