@@ -98,8 +98,8 @@ public class SelectManager : MonoBehaviour
                 // storys holds the star state: 0 none, 1 some, 2 all. It also indexes onSprites,
                 // so onSprites needs at least three entries, and any value outside 0..2 shows no
                 // star object and will overrun a three-entry array.
-                int num = DBManager.instance.storys[sceneItem.level];
-                switch (num)
+                int stars = DBManager.instance.storys[sceneItem.level];
+                switch (stars)
                 {
                     case 0:
                         sceneItem.noStarObj.SetActive(true);
@@ -111,7 +111,7 @@ public class SelectManager : MonoBehaviour
                         sceneItem.allStarObj.SetActive(true);
                         break;
                 }
-                LightUtils.SetSprite(sceneItem.goBtn, sceneItem.onSprites[num]);
+                LightUtils.SetSprite(sceneItem.goBtn, sceneItem.onSprites[stars]);
             }
         }
     }
@@ -127,22 +127,19 @@ public class SelectManager : MonoBehaviour
         this.childPlayMin = 20;
         // Reset on every call, so a block from an earlier call never carries over.
         this.childCantDeepPlay = false;
-        string @string = PlayerPrefs.GetString("setting_childMode", "0");
-        if (@string == "1")
+        string childMode = PlayerPrefs.GetString("setting_childMode", "0");
+        if (childMode == "1")
         {
-            string string2 = PlayerPrefs.GetString("setting_childModeTimeBet", "30");
-            this.childModeTimeBet = float.Parse(string2);
-            string string3 = PlayerPrefs.GetString("setting_childModePlayMin", "20");
-            this.childPlayMin = int.Parse(string3);
-            string string4 = PlayerPrefs.GetString("childLastTime", "0");
-            long num = long.Parse(string4);
-            if (num > 0L)
+            this.childModeTimeBet = float.Parse(PlayerPrefs.GetString("setting_childModeTimeBet", "30"));
+            this.childPlayMin = int.Parse(PlayerPrefs.GetString("setting_childModePlayMin", "20"));
+            long childLastTime = long.Parse(PlayerPrefs.GetString("childLastTime", "0"));
+            if (childLastTime > 0L)
             {
                 // Ticks are 100 ns, so dividing by 10,000,000 gives seconds. Example: 20 play
                 // minutes is 1,200 seconds, so a start 600 s ago is still inside the window.
-                long num2 = (DateTime.Now.Ticks - num) / 10000000L;
-                long num3 = (long)this.childPlayMin * 60L;
-                if (num2 < num3)
+                long playedSeconds = (DateTime.Now.Ticks - childLastTime) / 10000000L;
+                long playSeconds = (long)this.childPlayMin * 60L;
+                if (playedSeconds < playSeconds)
                 {
                     this.childCantDeepPlay = true;
                     if (PlayerPrefs.GetString("setting_childModeTimeBetYet", "0") == "2")
@@ -152,27 +149,26 @@ public class SelectManager : MonoBehaviour
                 }
                 else if (!this.childCantDeepPlay && PlayerPrefs.GetString("setting_childModeTimeBetYet", "0") == "2")
                 {
-                    GameObject gameObject = new GameObject("LeaveHomeEvent");
-                    gameObject.AddComponent<LeaveHomeEvent>();
-                    gameObject.transform.SetParent(base.transform);
+                    GameObject leaveHomeEvent = new GameObject("LeaveHomeEvent");
+                    leaveHomeEvent.AddComponent<LeaveHomeEvent>();
+                    leaveHomeEvent.transform.SetParent(base.transform);
                 }
             }
-            else if (num == -1L)
+            else if (childLastTime == -1L)
             {
                 this.childCantDeepPlay = true;
             }
-            string string5 = PlayerPrefs.GetString("childDeepPlayLastTime", "0");
-            long num4 = long.Parse(string5);
-            if (num4 > 0L)
+            long deepPlayLastTime = long.Parse(PlayerPrefs.GetString("childDeepPlayLastTime", "0"));
+            if (deepPlayLastTime > 0L)
             {
                 // The rest length is read again, so the value parsed above is overwritten here
                 // with the same setting.
                 this.childModeTimeBet = float.Parse(PlayerPrefs.GetString("setting_childModeTimeBet", "30"));
-                long num5 = (DateTime.Now.Ticks - num4) / 10000000L;
+                long restedSeconds = (DateTime.Now.Ticks - deepPlayLastTime) / 10000000L;
                 // Minutes become seconds. Example: 30 minutes gives 1,800 seconds of required
                 // rest.
-                long num6 = (long)(this.childModeTimeBet * 60f);
-                if (num5 < num6)
+                long restSeconds = (long)(this.childModeTimeBet * 60f);
+                if (restedSeconds < restSeconds)
                 {
                     this.childCantDeepPlay = true;
                 }
