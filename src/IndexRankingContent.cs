@@ -86,22 +86,22 @@ public class IndexRankingContent : MonoBehaviour
 		}
 		int level = rankingInfo.Level;
 		int scene = rankingInfo.Scene;
-		string text;
+		string mapName;
 		// Scene 0 is one map and 1 another. Any other value, negative ones included, falls through
 		// to the third label.
 		if (scene == 0)
 		{
-			text = Utils.GetStringByKey(StrTable.D_map_Day_Pingyuan, "");
+			mapName = Utils.GetStringByKey(StrTable.D_map_Day_Pingyuan, "");
 		}
 		else if (scene != 1)
 		{
-			text = Utils.GetStringByKey(StrTable.D_map_Day_Ningjing, "");
+			mapName = Utils.GetStringByKey(StrTable.D_map_Day_Ningjing, "");
 		}
 		else
 		{
-			text = Utils.GetStringByKey(StrTable.D_map_Day_Shamo, "");
+			mapName = Utils.GetStringByKey(StrTable.D_map_Day_Shamo, "");
 		}
-		this.nameText.text = this.nameText.text.Replace("%replace%", text);
+		this.nameText.text = this.nameText.text.Replace("%replace%", mapName);
 		this.dayText.text = rankingInfo.LiveDay.ToString();
 		this.scoreText.text = rankingInfo.Score.ToString();
 		this.selfRanking = rankingInfo;
@@ -127,32 +127,32 @@ public class IndexRankingContent : MonoBehaviour
 			return;
 		}
 		this.hasWaitLoad = true;
-		int num = (int)(this.rankingText.preferredWidth + 10f);
-		this.rankingBox.sizeDelta = new Vector2((float)num, this.rankingBox.sizeDelta.y);
-		num = (int)(this.nameText.preferredWidth + 10f);
-		int num2 = (int)((float)num + 20f + this.dayText.preferredWidth + 10f);
-		this.dayBox.sizeDelta = new Vector2((float)num2, this.dayBox.sizeDelta.y);
-		num2 = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
+		int textWidth = (int)(this.rankingText.preferredWidth + 10f);
+		this.rankingBox.sizeDelta = new Vector2((float)textWidth, this.rankingBox.sizeDelta.y);
+		textWidth = (int)(this.nameText.preferredWidth + 10f);
+		int boxWidth = (int)((float)textWidth + 20f + this.dayText.preferredWidth + 10f);
+		this.dayBox.sizeDelta = new Vector2((float)boxWidth, this.dayBox.sizeDelta.y);
+		boxWidth = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
 		// The score box is at least 60 wide. For example, level 3 gives (3-1)*130+10 = 270 when
 		// the text is narrower than that.
-		num2 = Mathf.Max(new int[]
+		boxWidth = Mathf.Max(new int[]
 		{
 			60,
-			num2,
+			boxWidth,
 			(int)((float)(level - 1) * 130f + 10f)
 		});
-		this.scoreBox.sizeDelta = new Vector2((float)num2, this.scoreBox.sizeDelta.y);
+		this.scoreBox.sizeDelta = new Vector2((float)boxWidth, this.scoreBox.sizeDelta.y);
 		base.StartCoroutine(this.LazyLoadBox());
 	}
 
 	private IEnumerator LazyLoadBox()
 	{
 		float widthFinal = ((RectTransform)base.transform).rect.width;
-		// Mathf.Min caps the score share at 170, so num is the row width minus at most 170, and
-		// the rank box takes that remainder.
-		float num = ((RectTransform)base.transform).rect.width - Mathf.Min(170f, (float)((int)(this.scoreBox.sizeDelta.x + 170f)));
-		widthFinal -= num;
-		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + num);
+		// Mathf.Min caps the score share at 170, so rankExtra is the row width minus at most 170,
+		// and the rank box takes that remainder.
+		float rankExtra = ((RectTransform)base.transform).rect.width - Mathf.Min(170f, (float)((int)(this.scoreBox.sizeDelta.x + 170f)));
+		widthFinal -= rankExtra;
+		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + rankExtra);
 		// The day box is scaled by the same ratio that brings the score box down to widthFinal.
 		// The score box is still at its old width here, so this has to run before line 89.
 		this.dayBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.dayBox.sizeDelta.x * widthFinal / this.scoreBox.sizeDelta.x);

@@ -40,25 +40,25 @@ public class IndexRankingDetail : MonoBehaviour
 		{
 			this.sceneNameText.text = Utils.GetStringByKey(StrTable.D_map_Day_Shamo, "");
 		}
-		int num = (int)(this.rankingText.preferredWidth + 10f);
-		this.rankingBox.sizeDelta = new Vector2((float)num, this.rankingBox.sizeDelta.y);
-		num = (int)(this.nameText.preferredWidth + 10f);
-		int num2 = (int)((float)num + 20f + this.dayText.preferredWidth + 10f);
-		this.dayBox.sizeDelta = new Vector2((float)num2, this.dayBox.sizeDelta.y);
-		num2 = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
+		int textWidth = (int)(this.rankingText.preferredWidth + 10f);
+		this.rankingBox.sizeDelta = new Vector2((float)textWidth, this.rankingBox.sizeDelta.y);
+		textWidth = (int)(this.nameText.preferredWidth + 10f);
+		int boxWidth = (int)((float)textWidth + 20f + this.dayText.preferredWidth + 10f);
+		this.dayBox.sizeDelta = new Vector2((float)boxWidth, this.dayBox.sizeDelta.y);
+		boxWidth = (int)(this.scoreText.preferredWidth + 20f + 20f + 30f);
 		int level = rankingInfo.Level;
 		if (level <= 0)
 		{
 			level = 10;
 			this.scoreText.text = "- - - - ";
 		}
-		num2 = Mathf.Max(new int[]
+		boxWidth = Mathf.Max(new int[]
 		{
 			60,
-			num2,
+			boxWidth,
 			(int)((float)(level - 1) * 130f + 10f)
 		});
-		this.scoreBox.sizeDelta = new Vector2((float)num2, this.scoreBox.sizeDelta.y);
+		this.scoreBox.sizeDelta = new Vector2((float)boxWidth, this.scoreBox.sizeDelta.y);
 		// The chart and medals are set before the layout coroutine starts.
 		this.InitWangzhuangTu(rankingInfo);
 		base.StartCoroutine(this.LazyLoadBox());
@@ -81,9 +81,9 @@ public class IndexRankingDetail : MonoBehaviour
 		float widthFinal = this.frontObj.GetComponent<RectTransform>().rect.width - 40f;
 		// The score share is capped at 170 of the front panel's width, and the rest goes to the
 		// rank box.
-		float num = this.frontObj.GetComponent<RectTransform>().rect.width - Mathf.Min(170f, (float)((int)(this.scoreBox.sizeDelta.x + 170f)));
-		widthFinal -= num;
-		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + num);
+		float rankExtra = this.frontObj.GetComponent<RectTransform>().rect.width - Mathf.Min(170f, (float)((int)(this.scoreBox.sizeDelta.x + 170f)));
+		widthFinal -= rankExtra;
+		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + rankExtra);
 		// The day box is resized from the score box's width before that width is changed on line
 		// 252.
 		this.dayBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.dayBox.sizeDelta.x * widthFinal / this.scoreBox.sizeDelta.x);
