@@ -24,11 +24,11 @@ public partial class MaroonedTopOnAds
 	/// <summary>
 	/// Hands the rewarded video's events to the network.
 	/// </summary>
-	private class ATRewardedVideoEventListenerTest : ATRewardedVideoListener
+	private class RewardedVideoListener : ATRewardedVideoListener
 	{
 		private readonly MaroonedTopOnAds ads;
 
-		public ATRewardedVideoEventListenerTest(MaroonedTopOnAds ads)
+		public RewardedVideoListener(MaroonedTopOnAds ads)
 		{
 			this.ads = ads;
 		}

@@ -20,7 +20,7 @@ public partial class MaroonedTopOnAds : BaseAds
 	{
 		// Clearing the listener first means a repeat call leaves only the new listener attached.
 		this.rewardedVideo.setAdListener(null);
-		this.rewardedVideo.setAdListener(new MaroonedTopOnAds.ATRewardedVideoEventListenerTest(this));
+		this.rewardedVideo.setAdListener(new MaroonedTopOnAds.RewardedVideoListener(this));
 		this.rewardedVideo.loadAd();
 	}
 
@@ -32,21 +32,21 @@ public partial class MaroonedTopOnAds : BaseAds
 			return false;
 		}
 		// Range(1, 10000) returns 1..9999, so only values 1..5 continue: a 5 in 9999 chance.
-		int num = UnityEngine.Random.Range(1, 10000);
-		if (num > 5)
+		int roll = UnityEngine.Random.Range(1, 10000);
+		if (roll > 5)
 		{
-			Debug.LogError("第一次不弹广告 " + num.ToString());
+			Debug.LogError("第一次不弹广告 " + roll.ToString());
 			return false;
 		}
 		// The callback stores the ad type under "adverName"; the return value is the SDK's show
 		// result.
-		bool flag = this.TryShowAds(delegate
+		bool shown = this.TryShowAds(delegate
 		{
 			PlayerPrefs.SetInt("adverName", type);
 			Debug.LogError("广告成功调用回调 " + type.ToString());
 		});
-		Debug.LogError("ShowAdReward return " + flag.ToString());
-		return flag;
+		Debug.LogError("ShowAdReward return " + shown.ToString());
+		return shown;
 	}
 
 	public override void RecheckAdsLoad()

@@ -45,10 +45,10 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 			return false;
 		}
 		// Range(1, 10000) yields 1..9999, so only 1..5 pass: a 5 in 9999 chance.
-		int num = UnityEngine.Random.Range(1, 10000);
-		if (num > 5)
+		int roll = UnityEngine.Random.Range(1, 10000);
+		if (roll > 5)
 		{
-			Debug.LogError("第一次不弹广告 " + num.ToString());
+			Debug.LogError("第一次不弹广告 " + roll.ToString());
 			return false;
 		}
 		// Nothing is shown until a load has finished, and that check comes only after the random
@@ -61,13 +61,13 @@ public partial class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener
 			return false;
 		}
 		// The callback stores the ad type under "adverName".
-		bool flag = this.TryShowAds(delegate
+		bool shown = this.TryShowAds(delegate
 		{
 			PlayerPrefs.SetInt("adverName", type);
 			Debug.LogError("广告回调 unity");
 		});
-		Debug.LogError("ShowAdReward return " + flag.ToString());
-		return flag;
+		Debug.LogError("ShowAdReward return " + shown.ToString());
+		return shown;
 	}
 
 	/// <summary>
