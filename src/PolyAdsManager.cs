@@ -189,8 +189,8 @@ public class PolyAdsManager : MonoBehaviour
                 // Types 10004 and 10006 use index -9, type 10007 uses -7, and all others use -1.
                 switch (type)
                 {
-                    case 10000:
-                    case 10001:
+                    case AdsManager.ADFreeRubbish:
+                    case AdsManager.ADFreeRubbish2:
                     case 10002:
                     case 10003:
                     case 10005:
@@ -212,25 +212,25 @@ public class PolyAdsManager : MonoBehaviour
             }
             if (adsPlays.Count == 2)
             {
-                int index2;
+                int index;
                 switch (type)
                 {
-                    case 10000:
-                    case 10001:
+                    case AdsManager.ADFreeRubbish:
+                    case AdsManager.ADFreeRubbish2:
                     case 10002:
                     case 10003:
                     case 10005:
-                        index2 = -1;
+                        index = -1;
                         break;
                     case 10004:
                     case 10006:
-                        index2 = -9;
+                        index = -9;
                         break;
                     case 10007:
-                        index2 = -7;
+                        index = -7;
                         break;
                     default:
-                        index2 = -1;
+                        index = -1;
                         break;
                 }
                 // With two ads, the first plays with the second set as its secondTip. The second
@@ -238,9 +238,9 @@ public class PolyAdsManager : MonoBehaviour
                 ad1 = myAdsMap[adsPlays[0]];
                 ad2 = myAdsMap[adsPlays[1]];
                 ad1.secondTip = ad2;
-                ad1.PlayReward(index2, false);
+                ad1.PlayReward(index, false);
                 ad2.secondTip = null;
-                ad2.PlayReward(-index2);
+                ad2.PlayReward(-index);
             }
         }
     }
