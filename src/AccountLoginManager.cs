@@ -792,8 +792,8 @@ public class AccountLoginManager: MonoBehaviour
     {
         for (int i = 0; i < langTexts.Length; i++)
         {
-            LangTextCls obj = langTexts[i];
-            if (obj != null) obj.WriteContent();
+            LangTextCls langText = langTexts[i];
+            if (langText != null) langText.WriteContent();
         }
     }
 

@@ -55,8 +55,8 @@ public class AndroidTipManager : MonoBehaviour
         Debug.Log("进入语言改动！");
         for (int i = 0; i < langTexts.Length; i++)
         {
-            LangTextCls obj = langTexts[i];
-            if (obj != null) obj.WriteContent();
+            LangTextCls langText = langTexts[i];
+            if (langText != null) langText.WriteContent();
         }
         Languages.Ctx.FixTextComponentOnEnable(gameObject);
 

@@ -249,10 +249,9 @@ public class IndexSettingsManager : BaseIndex
     {
         // Each LangTextCls must sit on an object that has a Text component. Each index is looked
         // up in the current language.
-        foreach (LangTextCls obj in langTexts)
+        foreach (LangTextCls langText in langTexts)
         {
-            string s = LangData.instance.GetStringById(obj.index);
-            obj.gameObject.GetComponent<Text>().text = s;
+            langText.gameObject.GetComponent<Text>().text = LangData.instance.GetStringById(langText.index);
         }
     }
 

@@ -55,10 +55,9 @@ public class IndexShop : BaseIndex
 
     public override void ResetLangContext()
     {
-        foreach (LangTextCls obj in langTexts)
+        foreach (LangTextCls langText in langTexts)
         {
-            string s = LangData.instance.GetStringById(obj.index);
-            obj.gameObject.GetComponent<Text>().text = s;
+            langText.gameObject.GetComponent<Text>().text = LangData.instance.GetStringById(langText.index);
         }
     }
 }

@@ -23,10 +23,9 @@ public class IndexShopItem : MonoBehaviour
 
     void Awake()
     {
-        foreach (LangTextCls obj in langTexts)
+        foreach (LangTextCls langText in langTexts)
         {
-            string s = LangData.instance.GetStringById(obj.index);
-            obj.gameObject.GetComponent<Text>().text = s;
+            langText.gameObject.GetComponent<Text>().text = LangData.instance.GetStringById(langText.index);
         }
 
         InitBuyStatus();
@@ -34,10 +33,9 @@ public class IndexShopItem : MonoBehaviour
 
     public void ResetLangContext()
     {
-        foreach (LangTextCls obj in langTexts)
+        foreach (LangTextCls langText in langTexts)
         {
-            string s = LangData.instance.GetStringById(obj.index);
-            obj.gameObject.GetComponent<Text>().text = s;
+            langText.gameObject.GetComponent<Text>().text = LangData.instance.GetStringById(langText.index);
         }
     }
 

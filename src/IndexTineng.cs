@@ -87,10 +87,9 @@ public class IndexTineng : BaseIndex
 
     public override void ResetLangContext()
     {
-        foreach (LangTextCls obj in langTexts)
+        foreach (LangTextCls langText in langTexts)
         {
-            string s = LangData.instance.GetStringById(obj.index);
-            obj.gameObject.GetComponent<Text>().text = s;
+            langText.gameObject.GetComponent<Text>().text = LangData.instance.GetStringById(langText.index);
         }
         items.ForEach(i => i.ShowTinengText());
     }
