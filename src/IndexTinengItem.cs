@@ -25,10 +25,7 @@ public class IndexTinengItem : MonoBehaviour
         // The id must exist in Axt_tinengCfg, because cfg is used without a null check.
         Axt_tineng cfg = Axt_tinengCfg.GetById(tid);
 
-        string n = LangData.instance.GetStringById(cfg.Xnamel);
-        string tn = LangData.instance.GetStringById(cfg.Xtext);
-
-        tinengName.text = n;
-        tinengInfo.text = tn;
+        tinengName.text = LangData.instance.GetStringById(cfg.Xnamel);
+        tinengInfo.text = LangData.instance.GetStringById(cfg.Xtext);
     }
 }

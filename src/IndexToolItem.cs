@@ -25,10 +25,7 @@ public class IndexToolItem : MonoBehaviour
         // ShowTool must run before ShowToolText, because mybt is null until then.
         Axt_tool toolCfg = Axt_toolCfg.GetById(mybt.cid);
 
-        string n = LangData.instance.GetStringById(toolCfg.Xnamel);
-        string tn = LangData.instance.GetStringById(toolCfg.Xtext);
-
-        toolName.text = n;
-        toolInfo.text = tn;
+        toolName.text = LangData.instance.GetStringById(toolCfg.Xnamel);
+        toolInfo.text = LangData.instance.GetStringById(toolCfg.Xtext);
     }
 }
