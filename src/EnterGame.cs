@@ -13,19 +13,19 @@ public class EnterGame : MonoBehaviour
     private void Awake()
     {
         // hasTo is still false here, so IsIosChineseSimple always takes the device-language path.
-        var value = IsIosChineseSimple();
+        var isChinese = IsIosChineseSimple();
         if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
-            StatisticsSystem.instance.Init(1, value ? 1 : 0);
-            iosObj.SetActive(value);
+            StatisticsSystem.instance.Init(1, isChinese ? 1 : 0);
+            iosObj.SetActive(isChinese);
             // On iOS, a true value keeps later Update calls from reparsing the language.
-            hasTo = value;
+            hasTo = isChinese;
         }
         else if(Application.platform == RuntimePlatform.Android)
         {
-            StatisticsSystem.instance.Init(2, value ? 1 : 0);
-            androidObj.SetActive(!value);
-            androidCnObj.SetActive(value);
+            StatisticsSystem.instance.Init(2, isChinese ? 1 : 0);
+            androidObj.SetActive(!isChinese);
+            androidCnObj.SetActive(isChinese);
             // Android waits 2.5 s instead of the default 5 s before leaving the launch screen.
             toTime = 2.5f;
         }
@@ -34,27 +34,27 @@ public class EnterGame : MonoBehaviour
     private bool IsIosChineseSimple()
     {
         var language = Application.systemLanguage;
-        var bstrName = language.ToString();
-        var bstrNameBuffer = new StringBuilder(512);
+        var languageName = language.ToString();
+        var languageNameBuffer = new StringBuilder(512);
         if (!hasTo)
         {
             EncryptHashTable.Init();
-            bstrName = EncryptHashTable.GetiPhoneLanguage();
+            languageName = EncryptHashTable.GetiPhoneLanguage();
             // Splits on '-' and rejoins all parts but the last, the region;
             // "zh-Hans-CN" becomes "zh-Hans".
-            var _String1 = bstrName.Split("-"[0]);
-            bstrNameBuffer.Append(_String1[0]);
-            for (var i = 1; i < _String1.Length; i++)
+            var parts = languageName.Split("-"[0]);
+            languageNameBuffer.Append(parts[0]);
+            for (var i = 1; i < parts.Length; i++)
             {
-                if (i != (_String1.Length - 1))
-                    bstrNameBuffer.Append("-" + _String1[i]);
+                if (i != (parts.Length - 1))
+                    languageNameBuffer.Append("-" + parts[i]);
             }
 
-            bstrName = bstrNameBuffer.ToString();
+            languageName = languageNameBuffer.ToString();
         }
 
         // Chinese if Unity reports Chinese or the rebuilt name is exactly "zh-Hans" or "zh-Hant".
-        return (language == SystemLanguage.Chinese || bstrName.Equals("zh-Hans") || bstrName.Equals("zh-Hant"));
+        return (language == SystemLanguage.Chinese || languageName.Equals("zh-Hans") || languageName.Equals("zh-Hant"));
     }
 
     private void Update()
