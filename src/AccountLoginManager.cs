@@ -277,7 +277,7 @@ public class AccountLoginManager: MonoBehaviour
     public void RegisterAccount()
     {
         //先取值，并判断有效性
-        int num = 0; //校验不通过时，置为对应的错误编号
+        int errorCode = 0; //校验不通过时，置为对应的错误编号
 
         if (newInputNickName.text.Length > 0)
         {
@@ -285,39 +285,39 @@ public class AccountLoginManager: MonoBehaviour
             if (nickFirst == '_' || StaticValues.instance.ifNumber(nickFirst.ToString()))
             {
                 //不允许以 _ 或是数字开头
-                num = 20;
+                errorCode = 20;
             }
         }else
         {
-            num = 1;
+            errorCode = 1;
         }
 
-        if (num == 0)
+        if (errorCode == 0)
         {
             if ((newInputPassWord.text.Length < 6 || newInputPassWord.text.Length > 20))
             {
                 //密码长度不满足
-                num = 8;
+                errorCode = 8;
             }
             else if (newInputNickName.text.Length < 2 || newInputNickName.text.Length > 10)
             {
-                num = 3;
+                errorCode = 3;
             }
             else if (newInputUserName.text.Length < 6 || newInputUserName.text.Length > 20)
             {
                 //用户名长度不满足
-                num = 4;
+                errorCode = 4;
             }else if (StaticValues.instance.ifNumber(newInputNickName.text))
             {
                 //昵称不可都为数字
-                num = 2;
+                errorCode = 2;
             }
         }
 
 
         //字符不满足要求时
         string info="";
-        switch (num)
+        switch (errorCode)
         {
             case 0:
                 info = "";
@@ -343,7 +343,7 @@ public class AccountLoginManager: MonoBehaviour
                 break;
         }
 
-        if (num != 0)
+        if (errorCode != 0)
         {
             ShowErrorText(info);
             return;
