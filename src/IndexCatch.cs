@@ -37,9 +37,9 @@ public class IndexCatch : BaseIndex
 		});
 		this.items.Clear();
 		List<int> catchFlags = new List<int>();
-		for (int k = 0; k < catchInfoData.catchItems.Count; k++)
+		for (int i = 0; i < catchInfoData.catchItems.Count; i++)
 		{
-			GlobalData.WupingDataDicOfType.allWeapons.TryGetValue(catchInfoData.catchItems[k].id, out Wuping wuping);
+			GlobalData.WupingDataDicOfType.allWeapons.TryGetValue(catchInfoData.catchItems[i].id, out Wuping wuping);
 			if (wuping != null)
 			{
 				if (wuping.Types == "捕虫网")
@@ -49,9 +49,9 @@ public class IndexCatch : BaseIndex
 					if (this.catchMap.ContainsKey(wuping))
 					{
 						int[] caught = this.catchMap[wuping];
-						for (int l = 0; l < catchInfoData.catchItems[k].catchItems.Count; l++)
+						for (int j = 0; j < catchInfoData.catchItems[i].catchItems.Count; j++)
 						{
-							int index = catchInfoData.catchItems[k].catchItems[l];
+							int index = catchInfoData.catchItems[i].catchItems[j];
 							if (index < caught.Length)
 							{
 								caught[index] = 1;
@@ -61,21 +61,21 @@ public class IndexCatch : BaseIndex
 					else
 					{
 						int maxIndex = 0;
-						for (int m = 0; m < catchInfoData.catchItems[k].catchItems.Count; m++)
+						for (int j = 0; j < catchInfoData.catchItems[i].catchItems.Count; j++)
 						{
-							if (catchInfoData.catchItems[k].catchItems[m] > maxIndex)
+							if (catchInfoData.catchItems[i].catchItems[j] > maxIndex)
 							{
-								maxIndex = catchInfoData.catchItems[k].catchItems[m];
+								maxIndex = catchInfoData.catchItems[i].catchItems[j];
 							}
 						}
 						catchFlags.Clear();
-						for (int n = 0; n < maxIndex + 1; n++)
+						for (int j = 0; j < maxIndex + 1; j++)
 						{
 							catchFlags.Add(0);
 						}
-						for (int idx = 0; idx < catchInfoData.catchItems[k].catchItems.Count; idx++)
+						for (int j = 0; j < catchInfoData.catchItems[i].catchItems.Count; j++)
 						{
-							catchFlags[catchInfoData.catchItems[k].catchItems[idx]] = 1;
+							catchFlags[catchInfoData.catchItems[i].catchItems[j]] = 1;
 						}
 						this.catchMap.Add(wuping, catchFlags.ToArray());
 					}
@@ -84,7 +84,7 @@ public class IndexCatch : BaseIndex
 				{
 					IndexCatchItem indexCatchItem = UnityEngine.Object.Instantiate<IndexCatchItem>(Resources.Load<IndexCatchItem>(this.prefabObj), this.grid);
 					this.items.Add(indexCatchItem);
-					indexCatchItem.ShowCatch(wuping, catchInfoData.catchItems[k].catchItems.ToArray());
+					indexCatchItem.ShowCatch(wuping, catchInfoData.catchItems[i].catchItems.ToArray());
 				}
 			}
 		}

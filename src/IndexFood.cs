@@ -73,9 +73,9 @@ public class IndexFood : BaseIndex
 			UnityEngine.Object.Destroy(i.gameObject);
 		});
 		this.items.Clear();
-		for (int j = 0; j < foodList.Count; j++)
+		for (int i = 0; i < foodList.Count; i++)
 		{
-			GlobalData.WupingDataBase.allSushi.TryGetValue(foodList[j].id, out Wuping fw);
+			GlobalData.WupingDataBase.allSushi.TryGetValue(foodList[i].id, out Wuping fw);
 			if (fw != null)
 			{
 				IndexFoodItem indexFoodItem = UnityEngine.Object.Instantiate<IndexFoodItem>(Resources.Load<IndexFoodItem>(this.prefabObj), this.grid);

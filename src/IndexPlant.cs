@@ -66,9 +66,9 @@ public class IndexPlant : BaseIndex
 			WupingOrder wupingOrder = new WupingOrder(localTrapList[i], 8700 + localTrapList.IndexOf(localTrapList[i]));
 			orders.Add(wupingOrder);
 		}
-		for (int j = 0; j < specialTrapList.Count; j++)
+		for (int i = 0; i < specialTrapList.Count; i++)
 		{
-			WupingOrder wupingOrder = new WupingOrder(specialTrapList[j], 8800 + specialTrapList.IndexOf(specialTrapList[j]));
+			WupingOrder wupingOrder = new WupingOrder(specialTrapList[i], 8800 + specialTrapList.IndexOf(specialTrapList[i]));
 			orders.Add(wupingOrder);
 		}
 		int masteryLevel = GlobalVariables.instance.taskController.GetMasteryLevel();
@@ -81,12 +81,12 @@ public class IndexPlant : BaseIndex
 			string json = PlayerPrefs.GetString(key);
 			seeds = new List<SeedItem>(JsonUtility.FromJson<IndexSeedArray>(json).GetList());
 			List<SeedItem> newSeeds = new List<SeedItem>();
-			for (int k = 0; k < orders.Count; k++)
+			for (int i = 0; i < orders.Count; i++)
 			{
 				bool found = false;
-				for (int l = 0; l < seeds.Count; l++)
+				for (int j = 0; j < seeds.Count; j++)
 				{
-					if (seeds[l].id == orders[k].wp.ID)
+					if (seeds[j].id == orders[i].wp.ID)
 					{
 						found = true;
 						break;
@@ -94,7 +94,7 @@ public class IndexPlant : BaseIndex
 				}
 				if (!found)
 				{
-					GlobalData.WupingDataBase.allPlantWeaponsDict.TryGetValue(orders[k].wp.ID, out Wuping wp);
+					GlobalData.WupingDataBase.allPlantWeaponsDict.TryGetValue(orders[i].wp.ID, out Wuping wp);
 					if (wp != null)
 					{
 						bool have = allPlantWeapons.Contains(wp);
@@ -108,7 +108,7 @@ public class IndexPlant : BaseIndex
 							id = wp.ID,
 							have = have,
 							order = ((!have) ? 0 : 2),
-							worldOrder = orders[k].worldType
+							worldOrder = orders[i].worldType
 						};
 						newSeeds.Add(seedItem);
 					}
@@ -116,12 +116,12 @@ public class IndexPlant : BaseIndex
 			}
 			newSeeds.Sort((SeedItem a, SeedItem b) => a.worldOrder - b.worldOrder);
 			seeds.AddRange(newSeeds);
-			for (int m = 0; m < seeds.Count; m++)
+			for (int i = 0; i < seeds.Count; i++)
 			{
 				bool found = false;
-				for (int n = 0; n < orders.Count; n++)
+				for (int j = 0; j < orders.Count; j++)
 				{
-					if (orders[n].wp.ID == seeds[m].id)
+					if (orders[j].wp.ID == seeds[i].id)
 					{
 						found = true;
 						break;
@@ -129,13 +129,13 @@ public class IndexPlant : BaseIndex
 				}
 				if (!found)
 				{
-					seeds.RemoveAt(m);
-					m--;
+					seeds.RemoveAt(i);
+					i--;
 				}
 			}
-			for (int p = 0; p < seeds.Count; p++)
+			for (int i = 0; i < seeds.Count; i++)
 			{
-				GlobalData.WupingDataBase.allPlantWeaponsDict.TryGetValue(seeds[p].id, out Wuping wuping);
+				GlobalData.WupingDataBase.allPlantWeaponsDict.TryGetValue(seeds[i].id, out Wuping wuping);
 				if (wuping != null)
 				{
 					bool have = allPlantWeapons.Contains(wuping);
@@ -144,12 +144,12 @@ public class IndexPlant : BaseIndex
 						bool levelUnlocked = masteryLevel >= wuping.shopLevel;
 						have = (levelUnlocked || (addShopPropInfo != null && addShopPropInfo.addType == 1 && addShopPropInfo.weaponId == wuping.ID));
 					}
-					if (seeds[p].have != have)
+					if (seeds[i].have != have)
 					{
-						seeds[p].have = have;
+						seeds[i].have = have;
 						if (have)
 						{
-							seeds[p].order = 2;
+							seeds[i].order = 2;
 						}
 						else
 						{
@@ -163,20 +163,20 @@ public class IndexPlant : BaseIndex
 		{
 			orders.Sort((WupingOrder a, WupingOrder b) => a.worldType - b.worldType);
 			seeds = new List<SeedItem>();
-			for (int q = 0; q < orders.Count; q++)
+			for (int i = 0; i < orders.Count; i++)
 			{
-				bool have = allPlantWeapons.Contains(orders[q].wp);
+				bool have = allPlantWeapons.Contains(orders[i].wp);
 				if (!have)
 				{
-					bool levelUnlocked = masteryLevel >= orders[q].wp.shopLevel;
-					have = (levelUnlocked || (addShopPropInfo != null && addShopPropInfo.addType == 1 && addShopPropInfo.weaponId == orders[q].wp.ID));
+					bool levelUnlocked = masteryLevel >= orders[i].wp.shopLevel;
+					have = (levelUnlocked || (addShopPropInfo != null && addShopPropInfo.addType == 1 && addShopPropInfo.weaponId == orders[i].wp.ID));
 				}
 				SeedItem seedItem = new SeedItem
 				{
-					id = orders[q].wp.ID,
+					id = orders[i].wp.ID,
 					have = have,
 					order = ((!have) ? 0 : 2),
-					worldOrder = orders[q].worldType
+					worldOrder = orders[i].worldType
 				};
 				seeds.Add(seedItem);
 			}
@@ -189,9 +189,9 @@ public class IndexPlant : BaseIndex
 		this.items.Clear();
 		this.tipCount = 0;
 		this.endTip.text = this.endTipStrs[this.tipCount % 3];
-		for (int r = 0; r < seeds.Count; r++)
+		for (int i = 0; i < seeds.Count; i++)
 		{
-			GlobalData.WupingDataBase.allPlantWeaponsDict.TryGetValue(seeds[r].id, out Wuping seed);
+			GlobalData.WupingDataBase.allPlantWeaponsDict.TryGetValue(seeds[i].id, out Wuping seed);
 			if (seed != null && seed.canDisplay)
 			{
 				IndexPlantItem indexPlantItem = UnityEngine.Object.Instantiate<IndexPlantItem>(Resources.Load<IndexPlantItem>(this.prefabObj), this.grid);
