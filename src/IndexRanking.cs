@@ -229,9 +229,9 @@ public class IndexRanking : BaseIndex
 		{
 			foreach (string key in data.desDic.Keys)
 			{
-				GlobalData.OtherDataBase.initPriceListDic.TryGetValue(key, out GlobalData.HeroData value);
+				GlobalData.OtherDataBase.initPriceListDic.TryGetValue(key, out GlobalData.HeroData heroData);
 				this.otherRankingList[index].gameObject.SetActive(true);
-				this.otherRankingList[index].InitData(key, data.desDic[key], data.physicallDic[key], data.motionDic[key], value.skinPath, null, data.scoreIdDic[key]);
+				this.otherRankingList[index].InitData(key, data.desDic[key], data.physicallDic[key], data.motionDic[key], heroData.skinPath, null, data.scoreIdDic[key]);
 				if (data.scoreIdDic[key] == "0")
 				{
 					this.otherRankingList[index].SetNoRank();

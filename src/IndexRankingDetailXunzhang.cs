@@ -12,11 +12,11 @@ public class IndexRankingDetailXunzhang : MonoBehaviour
 	public void SetRankingXunzhang(int cookNum, Dictionary<int, string[]> xunzhangMap)
 	{
 		int cookTypeByLvl = GAME.GLOBAL.GetCookTypeByLvl(cookNum);
-		string[] array = xunzhangMap[cookTypeByLvl];
-		string key = "D_XunZhang_" + array[2];
-		this.xunzhangIcon.sprite = Resources.Load<Sprite>("Sprites/Ui/Ui_ResultImage/xunzhang2/" + array[0]);
+		string[] xunzhang = xunzhangMap[cookTypeByLvl];
+		string key = "D_XunZhang_" + xunzhang[2];
+		this.xunzhangIcon.sprite = Resources.Load<Sprite>("Sprites/Ui/Ui_ResultImage/xunzhang2/" + xunzhang[0]);
 		int cookXunzhangByLvl = GAME.GLOBAL.GetCookXunzhangByLvl(cookNum);
-		string stringByKey = Utils.GetStringByKey(key);
+		string chenghu = Utils.GetStringByKey(key);
 		// Below 6 medals, the progress shows 0/5 only when there are none and 5/5 otherwise. From
 		// 6 up it shows the count instead of the title.
 		if (cookXunzhangByLvl < 6)
@@ -31,7 +31,7 @@ public class IndexRankingDetailXunzhang : MonoBehaviour
 				this.jinduText.text = 5 + "/" + 5;
 				this.jinduBox.sizeDelta = new Vector2(20f, this.jinduBox.sizeDelta.y);
 			}
-			this.chenghuText.text = stringByKey;
+			this.chenghuText.text = chenghu;
 		}
 		else
 		{
