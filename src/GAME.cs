@@ -22,8 +22,8 @@ public static partial class GAME
                 {
                     get
                     {
-                        int num = LangData.instance.langNum;
-                        return num == 0 ? SystemLanguage.SimplifiedChinese : (num == 1 ? SystemLanguage.ChineseTraditional : SystemLanguage.English);
+                        int langNum = LangData.instance.langNum;
+                        return langNum == 0 ? SystemLanguage.SimplifiedChinese : (langNum == 1 ? SystemLanguage.ChineseTraditional : SystemLanguage.English);
                     }
                 }
             }

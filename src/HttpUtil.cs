@@ -53,8 +53,7 @@ public class HttpUtil
 			{
 				if (www.error == null)
 				{
-					string text = www.downloadHandler.text;
-					action(text);
+					action(www.downloadHandler.text);
 				}
 				else
 				{

@@ -39,8 +39,8 @@ public class ToGameManager : MonoBehaviour
         GameObject wupingObject = WupingManager.instance.GetWupingObject(wuping);
         // Random.Range with ints excludes 150, so each offset falls between 0 and 1.49 in 0.01
         // steps.
-        Vector3 vector = new Vector3(UnityEngine.Random.Range(0, 150) / 100f, UnityEngine.Random.Range(0, 150) / 100f, UnityEngine.Random.Range(0, 150) / 100f);
+        Vector3 offset = new Vector3(UnityEngine.Random.Range(0, 150) / 100f, UnityEngine.Random.Range(0, 150) / 100f, UnityEngine.Random.Range(0, 150) / 100f);
         // Event 105 receives the item position from id 20132 plus the random offset.
-        EventManager.OnEvent(105, new EventParams(wuping.x + vector.x, wuping.y + vector.y, wuping.z + vector.z, 0, 0, 0));
+        EventManager.OnEvent(105, new EventParams(wuping.x + offset.x, wuping.y + offset.y, wuping.z + offset.z, 0, 0, 0));
     }
 }

@@ -38,11 +38,11 @@ public class UserPassResetItem : MonoBehaviour
             // The flag is cleared before the request so that a repeated tap sends only one reset
             // per SetInfo.
             this.canReset = false;
-            Dictionary<string, object> dictionary = new Dictionary<string, object>();
-            dictionary.Add("uid", this.uid);
+            Dictionary<string, object> args = new Dictionary<string, object>();
+            args.Add("uid", this.uid);
             // The username is stored on the index before the request is sent.
             UserPassResetIndex.instance.testUser = this.user;
-            APIClient.instance.ResetPass(dictionary);
+            APIClient.instance.ResetPass(args);
         }
     }
 
