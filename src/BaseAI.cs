@@ -56,7 +56,7 @@ public class BaseAI : MonoBehaviour
 	{
 	}
 
-	public virtual void SetWolfDamage(int num, Vector3 hitPoint)
+	public virtual void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 

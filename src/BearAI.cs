@@ -69,7 +69,7 @@ public class BearAI : BaseAI
 	{
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 

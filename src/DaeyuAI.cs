@@ -106,7 +106,7 @@ public class DaeyuAI : BaseAI
 	{
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 

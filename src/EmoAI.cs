@@ -285,9 +285,9 @@ public partial class EmoAI : BaseAI
 		this.isDanger = false;
 	}
 
-	public override void SetWolfDamage(int num, UnityEngine.Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, UnityEngine.Vector3 hitPoint)
 	{
-		this.wolfGodMgr.DamageTheHuntGod(num);
+		this.wolfGodMgr.DamageTheHuntGod(amount);
 		if (this.isHiding)
 		{
 			this.HitTheAnimal();

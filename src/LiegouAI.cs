@@ -56,7 +56,7 @@ public class LiegouAI : BaseAI
 	{
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 

@@ -68,7 +68,7 @@ public class MiguanAI : BaseAI
 	{
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 

@@ -63,9 +63,9 @@ public class SnakeAI : BaseAI
 	}
 
 	/// <summary>
-	/// hitPoint is a world position; num is the damage amount.
+	/// hitPoint is a world position; amount is the damage.
 	/// </summary>
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 

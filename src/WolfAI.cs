@@ -66,7 +66,7 @@ public class WolfAI : BaseAI {
 
 	private void OutOfDanger() {}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint) {}
+	public override void SetWolfDamage(int amount, Vector3 hitPoint) {}
 
 	private void HitTheAnimal() {}
 

@@ -22,8 +22,8 @@ public class wolfGodMgr : MonoBehaviour
         this.isHitting = false;
     }
 
-    public void DamageTheHuntGod(int num)
+    public void DamageTheHuntGod(int amount)
     {
-        this.blood -= num;
+        this.blood -= amount;
     }
 }
