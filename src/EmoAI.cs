@@ -167,16 +167,16 @@ public partial class EmoAI : BaseAI
 			localScale.x = -localScale.x;
 		}
 		base.transform.localScale = localScale;
-		UnityEngine.Vector3 localScale2 = this.smokeObj.transform.localScale;
+		UnityEngine.Vector3 smokeScale = this.smokeObj.transform.localScale;
 		if (right)
 		{
-			localScale2.x = Mathf.Abs(localScale2.x);
+			smokeScale.x = Mathf.Abs(smokeScale.x);
 		}
 		else
 		{
-			localScale2.x = -Mathf.Abs(localScale2.x);
+			smokeScale.x = -Mathf.Abs(smokeScale.x);
 		}
-		this.smokeObj.transform.localScale = localScale2;
+		this.smokeObj.transform.localScale = smokeScale;
 	}
 
 	private void OnCollisionEnter(Collision collision)
@@ -220,9 +220,9 @@ public partial class EmoAI : BaseAI
 				this.TrapTheAnimal();
 				// The fish enum value plus one is the die type, so 0 is never passed as a die
 				// type.
-				collider.GetComponent<FishAI>().BeDie(collider.GetComponent<FishAI>().fishType.GetHashCode() + 1);
+				collider.GetComponent<FishAI>().BeDie((int)collider.GetComponent<FishAI>().fishType + 1);
 				this.facebookMgr.AddNewThings((int)collider.GetComponent<FishAI>().fishType);
-				this.presentMgr.ProduceWupingMoney(base.transform.position, collider.GetComponent<FishAI>().fishType.GetHashCode());
+				this.presentMgr.ProduceWupingMoney(base.transform.position, (int)collider.GetComponent<FishAI>().fishType);
 				// Range(1, 100) with ints yields 1 to 99, so diamondProbability is a percentage
 				// out of 99 draws.
 				if (UnityEngine.Random.Range(1, 100) <= this.wolfGodMgr.diamondProbability)
@@ -237,18 +237,18 @@ public partial class EmoAI : BaseAI
 			{
 				this.TrapTheAnimal();
 				collider.GetComponent<FrogAI>().TrapFrog(base.transform.position);
-				UnityEngine.Vector3 position2 = collider.gameObject.transform.position;
-				position2.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
-				collider.gameObject.transform.position = position2;
+				UnityEngine.Vector3 position = collider.gameObject.transform.position;
+				position.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
+				collider.gameObject.transform.position = position;
 				collider.transform.SetParent(this.BindRelic.transform);
 			}
 			if (collider.GetComponent<EmoAI>())
 			{
 				this.TrapTheAnimal();
 				collider.gameObject.GetComponent<BaseAI>().BreakDown();
-				UnityEngine.Vector3 position3 = collider.gameObject.transform.position;
-				position3.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
-				collider.gameObject.transform.position = position3;
+				UnityEngine.Vector3 position = collider.gameObject.transform.position;
+				position.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
+				collider.gameObject.transform.position = position;
 				collider.transform.SetParent(this.BindRelic.transform);
 			}
 		}
