@@ -67,9 +67,9 @@ public class FishAI : BaseAI
 		if (Vector2.Distance(new Vector2(base.transform.localPosition.x, base.transform.localPosition.y), new Vector2(this.centerPos.x, this.centerPos.y)) > 2f)
 		{
 			this.SetFaceRight(this.centerPos.x > base.transform.localPosition.x);
-			Vector2 vector = (new Vector2(this.centerPos.x, this.centerPos.y) - new Vector2(base.transform.localPosition.x, base.transform.localPosition.y)).normalized * this.speed;
-			this.moveX = vector.x;
-			this.moveY = vector.y;
+			Vector2 velocity = (new Vector2(this.centerPos.x, this.centerPos.y) - new Vector2(base.transform.localPosition.x, base.transform.localPosition.y)).normalized * this.speed;
+			this.moveX = velocity.x;
+			this.moveY = velocity.y;
 		}
 	}
 
@@ -134,14 +134,14 @@ public class FishAI : BaseAI
 				{
 					// The fish turns at random and swims the way it faces.
 					this.SetFaceRight((float)EUnityTools.GetRandomInt(0, 100) > 50f);
-					float num = (float)EUnityTools.GetRandomInt(10, 30);
+					float speedX = (float)EUnityTools.GetRandomInt(10, 30);
 					if (this.faceRight)
 					{
-						this.moveX = num;
+						this.moveX = speedX;
 					}
 					else
 					{
-						this.moveX = -num;
+						this.moveX = -speedX;
 					}
 					this.moveY = (float)EUnityTools.GetRandomInt(-30, 30);
 				}
@@ -154,9 +154,9 @@ public class FishAI : BaseAI
 			// In danger the fish always heads to centerPos at its current speed, the danger speed
 			// once BeDanger ran.
 			this.SetFaceRight(this.centerPos.x > base.transform.localPosition.x);
-			Vector2 vector = (new Vector2(this.centerPos.x, this.centerPos.y) - new Vector2(base.transform.localPosition.x, base.transform.localPosition.y)).normalized * this.speed;
-			this.moveX = vector.x;
-			this.moveY = vector.y;
+			Vector2 velocity = (new Vector2(this.centerPos.x, this.centerPos.y) - new Vector2(base.transform.localPosition.x, base.transform.localPosition.y)).normalized * this.speed;
+			this.moveX = velocity.x;
+			this.moveY = velocity.y;
 		}
 	}
 
@@ -170,16 +170,16 @@ public class FishAI : BaseAI
 			localScale.x = -localScale.x;
 		}
 		base.transform.localScale = localScale;
-		UnityEngine.Vector3 localScale2 = this.smokeObj.transform.localScale;
+		UnityEngine.Vector3 smokeScale = this.smokeObj.transform.localScale;
 		if (right)
 		{
-			localScale2.x = Mathf.Abs(localScale2.x);
+			smokeScale.x = Mathf.Abs(smokeScale.x);
 		}
 		else
 		{
-			localScale2.x = -Mathf.Abs(localScale2.x);
+			smokeScale.x = -Mathf.Abs(smokeScale.x);
 		}
-		this.smokeObj.transform.localScale = localScale2;
+		this.smokeObj.transform.localScale = smokeScale;
 	}
 
 	private void OnTriggerEnter(Collider collider)

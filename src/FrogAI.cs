@@ -52,16 +52,16 @@ public partial class FrogAI : BaseAI
 		this.speed = this.speedNormal;
 		// Within 20 units it moves away from home; at 20 or more it turns back toward home at
 		// danger speed.
-		UnityEngine.Vector3 v = base.transform.localPosition - this.homePosition;
-		if (v.magnitude >= 20f)
+		UnityEngine.Vector3 heading = base.transform.localPosition - this.homePosition;
+		if (heading.magnitude >= 20f)
 		{
 			this.speed = this.speedDanger;
-			v = this.homePosition - base.transform.localPosition;
+			heading = this.homePosition - base.transform.localPosition;
 		}
-		UnityEngine.Vector2 vector = new UnityEngine.Vector2(v.x, v.y);
-		vector = vector.normalized * this.speed;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		UnityEngine.Vector2 velocity = new UnityEngine.Vector2(heading.x, heading.y);
+		velocity = velocity.normalized * this.speed;
+		this.moveX = velocity.x;
+		this.moveY = velocity.y;
 	}
 
 	/// <summary>
@@ -70,28 +70,28 @@ public partial class FrogAI : BaseAI
 	private void DangerWalk()
 	{
 		this.anim.SetBool("IsIdle", false);
-		UnityEngine.Vector3 v = base.transform.localPosition - this.homePosition;
+		UnityEngine.Vector3 heading = base.transform.localPosition - this.homePosition;
 		this.speed = this.speedDanger;
-		UnityEngine.Vector2 vector = new UnityEngine.Vector2(v.x, v.y);
-		vector = vector.normalized * this.speed;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		UnityEngine.Vector2 velocity = new UnityEngine.Vector2(heading.x, heading.y);
+		velocity = velocity.normalized * this.speed;
+		this.moveX = velocity.x;
+		this.moveY = velocity.y;
 	}
 
 	private void IdleWalk()
 	{
 		this.anim.SetBool("IsIdle", false);
 		this.speed = this.speedNormal;
-		UnityEngine.Vector3 v = base.transform.localPosition - this.homePosition;
-		if (v.magnitude >= 20f)
+		UnityEngine.Vector3 heading = base.transform.localPosition - this.homePosition;
+		if (heading.magnitude >= 20f)
 		{
 			this.speed = this.speedDanger;
-			v = this.homePosition - base.transform.localPosition;
+			heading = this.homePosition - base.transform.localPosition;
 		}
-		UnityEngine.Vector2 vector = new UnityEngine.Vector2(v.x, v.y);
-		vector = vector.normalized * this.speed;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		UnityEngine.Vector2 velocity = new UnityEngine.Vector2(heading.x, heading.y);
+		velocity = velocity.normalized * this.speed;
+		this.moveX = velocity.x;
+		this.moveY = velocity.y;
 	}
 
 	private void ToMove()
