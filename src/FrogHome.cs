@@ -84,28 +84,28 @@ public partial class FrogHome : BaseHome
 			if (this.comeCount >= 1 && (float)EUnityTools.GetRandomInt(0, 100) <= this.matchProbability)
 			{
 				this.comeCount = 0;
-				List<FactoryInfo> prozuctLsit = this.productMgr.GetProzuctLsit(384);
-				if (prozuctLsit.Count > 0)
+				List<FactoryInfo> products = this.productMgr.GetProzuctLsit(384);
+				if (products.Count > 0)
 				{
 					this.insideName = this.name;
-					GameObject gameObject = this.productMgr.ProduceProduct(collider.transform.position, 0f, prozuctLsit[0]);
-					if (gameObject != null)
+					GameObject meat = this.productMgr.ProduceProduct(collider.transform.position, 0f, products[0]);
+					if (meat != null)
 					{
 						this.AudioPlay(this.productSound, 1f, UnityEngine.Random.Range(0.8f, 1.2f));
 						// Scale starts at zero so the find animation can grow the item.
-						gameObject.transform.localScale = new UnityEngine.Vector3(0f, 0f, 1f);
-						gameObject.GetComponent<SpriteRenderer>().color = RGBA.WHITE;
-						gameObject.SetActive(true);
-						gameObject.transform.localPosition = collider.transform.localPosition;
-						gameObject.transform.localEulerAngles = new UnityEngine.Vector3(0f, 0f, -30f);
-						Rigidbody component = gameObject.transform.GetComponent<Rigidbody>();
+						meat.transform.localScale = new UnityEngine.Vector3(0f, 0f, 1f);
+						meat.GetComponent<SpriteRenderer>().color = RGBA.WHITE;
+						meat.SetActive(true);
+						meat.transform.localPosition = collider.transform.localPosition;
+						meat.transform.localEulerAngles = new UnityEngine.Vector3(0f, 0f, -30f);
+						Rigidbody body = meat.transform.GetComponent<Rigidbody>();
 						// Locks z and rotation so the item stays in the 2D plane.
-						component.constraints = (RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation);
-						Wetfood component2 = gameObject.GetComponent<Wetfood>();
-						component2.anim.Play("RawMeat_Find");
-						gameObject.transform.localScale = new UnityEngine.Vector3(0f, 0f, 1f);
+						body.constraints = (RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation);
+						Wetfood wetfood = meat.GetComponent<Wetfood>();
+						wetfood.anim.Play("RawMeat_Find");
+						meat.transform.localScale = new UnityEngine.Vector3(0f, 0f, 1f);
 						collider.GetComponent<FrogAI>().TrainOnCome();
-						gameObject.transform.SetParent(base.transform);
+						meat.transform.SetParent(base.transform);
 					}
 				}
 			}
