@@ -159,8 +159,7 @@ public class HemaAI : BaseAI
 		// result is 4.
 		if (rotation.eulerAngles.y >= 0f)
 		{
-			Quaternion rotation2 = base.transform.rotation;
-			if (rotation2.eulerAngles.y <= 100f)
+			if (rotation.eulerAngles.y <= 100f)
 			{
 				return x + 1f;
 			}
