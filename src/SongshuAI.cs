@@ -157,11 +157,11 @@ public class SongshuAI : BaseAI
 			speed = speedDanger;
 		}
 		
-		float time = Time.deltaTime * speed;
+		float step = Time.deltaTime * speed;
 
 		Vector3 pos = transform.position;
-		pos.x += moveX * time;
-		pos.y += moveY * time;
+		pos.x += moveX * step;
+		pos.y += moveY * step;
 
 		// Each bound check drops the whole step, including the other axis, if this step would
 		// cross the wetland limits on an axis it is moving along.

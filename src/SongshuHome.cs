@@ -30,10 +30,10 @@ public class SongshuHome : BaseHome
 			{
 				if (frog != null)
 				{
-					FrogAI bai = frog.GetComponent<FrogAI>();
-					if (bai != null)
+					FrogAI frogAI = frog.GetComponent<FrogAI>();
+					if (frogAI != null)
 					{
-						bai.isWeak = false;
+						frogAI.isWeak = false;
 						frogGoneTime = 0;
 					}
 				}

@@ -116,11 +116,11 @@ public class TuboshuAI : BaseAI
 			speed = speedDanger;
 		}
 		
-		float time = Time.deltaTime * speed;
+		float step = Time.deltaTime * speed;
 
 		Vector3 pos = transform.position;
-		pos.x += moveX * time;
-		pos.y += moveY * time;
+		pos.x += moveX * step;
+		pos.y += moveY * step;
 
 
 		// Any axis crossing its bound cancels the whole step, so the animal stops rather than

@@ -26,15 +26,15 @@ public class TuboshuHome : BaseHome
 		{
 			if (frog.activeSelf == true)
 			{
-				FrogAI bai = frog.GetComponent<FrogAI>();
-				if (bai.isBack == false)
+				FrogAI frogAI = frog.GetComponent<FrogAI>();
+				if (frogAI.isBack == false)
 				{
 					frogGoneTime += Time.deltaTime;
 					// After more than 6 seconds away, the frog becomes weak and the timer restarts
 					// from zero.
 					if (frogGoneTime > 6)
 					{
-						bai.isWeak = true;
+						frogAI.isWeak = true;
 
 						frogGoneTime = 0;
 					}
@@ -43,7 +43,7 @@ public class TuboshuHome : BaseHome
 				{
 					// While the frog is back its weakness is cleared every step, but the timer is
 					// not reset.
-					bai.isWeak = false;
+					frogAI.isWeak = false;
 				}
 			}
 		}
@@ -58,10 +58,10 @@ public class TuboshuHome : BaseHome
 			{
 				if (frog != null)
 				{
-					FrogAI bai = frog.GetComponent<FrogAI>();
-					if (bai != null)
+					FrogAI frogAI = frog.GetComponent<FrogAI>();
+					if (frogAI != null)
 					{
-						bai.isWeak = false;
+						frogAI.isWeak = false;
 						frogGoneTime = 0;
 					}
 				}

@@ -114,11 +114,11 @@ public class TuziAI : BaseAI
 			speed = speedDanger;
 		}
 		
-		float time = Time.deltaTime * speed;
+		float step = Time.deltaTime * speed;
 
 		Vector3 pos = transform.position;
-		pos.x += moveX * time;
-		pos.y += moveY * time;
+		pos.x += moveX * step;
+		pos.y += moveY * step;
 
 
 		// A step is skipped whole when the axis being moved on would cross the player bounds.

@@ -25,15 +25,15 @@ public class TuziHome : BaseHome
 		{
 			if (frog.activeSelf == true)
 			{
-				FrogAI bai = frog.GetComponent<FrogAI>();
+				FrogAI frogAI = frog.GetComponent<FrogAI>();
 				// Time away accumulates only while the frog is active and not back.
-				if (bai.isBack == false)
+				if (frogAI.isBack == false)
 				{
 					frogGoneTime += Time.deltaTime;
 					// Weakness is set once more than 6 seconds pass, and the count starts again.
 					if (frogGoneTime > 6)
 					{
-						bai.isWeak = true;
+						frogAI.isWeak = true;
 
 						frogGoneTime = 0;
 					}
@@ -41,7 +41,7 @@ public class TuziHome : BaseHome
 				else
 				{
 					// Being back clears weakness each step without resetting the timer.
-					bai.isWeak = false;
+					frogAI.isWeak = false;
 				}
 			}
 		}
@@ -56,10 +56,10 @@ public class TuziHome : BaseHome
 			{
 				if (frog != null)
 				{
-					FrogAI bai = frog.GetComponent<FrogAI>();
-					if (bai != null)
+					FrogAI frogAI = frog.GetComponent<FrogAI>();
+					if (frogAI != null)
 					{
-						bai.isWeak = false;
+						frogAI.isWeak = false;
 						frogGoneTime = 0;
 					}
 				}
