@@ -68,7 +68,7 @@ public class LaolaPlayer : MonoBehaviour
 
     public PeopleSound peopleSound; // 人物声音控制器
 
-    private bool tempBool;
+    private bool followOn;
 
     public  bool canMove;
 
@@ -264,7 +264,7 @@ public class LaolaPlayer : MonoBehaviour
     private void AutoEatSomeThing()
     {
         // 判断玩家身份是否为老拉
-        bool lol = StoryPlayer.instance.isLaolaPlayer;
+        bool laolaIsPlayer = StoryPlayer.instance.isLaolaPlayer;
 
         // 检查当前饥饿和渴水是否达到最大值
         if (currentLaolaShiwu == laolaShiwuMax)
@@ -288,12 +288,12 @@ public class LaolaPlayer : MonoBehaviour
                 // Set before asking so the request fires once; it is cleared only at full food or
                 // by ClearAutoEatDrinkFail.
                 autoEatLaolaFail = true;
-                int result = lol ? 1 : 2;
+                int laolaResult = laolaIsPlayer ? 1 : 2;
 
                 Wuping.laola_hungry = true;
-                if (lol)
+                if (laolaIsPlayer)
                 {
-                    InteractionManager.Instance.AutoAsk(result: result.ToString(), text: "", way: 1, id: 1);
+                    InteractionManager.Instance.AutoAsk(result: laolaResult.ToString(), text: "", way: 1, id: 1);
                     Wuping.NPC_EAT_WUPING(this);
                 }
                 else
@@ -302,7 +302,7 @@ public class LaolaPlayer : MonoBehaviour
                     // needs "9" in chatInfo.okNum.
                     if (ConversationManager.Instance.chatInfo.okNum.Contains("9"))
                     {
-                        InteractionManager.Instance.AutoAsk(result: result.ToString(), text: "", way: 1, id: 1);
+                        InteractionManager.Instance.AutoAsk(result: laolaResult.ToString(), text: "", way: 1, id: 1);
                         Wuping.NPC_EAT_WUPING(this);
                     }
                 }
@@ -311,19 +311,19 @@ public class LaolaPlayer : MonoBehaviour
             if (!autoEatRanFail)
             {
                 autoEatRanFail = true;
-                // This is the reverse of result, so the child's request gets 1 exactly when the
-                // companion's gets 2.
-                int result1 = !lol ? 1 : 2;
+                // This is the reverse of laolaResult, so the child's request gets 1 exactly when
+                // the companion's gets 2.
+                int ranResult = !laolaIsPlayer ? 1 : 2;
                 Wuping.laola_hungry = true;
 
-                if (!lol)
+                if (!laolaIsPlayer)
                 {
-                    InteractionManager.Instance.AutoAsk(result: result1.ToString(), text: "", way: 1, id: 2);
+                    InteractionManager.Instance.AutoAsk(result: ranResult.ToString(), text: "", way: 1, id: 2);
                     Wuping.NPC_EAT_WUPING(this);
                 }
                 else
                 {
-                    InteractionManager.Instance.AutoAsk(result: result1.ToString(), text: "", way: 1, id: 1);
+                    InteractionManager.Instance.AutoAsk(result: ranResult.ToString(), text: "", way: 1, id: 1);
                     Wuping.NPC_EAT_WUPING(this);
                 }
             }
@@ -336,7 +336,7 @@ public class LaolaPlayer : MonoBehaviour
             // are cleared.
             if (!autoDrinkFail)
             {
-                if (lol)
+                if (laolaIsPlayer)
                 {
                     PlayerInfo player = DataCenter.Instance.GetGameData().player;
 
@@ -364,10 +364,9 @@ public class LaolaPlayer : MonoBehaviour
         if (!StoryPlayer.instance.haveGiveLaolaFire && lastFireHashCode > 0)
         {
             StoryPlayer.instance.here = false;
-            FireWupi fireWupi = lastFire;
             // here turns true only if the last fire exists and is more than 10 units away; a
             // missing fire leaves it false.
-            if (fireWupi != null && Vector3.Distance(base.transform.position, fireWupi.transform.position) > 10f)
+            if (lastFire != null && Vector3.Distance(base.transform.position, lastFire.transform.position) > 10f)
             {
                 StoryPlayer.instance.here = true;
             }
@@ -397,9 +396,7 @@ public class LaolaPlayer : MonoBehaviour
         {
             // 增加运行时间并检查跳过标志
             runAwayTime += Time.deltaTime;
-            bool flag = runAwayTime < runTotalDangerTime / 2f && peopleSound.ringShakeTime - runAwayTime > 0.5f;
-
-            runAwayWait = flag;
+            runAwayWait = runAwayTime < runTotalDangerTime / 2f && peopleSound.ringShakeTime - runAwayTime > 0.5f;
             if (runAwayWait)
             {
                 FeedBackAgent.SetFeedBack(new FeedBackInfo
@@ -425,14 +422,14 @@ public class LaolaPlayer : MonoBehaviour
     private void ChoseRunPoint(float distance)
     {
         // 计算方向向量
-        Vector3 vector = this.transform.position - piaofu.Instance.edPlayer.transform.position;
-        Vector3 vector2 = new Vector3(vector.x, 0f, vector.z);
+        Vector3 fromPlayer = this.transform.position - piaofu.Instance.edPlayer.transform.position;
+        Vector3 flatFromPlayer = new Vector3(fromPlayer.x, 0f, fromPlayer.z);
         // Points away from the player on the XZ plane at the given distance; with the player level
         // with the companion the direction is zero and the target stays put.
-        Vector3 vector3 = vector2.normalized * distance / 1f;
+        Vector3 offset = flatFromPlayer.normalized * distance / 1f;
         Vector3 position = this.transform.position;
-        position.x += vector3.x;
-        position.z += vector3.z;
+        position.x += offset.x;
+        position.z += offset.z;
 
         walkTargetPosition = position; // 设置步行目标位置为计算得出的位置
     }
@@ -498,11 +495,11 @@ public class LaolaPlayer : MonoBehaviour
         }
 
         // 追踪模式和原始ED的方向
-        tempBool = peopleSound.iteamYellowDaojuOn || buttons.activeSelf;
+        followOn = peopleSound.iteamYellowDaojuOn || buttons.activeSelf;
 
         // It follows the pointer only while allowed to move and the yellow item or the follow
         // buttons are active; hanging up turns following off.
-        if (canMove && tempBool && !piaofu.Instance.hangingUp)
+        if (canMove && followOn && !piaofu.Instance.hangingUp)
         {
             walkFollowTarget = true;
         }
@@ -548,19 +545,19 @@ public class LaolaPlayer : MonoBehaviour
         }
 
         // 计算位置偏移量
-        float moveX = walkTargetPosition.x - transform.position.x;
-        float moveY = walkTargetPosition.y - transform.position.y;
+        float dx = walkTargetPosition.x - transform.position.x;
+        float dy = walkTargetPosition.y - transform.position.y;
 
         // 获取最大护盾值
         float maxWalkSheild = peopleSound.MaxWalkSheild;
 
         // 检查移动幅度是否超出阈值，限制移动值
-        moveX = Mathf.Abs(moveX) > maxWalkSheild ? (moveX / Mathf.Abs(moveX)) * maxWalkSheild : moveX;
-        moveY = Mathf.Abs(moveY) > maxWalkSheild ? (moveY / Mathf.Abs(moveY)) * maxWalkSheild : moveY;
+        dx = Mathf.Abs(dx) > maxWalkSheild ? (dx / Mathf.Abs(dx)) * maxWalkSheild : dx;
+        dy = Mathf.Abs(dy) > maxWalkSheild ? (dy / Mathf.Abs(dy)) * maxWalkSheild : dy;
 
         // 计算移动速度
-        this.moveX = (moveX / maxWalkSheild) * walkSpeed;
-        this.moveY = (moveY / maxWalkSheild) * walkSpeed;
+        this.moveX = (dx / maxWalkSheild) * walkSpeed;
+        this.moveY = (dy / maxWalkSheild) * walkSpeed;
 
         // 判断是否朝向右侧移动
         faceRight = this.moveX > 0f;
@@ -580,22 +577,20 @@ public class LaolaPlayer : MonoBehaviour
     public void OutWater()
     {
         this.intoWater = false;
-        Rigidbody rigidbody = this.rigidBody;
-        bool flag = rigidbody == null;
-        if (!flag)
+        if (this.rigidBody != null)
         {
             Vector3 position = this.transform.position;
-            Vector3 position2 = this.buttomLegs[0].transform.position;
+            Vector3 legPosition = this.buttomLegs[0].transform.position;
             // Squared distance from the body to the first lower-leg sprite is used as the
             // follower's local Y, so with a 0.5 gap it becomes 0.25.
-            float num = Vector3.SqrMagnitude(position - position2);
+            float followerY = Vector3.SqrMagnitude(position - legPosition);
             this.rigidBody.MovePosition(this.transform.position);
             this.shadow.DOFade(1f, 0.2f);
             foreach (SpriteRenderer spriteRenderer in this.buttomLegs)
             {
                 spriteRenderer.DOFade(1f, 0.2f);
             }
-            this.enterWaterFollower.transform.DOLocalMoveY(num, 0.2f);
+            this.enterWaterFollower.transform.DOLocalMoveY(followerY, 0.2f);
         }
     }
     // 下水
@@ -620,8 +615,7 @@ public class LaolaPlayer : MonoBehaviour
         this.actionTimeCount -= Time.deltaTime;
         // actionTimeCount is not refilled here, so after the first expiry these states give way to
         // idle on the next step.
-        bool flag = this.actionTimeCount <= 0f;
-        if (flag)
+        if (this.actionTimeCount <= 0f)
         {
             this.actionType = 0;
         }
@@ -633,8 +627,7 @@ public class LaolaPlayer : MonoBehaviour
         this.anim.SetFloat("speed", 0f);
         this.walkSpeed = peopleSound.walkSpeedNormal;
         this.actionTimeCount -= Time.deltaTime;
-        bool flag = this.actionTimeCount <= 0f;
-        if (flag)
+        if (this.actionTimeCount <= 0f)
         {
             this.actionType = 0;
         }
@@ -716,16 +709,14 @@ public class LaolaPlayer : MonoBehaviour
         walkTargetPosition = pos;
         // Despite its name this starts a run toward pos; it always returns false.
         actionType = 1;
-        bool result = false;
-        return result;
+        return false;
     }
 
     public bool ToFollowEd()
     {
         followEd = true;
         actionType = 2;
-        bool result = false;
-        return result;
+        return false;
     }
 
     public void MustFollowEd()
@@ -897,18 +888,18 @@ public class LaolaPlayer : MonoBehaviour
     private void LaolaSpeakAfterRanLose()
     {
         loseRanNumCount++;
-        // Assumes a LaolaTalkEnity on the same object; without it iL is null and the calls below
+        // Assumes a LaolaTalkEnity on the same object; without it talk is null and the calls below
         // fail.
-        LaolaTalkEnity iL = GetComponent<LaolaTalkEnity>();
+        LaolaTalkEnity talk = GetComponent<LaolaTalkEnity>();
         if (StoryPlayer.instance.isRanPlayer)
         {
             
-            if (loseRanNumCount == 1) iL.LaolaTalk(DeyeTalkType.TYPE_B_LAOLA_FOUND_BaBa);
-            else iL.LaolaTalk(DeyeTalkType.TYPE_B_LAOLA_NOT_FOUND);
+            if (loseRanNumCount == 1) talk.LaolaTalk(DeyeTalkType.TYPE_B_LAOLA_FOUND_BaBa);
+            else talk.LaolaTalk(DeyeTalkType.TYPE_B_LAOLA_NOT_FOUND);
                 }
         else
         {
-            iL.LaolaTalk(DeyeTalkType.TYPE_LOSE_RAN_TALK_WITH_LAOLA);
+            talk.LaolaTalk(DeyeTalkType.TYPE_LOSE_RAN_TALK_WITH_LAOLA);
         }
     }
 }
