@@ -291,60 +291,55 @@ public class LaolaTalkEnity : MonoBehaviour
         // KeyNotFoundException.
         foreach (KeyValuePair<DeyeTalkType, string[][]> keyValue in this.laolaTalks)
         {
-            bool flag = !this.hasTalks.ContainsKey(keyValue.Key);
-            if (flag)
+            if (!this.hasTalks.ContainsKey(keyValue.Key))
             {
-                List<int> list = new List<int>();
+                List<int> available = new List<int>();
                 for (int i = 0; i < keyValue.Value.Length; i++)
                 {
-                    list.Add(1);
+                    available.Add(1);
                 }
-                this.hasTalks.Add(keyValue.Key, list);
+                this.hasTalks.Add(keyValue.Key, available);
             }
         }
     }
 
     public void LaolaTalk(DeyeTalkType talkType)
     {
-        List<int> list = new List<int>();
-        int num = 0;
-        int num2 = 0;
+        List<int> freeGroups = new List<int>();
+        int group = 0;
+        int freeCount = 0;
         for (int i = 0; i < this.hasTalks[talkType].Count; i++)
         {
-            bool flag = this.hasTalks[talkType][i] == 1;
-            if (flag)
+            if (this.hasTalks[talkType][i] == 1)
             {
-                list.Add(i);
-                num2++;
+                freeGroups.Add(i);
+                freeCount++;
             }
         }
         // If no group is available nothing is said.
-        bool flag2 = num2 == 0;
-        if (!flag2)
+        if (freeCount != 0)
         {
-            bool flag3 = list.Count == 1;
-            if (flag3)
+            if (freeGroups.Count == 1)
             {
-                num = list[0];
+                group = freeGroups[0];
             }
             else
             {
-                num = list[UnityEngine.Random.Range(0, list.Count)];
+                group = freeGroups[UnityEngine.Random.Range(0, freeGroups.Count)];
             }
-            string[][] array = this.laolaTalks[talkType];
-            string[] array2 = array[num];
+            string[] lines = this.laolaTalks[talkType][group];
             StartCoroutine(DialogManager.Instance.StartPopTalk(new PopTalkInfo
             {
-                sayInfo = array2[0],
+                sayInfo = lines[0],
                 lastTime = 2f,
                 autoEnd = true,
                 iy = LaolaPlayer.instance
             }));
-            for (int j = 1; j < array2.Length; j++)
+            for (int j = 1; j < lines.Length; j++)
             {
                 // Line j waits (j+1)*2 s in real time, so line 1 comes at 4 s and line 2 at 6 s,
                 // and time scale does not affect it.
-                StartCoroutine(StartLaolaTask(array2[j], (j + 1) * 2f));
+                StartCoroutine(StartLaolaTask(lines[j], (j + 1) * 2f));
             }
         }
     }
