@@ -14,7 +14,7 @@ public partial class DialogManager
     public IEnumerator StartPopTalk(PopTalkInfo info)
     {
         Text talk = new GameObject("popTalk").AddComponent<Text>();
-        talk.transform.SetParent(info.iy.transform, false);
+        talk.transform.SetParent(info.speaker.transform, false);
         talk.transform.localPosition = new Vector3(0f, 1.5f, 0f);
         talk.text = info.sayInfo;
         yield return new WaitForSeconds(info.lastTime);

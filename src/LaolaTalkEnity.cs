@@ -333,7 +333,7 @@ public class LaolaTalkEnity : MonoBehaviour
                 sayInfo = lines[0],
                 lastTime = 2f,
                 autoEnd = true,
-                iy = LaolaPlayer.instance
+                speaker = LaolaPlayer.instance
             }));
             for (int j = 1; j < lines.Length; j++)
             {
@@ -352,7 +352,7 @@ public class LaolaTalkEnity : MonoBehaviour
             sayInfo = text,
             lastTime = 2f,
             autoEnd = true,
-            iy = LaolaPlayer.instance
+            speaker = LaolaPlayer.instance
         }));
     }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// A line said over a speaker (iy) for lastTime seconds, hidden at its end when autoEnd.
+/// A line said over its speaker for lastTime seconds, hidden at its end when autoEnd.
 /// </summary>
 public class PopTalkInfo
 {
@@ -11,5 +11,5 @@ public class PopTalkInfo
 
     public bool autoEnd;
 
-    public MonoBehaviour iy;
+    public MonoBehaviour speaker;
 }
