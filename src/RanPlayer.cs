@@ -84,15 +84,15 @@ public partial class RanPlayer : MonoBehaviour
                 {
                     this.walkSpeed = 1f;
                 }
-                Vector3 b = this.otherWalkPos - base.transform.position;
-                if (b.magnitude < 0.1f)
+                Vector3 toWalkPos = this.otherWalkPos - base.transform.position;
+                if (toWalkPos.magnitude < 0.1f)
                 {
                     this.rigidBody.velocity = Vector3.zero;
                     this.ToIdle();
                 }
                 else
                 {
-                    this.rigidBody.velocity = b.normalized * this.walkSpeed;
+                    this.rigidBody.velocity = toWalkPos.normalized * this.walkSpeed;
                 }
             }
             else if (this.followMother && !GameController.instance.isBoss && !GameController.instance.isDungeon)
@@ -102,16 +102,16 @@ public partial class RanPlayer : MonoBehaviour
                 if (this.countTime <= 0f && UnityEngine.Random.Range(0, 1500) == 8)
                 {
                     this.walkSpeed = 0.3f;
-                    Vector3 a = this.ranBloodTarget.position - base.transform.position;
+                    Vector3 toFollowPoint = this.ranBloodTarget.position - base.transform.position;
                     // Within 0.4 of the target the companion idles and countTime is set to 8;
                     // beyond 1.5 it walks at 0.4 instead of 0.3.
-                    if (a.magnitude > 0.4f)
+                    if (toFollowPoint.magnitude > 0.4f)
                     {
-                        if (a.magnitude > 1.5f)
+                        if (toFollowPoint.magnitude > 1.5f)
                         {
                             this.walkSpeed = 0.4f;
                         }
-                        this.rigidBody.velocity = a.normalized * this.walkSpeed;
+                        this.rigidBody.velocity = toFollowPoint.normalized * this.walkSpeed;
                         return;
                     }
                     this.ToIdle();
@@ -128,12 +128,12 @@ public partial class RanPlayer : MonoBehaviour
                         this.ToIdle();
                         return;
                     }
-                    Vector3 vector = this.ranBloodTarget.position - base.transform.position;
+                    Vector3 toFollowPoint = this.ranBloodTarget.position - base.transform.position;
                     // The follow distance bands are: over 2.5 walks at 0.8, from 1 to 2.5 walks at
                     // 0.6, and under 1 stops and idles.
-                    if (vector.magnitude > 1f)
+                    if (toFollowPoint.magnitude > 1f)
                     {
-                        if (vector.magnitude > 2.5f)
+                        if (toFollowPoint.magnitude > 2.5f)
                         {
                             this.walkSpeed = 0.8f;
                         }
@@ -141,7 +141,7 @@ public partial class RanPlayer : MonoBehaviour
                         {
                             this.walkSpeed = 0.6f;
                         }
-                        this.rigidBody.velocity = vector.normalized * this.walkSpeed;
+                        this.rigidBody.velocity = toFollowPoint.normalized * this.walkSpeed;
                         return;
                     }
                     this.rigidBody.velocity = new Vector3(0f, 0f, 0f);
@@ -351,8 +351,8 @@ public partial class RanPlayer : MonoBehaviour
             this.peopleSound.isTerrain = false;
             this.peopleSound.isSea2 = false;
             this.peopleSound.isSea3 = true;
-            ParticleSystem[] componentsInChildren = collider.transform.GetComponentsInChildren<ParticleSystem>();
-            if (componentsInChildren != null && componentsInChildren.Length > 0)
+            ParticleSystem[] bubbles = collider.transform.GetComponentsInChildren<ParticleSystem>();
+            if (bubbles != null && bubbles.Length > 0)
             {
                 // The splash emitter is detached into world space and its scale reset, so its
                 // particles stay where they are while the companion moves on.
