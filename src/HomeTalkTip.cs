@@ -59,16 +59,16 @@ public partial class HomeTalkTip : MonoBehaviour {
         }
         else
         {
-            // num is 0 to 7, so exactly one of the eight images is active.
-            int num = UnityEngine.Random.Range(0, 8);
-            transform.Find("Image/Image (17)").gameObject.SetActive( (num == 1) );
-            transform.Find("Image/Image (18)").gameObject.SetActive( (num == 2) );
-            transform.Find("Image/Image (19)").gameObject.SetActive( (num == 3) );
-            transform.Find("Image/Image (20)").gameObject.SetActive( (num == 4) );
-            transform.Find("Image/Image (21)").gameObject.SetActive( (num == 5) );
-            transform.Find("Image/Image (22)").gameObject.SetActive( (num == 6) );
-            transform.Find("Image/Image (23)").gameObject.SetActive( (num == 7) );
-            transform.Find("Image/Image (24)").gameObject.SetActive( (num == 0) );
+            // shown is 0 to 7, so exactly one of the eight images is active.
+            int shown = UnityEngine.Random.Range(0, 8);
+            transform.Find("Image/Image (17)").gameObject.SetActive( (shown == 1) );
+            transform.Find("Image/Image (18)").gameObject.SetActive( (shown == 2) );
+            transform.Find("Image/Image (19)").gameObject.SetActive( (shown == 3) );
+            transform.Find("Image/Image (20)").gameObject.SetActive( (shown == 4) );
+            transform.Find("Image/Image (21)").gameObject.SetActive( (shown == 5) );
+            transform.Find("Image/Image (22)").gameObject.SetActive( (shown == 6) );
+            transform.Find("Image/Image (23)").gameObject.SetActive( (shown == 7) );
+            transform.Find("Image/Image (24)").gameObject.SetActive( (shown == 0) );
         }
     }
 
