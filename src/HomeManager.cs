@@ -201,8 +201,8 @@ public partial class HomeManager : MonoBehaviour
         bool isShow = false;
         if (msg != "")
         {
-            string[] mStr = msg.Split('|');
-            if (mStr[0] == DataManager.readyData.code)
+            string[] fields = msg.Split('|');
+            if (fields[0] == DataManager.readyData.code)
             {
                 isShow = true;
             }
@@ -272,7 +272,7 @@ public partial class HomeManager : MonoBehaviour
         WWWForm form = new WWWForm();
 
         // 发送玩家昵称
-        string _id = "您的昵称(not authorized)";
+        string userName = "您的昵称(not authorized)";
         // The name stays at the placeholder unless the local platform user is authenticated and
         // has a non-empty name.
         if (
@@ -280,9 +280,9 @@ public partial class HomeManager : MonoBehaviour
             UnityEngine.Social.localUser.userName != ""
         )
         {
-            _id = UnityEngine.Social.localUser.userName;
+            userName = UnityEngine.Social.localUser.userName;
         }
-        form.AddField("username", _id);
+        form.AddField("username", userName);
         form.AddField("type", "isupdate");
         form.AddField("rand", DataManager.ClientRand());
         form.AddField("key", DataManager.ClientKey());
@@ -327,10 +327,10 @@ public partial class HomeManager : MonoBehaviour
             if (w.text != "" && w.text != "0")
             {
                 // '|' and '#' both split fields, so they cannot appear inside a field value.
-                string[] myStr = w.text.Split(new char[2] { '|', '#' });
-                if (myStr[0] == "OK")
+                string[] fields = w.text.Split(new char[2] { '|', '#' });
+                if (fields[0] == "OK")
                 {
-                    WriteMyAdsType(myStr);
+                    WriteMyAdsType(fields);
                 }
                 else
                 {
@@ -349,42 +349,42 @@ public partial class HomeManager : MonoBehaviour
     /// int.Parse and throw on text that is not a number. The fields are read by position, so the
     /// server order must match.
     /// </summary>
-    private void WriteMyAdsType(string[] myStr)
+    private void WriteMyAdsType(string[] fields)
     {
         // 加载Not1
-        HomeAdInfo my = new HomeAdInfo();
-        my.status = myStr[1];
-        my.jieping = myStr[2];
-        my.daltime = int.Parse(myStr[3]);
-        my.adsId = int.Parse(myStr[4]);
-        my.nextScene = myStr[5];
-        my.scenetype = int.Parse(myStr[6]);
-        my.gameStart = myStr[7];
-        my.areaList = myStr[8];
-        my.ads_type = myStr[9];
-        my.ads_open_area = myStr[10];
-        my.ads_jump_url = myStr[11];
-        my.ads_jump_method = myStr[12];
-        my.ads_jump_position = myStr[13];
-        my.ads_regions = myStr[14];
-        my.traffic_group_type = myStr[15];
-        my.traffic_group = myStr[16];
-        my.adsList = myStr[17];
-        my.newVersion = myStr[18];
-        my.newVersionApp = myStr[19];
-        my.newVersionApk = myStr[20];
-        my.versionEndTime = myStr[21];
+        HomeAdInfo adInfo = new HomeAdInfo();
+        adInfo.status = fields[1];
+        adInfo.jieping = fields[2];
+        adInfo.daltime = int.Parse(fields[3]);
+        adInfo.adsId = int.Parse(fields[4]);
+        adInfo.nextScene = fields[5];
+        adInfo.scenetype = int.Parse(fields[6]);
+        adInfo.gameStart = fields[7];
+        adInfo.areaList = fields[8];
+        adInfo.ads_type = fields[9];
+        adInfo.ads_open_area = fields[10];
+        adInfo.ads_jump_url = fields[11];
+        adInfo.ads_jump_method = fields[12];
+        adInfo.ads_jump_position = fields[13];
+        adInfo.ads_regions = fields[14];
+        adInfo.traffic_group_type = fields[15];
+        adInfo.traffic_group = fields[16];
+        adInfo.adsList = fields[17];
+        adInfo.newVersion = fields[18];
+        adInfo.newVersionApp = fields[19];
+        adInfo.newVersionApk = fields[20];
+        adInfo.versionEndTime = fields[21];
         // 新增敏感内容替换索引
-        my.minganAdsId = int.Parse(myStr[22]);
-        my.stopVersion = myStr[23];
+        adInfo.minganAdsId = int.Parse(fields[22]);
+        adInfo.stopVersion = fields[23];
         // 医疗危险类
-        my.ads_medical = myStr[24];
+        adInfo.ads_medical = fields[24];
         // 2021.08.06 匹配Not1参数
-        my.areaNotSupport = myStr[25];
-        my.ads_is_sleep = myStr[26];
-        my.ads_min_sleep = int.Parse(myStr[27]);
-        my.ads_max_sleep = int.Parse(myStr[28]);
-        DataManager.WriteMyAdsToTxt(my, 5);
+        adInfo.areaNotSupport = fields[25];
+        adInfo.ads_is_sleep = fields[26];
+        adInfo.ads_min_sleep = int.Parse(fields[27]);
+        adInfo.ads_max_sleep = int.Parse(fields[28]);
+        DataManager.WriteMyAdsToTxt(adInfo, 5);
     }
 
     /// <summary>
@@ -417,8 +417,8 @@ public partial class HomeManager : MonoBehaviour
         {
             imageTime = Time.time + 3;
             // 随机取出一个最新的
-            int tmp = UnityEngine.Random.Range(1, 5);
-            ChoseTheLastImage(((tmp) % 3));
+            int roll = UnityEngine.Random.Range(1, 5);
+            ChoseTheLastImage(((roll) % 3));
         }
         // Outline
         if (outUp == true)
