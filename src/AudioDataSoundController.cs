@@ -14,8 +14,8 @@ public class AudioDataSoundController : MonoBehaviour
         Instance = this;
     }
 
-    public void playSoundOne(int group, int num)
+    public void playSoundOne(int group, int number)
     {
-        source.PlayOneShot(Resources.Load<AudioClip>("StorySound/" + group + "_" + num));
+        source.PlayOneShot(Resources.Load<AudioClip>("StorySound/" + group + "_" + number));
     }
 }

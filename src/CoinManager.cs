@@ -3,9 +3,9 @@
 /// </summary>
 public static class CoinManager
 {
-    public static void GainCoin(int num, string kind, string from)
+    public static void GainCoin(int amount, string kind, string from)
     {
-        DBManager.instance.goldNum += num;
+        DBManager.instance.goldNum += amount;
     }
 
     public static void SaveCoin()

@@ -4,10 +4,10 @@
 public static class Consumables
 {
     /// <summary>
-    /// num of the named consumable: each counts one.
+    /// count of the named consumable: each counts one.
     /// </summary>
-    public static int PropsForType(string name, int num)
+    public static int PropsForType(string name, int count)
     {
-        return num;
+        return count;
     }
 }
