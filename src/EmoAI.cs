@@ -205,7 +205,7 @@ public partial class EmoAI : BaseAI
 		{
 			this.OutOfDanger();
 		}
-		if (collider.tag == "Water")
+		if (collider.tag == Tags.Water)
 		{
 			this.EnterWater();
 		}
@@ -254,7 +254,7 @@ public partial class EmoAI : BaseAI
 		}
 		// The rake is dropped only while the player is in the catch state and this creature is
 		// heading to eat.
-		if (collider.tag == "Wolf" && (this.isHiding || this.isChasing) && this.isGoingToEat && base.wolfController.status == PlayerStatus.STATE_CATCH)
+		if (collider.tag == Tags.Wolf && (this.isHiding || this.isChasing) && this.isGoingToEat && base.wolfController.status == PlayerStatus.STATE_CATCH)
 		{
 			this.rake.SetActive(false);
 			this.TrapTheAnimal();

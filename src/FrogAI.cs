@@ -209,7 +209,7 @@ public partial class FrogAI : BaseAI
 			this.ToIdle();
 			return;
 		}
-		if (collider.tag == "Water")
+		if (collider.tag == Tags.Water)
 		{
 			this.EnterWater();
 		}

@@ -19,7 +19,7 @@ public static partial class LevelScene
         SphereCollider circle = Child("yujingCircle", door1.transform, true).AddComponent<SphereCollider>();
         circle.isTrigger = true;
         circle.radius = 1.5f;
-        circle.tag = "Player";
+        circle.tag = Tags.Player;
 
         Vector3 row = door1.transform.position + North(52f);
         FrogAI frog = Frog("Frog", animals.transform, row + North(2.5f), true);
@@ -129,7 +129,7 @@ public static partial class LevelScene
     private static GameObject Water(string name, Vector3 pos, Vector3 size)
     {
         GameObject water = Make(name);
-        water.tag = "Water";
+        water.tag = Tags.Water;
         water.transform.position = pos;
         water.AddComponent<SpriteRenderer>();
         BoxCollider box = water.AddComponent<BoxCollider>();

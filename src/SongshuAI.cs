@@ -205,7 +205,7 @@ public class SongshuAI : BaseAI
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			// Once hidden up the tree the animal ignores the warning circle entirely, so neither
 			// entering nor leaving changes its danger state.
@@ -229,7 +229,7 @@ public class SongshuAI : BaseAI
 
 	void OnTriggerExit(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			if (upTree == true)
 			{

@@ -22,7 +22,7 @@ public class SongshuHome : BaseHome
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player")
+		if (collider.tag == Tags.Player)
 		{
 			// Only a home named "songshu" clears the linked frog's weakness when the player
 			// enters.

@@ -166,7 +166,7 @@ public class TuboshuAI : BaseAI
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			// Danger follows the warning circle directly: on while inside, off once it leaves.
 			this.isDanger = true;
@@ -175,7 +175,7 @@ public class TuboshuAI : BaseAI
 
 	void OnTriggerExit(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			this.isDanger = false;
 		}

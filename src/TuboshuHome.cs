@@ -51,7 +51,7 @@ public class TuboshuHome : BaseHome
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player")
+		if (collider.tag == Tags.Player)
 		{
 			// Only a home named "tuboshu", after "_Yellow" is removed, responds to the player.
 			if (matchFrogName == "tuboshu")

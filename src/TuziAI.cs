@@ -163,7 +163,7 @@ public class TuziAI : BaseAI
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			// Danger is set only by the warning circle, not any other player collider.
 			this.isDanger = true;
@@ -172,7 +172,7 @@ public class TuziAI : BaseAI
 
 	void OnTriggerExit(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			this.isDanger = false;
 		}

@@ -49,7 +49,7 @@ public class TuziHome : BaseHome
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player")
+		if (collider.tag == Tags.Player)
 		{
 			// Only a home named "tuzi", after "_Yellow" is removed, clears the frog's weakness.
 			if (matchFrogName == "tuzi")
