@@ -169,7 +169,7 @@ public partial class FrogAI : BaseAI
 	public override void SetGone()
 	{
 		this.MoveStop();
-		s_eff_pop_frog item = new s_eff_pop_frog
+		s_eff_pop_frog goneFrog = new s_eff_pop_frog
 		{
 			obj = base.gameObject,
 			parent = base.transform.parent.gameObject,
@@ -179,7 +179,7 @@ public partial class FrogAI : BaseAI
 			miss = false
 		};
 		this.survivalObjectsMgr.Clear();
-		this.survivalObjectsMgr.Save<s_eff_pop_frog>(item, "_pop_frog");
+		this.survivalObjectsMgr.Save<s_eff_pop_frog>(goneFrog, "_pop_frog");
 	}
 
 	public override void EnterWater()
