@@ -784,8 +784,8 @@ public class LaolaPlayer : MonoBehaviour
         DialogManager.Instance.playerCanMove = false;
 
         // 播放对话脚本
-        string text = ScriptIO.ReadScript("StoryScript/JBC3/JBC3_FinaleDialog");
-        StoryController.Instance.PlayStory_Talk_CustomText(text, null);
+        string finaleDialog = ScriptIO.ReadScript("StoryScript/JBC3/JBC3_FinaleDialog");
+        StoryController.Instance.PlayStory_Talk_CustomText(finaleDialog, null);
     }
 
     public void AutoEatWuping(float shiwu, float water, int type)
