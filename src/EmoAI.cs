@@ -167,16 +167,16 @@ public partial class EmoAI : BaseAI
 			localScale.x = -localScale.x;
 		}
 		base.transform.localScale = localScale;
-		UnityEngine.Vector3 localScale2 = this.smokeObj.transform.localScale;
+		UnityEngine.Vector3 smokeScale = this.smokeObj.transform.localScale;
 		if (right)
 		{
-			localScale2.x = Mathf.Abs(localScale2.x);
+			smokeScale.x = Mathf.Abs(smokeScale.x);
 		}
 		else
 		{
-			localScale2.x = -Mathf.Abs(localScale2.x);
+			smokeScale.x = -Mathf.Abs(smokeScale.x);
 		}
-		this.smokeObj.transform.localScale = localScale2;
+		this.smokeObj.transform.localScale = smokeScale;
 	}
 
 	private void OnCollisionEnter(Collision collision)
@@ -205,7 +205,7 @@ public partial class EmoAI : BaseAI
 		{
 			this.OutOfDanger();
 		}
-		if (collider.tag == "Water")
+		if (collider.tag == Tags.Water)
 		{
 			this.EnterWater();
 		}
@@ -220,9 +220,9 @@ public partial class EmoAI : BaseAI
 				this.TrapTheAnimal();
 				// The fish enum value plus one is the die type, so 0 is never passed as a die
 				// type.
-				collider.GetComponent<FishAI>().BeDie(collider.GetComponent<FishAI>().fishType.GetHashCode() + 1);
+				collider.GetComponent<FishAI>().BeDie((int)collider.GetComponent<FishAI>().fishType + 1);
 				this.facebookMgr.AddNewThings((int)collider.GetComponent<FishAI>().fishType);
-				this.presentMgr.ProduceWupingMoney(base.transform.position, collider.GetComponent<FishAI>().fishType.GetHashCode());
+				this.presentMgr.ProduceWupingMoney(base.transform.position, (int)collider.GetComponent<FishAI>().fishType);
 				// Range(1, 100) with ints yields 1 to 99, so diamondProbability is a percentage
 				// out of 99 draws.
 				if (UnityEngine.Random.Range(1, 100) <= this.wolfGodMgr.diamondProbability)
@@ -237,24 +237,24 @@ public partial class EmoAI : BaseAI
 			{
 				this.TrapTheAnimal();
 				collider.GetComponent<FrogAI>().TrapFrog(base.transform.position);
-				UnityEngine.Vector3 position2 = collider.gameObject.transform.position;
-				position2.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
-				collider.gameObject.transform.position = position2;
+				UnityEngine.Vector3 position = collider.gameObject.transform.position;
+				position.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
+				collider.gameObject.transform.position = position;
 				collider.transform.SetParent(this.BindRelic.transform);
 			}
 			if (collider.GetComponent<EmoAI>())
 			{
 				this.TrapTheAnimal();
 				collider.gameObject.GetComponent<BaseAI>().BreakDown();
-				UnityEngine.Vector3 position3 = collider.gameObject.transform.position;
-				position3.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
-				collider.gameObject.transform.position = position3;
+				UnityEngine.Vector3 position = collider.gameObject.transform.position;
+				position.y = base.transform.position.y + UnityEngine.Random.Range(1f, 2f);
+				collider.gameObject.transform.position = position;
 				collider.transform.SetParent(this.BindRelic.transform);
 			}
 		}
 		// The rake is dropped only while the player is in the catch state and this creature is
 		// heading to eat.
-		if (collider.tag == "Wolf" && (this.isHiding || this.isChasing) && this.isGoingToEat && base.wolfController.status == PlayerStatus.STATE_CATCH)
+		if (collider.tag == Tags.Wolf && (this.isHiding || this.isChasing) && this.isGoingToEat && base.wolfController.status == PlayerStatus.STATE_CATCH)
 		{
 			this.rake.SetActive(false);
 			this.TrapTheAnimal();
@@ -285,9 +285,9 @@ public partial class EmoAI : BaseAI
 		this.isDanger = false;
 	}
 
-	public override void SetWolfDamage(int num, UnityEngine.Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, UnityEngine.Vector3 hitPoint)
 	{
-		this.wolfGodMgr.DamageTheHuntGod(num);
+		this.wolfGodMgr.DamageTheHuntGod(amount);
 		if (this.isHiding)
 		{
 			this.HitTheAnimal();

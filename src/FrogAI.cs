@@ -52,16 +52,16 @@ public partial class FrogAI : BaseAI
 		this.speed = this.speedNormal;
 		// Within 20 units it moves away from home; at 20 or more it turns back toward home at
 		// danger speed.
-		UnityEngine.Vector3 v = base.transform.localPosition - this.homePosition;
-		if (v.magnitude >= 20f)
+		UnityEngine.Vector3 heading = base.transform.localPosition - this.homePosition;
+		if (heading.magnitude >= 20f)
 		{
 			this.speed = this.speedDanger;
-			v = this.homePosition - base.transform.localPosition;
+			heading = this.homePosition - base.transform.localPosition;
 		}
-		UnityEngine.Vector2 vector = new UnityEngine.Vector2(v.x, v.y);
-		vector = vector.normalized * this.speed;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		UnityEngine.Vector2 velocity = new UnityEngine.Vector2(heading.x, heading.y);
+		velocity = velocity.normalized * this.speed;
+		this.moveX = velocity.x;
+		this.moveY = velocity.y;
 	}
 
 	/// <summary>
@@ -70,28 +70,28 @@ public partial class FrogAI : BaseAI
 	private void DangerWalk()
 	{
 		this.anim.SetBool("IsIdle", false);
-		UnityEngine.Vector3 v = base.transform.localPosition - this.homePosition;
+		UnityEngine.Vector3 heading = base.transform.localPosition - this.homePosition;
 		this.speed = this.speedDanger;
-		UnityEngine.Vector2 vector = new UnityEngine.Vector2(v.x, v.y);
-		vector = vector.normalized * this.speed;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		UnityEngine.Vector2 velocity = new UnityEngine.Vector2(heading.x, heading.y);
+		velocity = velocity.normalized * this.speed;
+		this.moveX = velocity.x;
+		this.moveY = velocity.y;
 	}
 
 	private void IdleWalk()
 	{
 		this.anim.SetBool("IsIdle", false);
 		this.speed = this.speedNormal;
-		UnityEngine.Vector3 v = base.transform.localPosition - this.homePosition;
-		if (v.magnitude >= 20f)
+		UnityEngine.Vector3 heading = base.transform.localPosition - this.homePosition;
+		if (heading.magnitude >= 20f)
 		{
 			this.speed = this.speedDanger;
-			v = this.homePosition - base.transform.localPosition;
+			heading = this.homePosition - base.transform.localPosition;
 		}
-		UnityEngine.Vector2 vector = new UnityEngine.Vector2(v.x, v.y);
-		vector = vector.normalized * this.speed;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		UnityEngine.Vector2 velocity = new UnityEngine.Vector2(heading.x, heading.y);
+		velocity = velocity.normalized * this.speed;
+		this.moveX = velocity.x;
+		this.moveY = velocity.y;
 	}
 
 	private void ToMove()
@@ -169,7 +169,7 @@ public partial class FrogAI : BaseAI
 	public override void SetGone()
 	{
 		this.MoveStop();
-		s_eff_pop_frog item = new s_eff_pop_frog
+		s_eff_pop_frog goneFrog = new s_eff_pop_frog
 		{
 			obj = base.gameObject,
 			parent = base.transform.parent.gameObject,
@@ -179,7 +179,7 @@ public partial class FrogAI : BaseAI
 			miss = false
 		};
 		this.survivalObjectsMgr.Clear();
-		this.survivalObjectsMgr.Save<s_eff_pop_frog>(item, "_pop_frog");
+		this.survivalObjectsMgr.Save<s_eff_pop_frog>(goneFrog, "_pop_frog");
 	}
 
 	public override void EnterWater()
@@ -209,7 +209,7 @@ public partial class FrogAI : BaseAI
 			this.ToIdle();
 			return;
 		}
-		if (collider.tag == "Water")
+		if (collider.tag == Tags.Water)
 		{
 			this.EnterWater();
 		}

@@ -97,7 +97,7 @@ public class HemaAI : BaseAI
 	{
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int amount, Vector3 hitPoint)
 	{
 	}
 
@@ -159,8 +159,7 @@ public class HemaAI : BaseAI
 		// result is 4.
 		if (rotation.eulerAngles.y >= 0f)
 		{
-			Quaternion rotation2 = base.transform.rotation;
-			if (rotation2.eulerAngles.y <= 100f)
+			if (rotation.eulerAngles.y <= 100f)
 			{
 				return x + 1f;
 			}

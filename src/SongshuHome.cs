@@ -22,7 +22,7 @@ public class SongshuHome : BaseHome
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player")
+		if (collider.tag == Tags.Player)
 		{
 			// Only a home named "songshu" clears the linked frog's weakness when the player
 			// enters.
@@ -30,10 +30,10 @@ public class SongshuHome : BaseHome
 			{
 				if (frog != null)
 				{
-					FrogAI bai = frog.GetComponent<FrogAI>();
-					if (bai != null)
+					FrogAI frogAI = frog.GetComponent<FrogAI>();
+					if (frogAI != null)
 					{
-						bai.isWeak = false;
+						frogAI.isWeak = false;
 						frogGoneTime = 0;
 					}
 				}

@@ -116,11 +116,11 @@ public class TuboshuAI : BaseAI
 			speed = speedDanger;
 		}
 		
-		float time = Time.deltaTime * speed;
+		float step = Time.deltaTime * speed;
 
 		Vector3 pos = transform.position;
-		pos.x += moveX * time;
-		pos.y += moveY * time;
+		pos.x += moveX * step;
+		pos.y += moveY * step;
 
 
 		// Any axis crossing its bound cancels the whole step, so the animal stops rather than
@@ -166,7 +166,7 @@ public class TuboshuAI : BaseAI
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			// Danger follows the warning circle directly: on while inside, off once it leaves.
 			this.isDanger = true;
@@ -175,7 +175,7 @@ public class TuboshuAI : BaseAI
 
 	void OnTriggerExit(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			this.isDanger = false;
 		}

@@ -114,11 +114,11 @@ public class TuziAI : BaseAI
 			speed = speedDanger;
 		}
 		
-		float time = Time.deltaTime * speed;
+		float step = Time.deltaTime * speed;
 
 		Vector3 pos = transform.position;
-		pos.x += moveX * time;
-		pos.y += moveY * time;
+		pos.x += moveX * step;
+		pos.y += moveY * step;
 
 
 		// A step is skipped whole when the axis being moved on would cross the player bounds.
@@ -163,7 +163,7 @@ public class TuziAI : BaseAI
 
 	void OnTriggerEnter(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			// Danger is set only by the warning circle, not any other player collider.
 			this.isDanger = true;
@@ -172,7 +172,7 @@ public class TuziAI : BaseAI
 
 	void OnTriggerExit(Collider collider)
 	{
-		if (collider.tag == "Player" && collider.name == "yujingCircle")
+		if (collider.tag == Tags.Player && collider.name == "yujingCircle")
 		{
 			this.isDanger = false;
 		}
