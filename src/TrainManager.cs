@@ -29,9 +29,8 @@ public partial class TrainManager : MonoBehaviour
 	private IEnumerator ReCountMap()
 	{
 		yield return new WaitForEndOfFrame();
-		// Converts the Atan2 result from radians to degrees; 3.14159274f is pi in single
-		// precision.
-		float angle = Mathf.Atan2(this.arrowPoint.transform.position.y - base.transform.position.y, this.arrowPoint.transform.position.x - base.transform.position.x) * 180f / 3.14159274f;
+		// Converts the Atan2 result from radians to degrees.
+		float angle = Mathf.Atan2(this.arrowPoint.transform.position.y - base.transform.position.y, this.arrowPoint.transform.position.x - base.transform.position.x) * 180f / (float)Math.PI;
 		this.arrowPoint.transform.eulerAngles = new Vector3(0f, 0f, angle);
 		yield break;
 	}
@@ -50,14 +49,14 @@ public partial class TrainManager : MonoBehaviour
 		// this branch.
 		if (this.showPoint && this.targetVe3 != null)
 		{
-			Vector3 targetVe = this.targetVe3;
-			targetVe.z = base.transform.position.z;
+			Vector3 target = this.targetVe3;
+			target.z = base.transform.position.z;
 			Vector3 position = base.transform.position;
-			float num = targetVe.x - position.x;
-			float num2 = targetVe.y - position.y;
+			float dx = target.x - position.x;
+			float dy = target.y - position.y;
 			// Target is within the on-screen box around the train (x within 7, y from -8 to 6), so
 			// the arrow is hidden as the player can already see it.
-			if (-7f < num && num < 7f && -8f < num2 && num2 < 6f)
+			if (-7f < dx && dx < 7f && -8f < dy && dy < 6f)
 			{
 				this.arrowPoint.gameObject.SetActive(false);
 				return;
@@ -67,17 +66,17 @@ public partial class TrainManager : MonoBehaviour
 				this.arrowPoint.gameObject.SetActive(true);
 				// In the inner box the arrow sits 2 units from the train along the unit direction
 				// to the target; outside it the arrow is pinned at local y -3.
-				if (-4.8f < num && num < 5.1f && -6.8f < num2 && num2 < 2.3f)
+				if (-4.8f < dx && dx < 5.1f && -6.8f < dy && dy < 2.3f)
 				{
-					float magnitude = (targetVe - position).magnitude;
-					Vector3 v = new Vector3(num / magnitude, num2 / magnitude, 0f);
-					this.arrowPoint.position = position + v * 2f;
+					float distance = (target - position).magnitude;
+					Vector3 direction = new Vector3(dx / distance, dy / distance, 0f);
+					this.arrowPoint.position = position + direction * 2f;
 				}
 				else
 				{
 					this.arrowPoint.localPosition = new Vector3(this.arrowPoint.localPosition.x, -3f, 0f);
 				}
-				float angle = this.Angle360(targetVe);
+				float angle = this.Angle360(target);
 				this.arrowPoint.transform.eulerAngles = new Vector3(0f, 0f, angle);
 				// Pulses the arrow's blue channel by 0.01 per step between 0.1 and 1, reversing at
 				// each end.
@@ -125,23 +124,23 @@ public partial class TrainManager : MonoBehaviour
 				{
 					// Delay before showing the task, shortened so it never runs past the time left
 					// before the train show minus the gold train offset.
-					float num = TrainUtil.GetTrainTimeBet(wupingCfg.construct_start_id, wupingCfg.construct_order);
+					float delay = TrainUtil.GetTrainTimeBet(wupingCfg.construct_start_id, wupingCfg.construct_order);
 					if (PlayController.instance.isTrainShow())
 					{
-						if ((PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet <= num)
+						if ((PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet <= delay)
 						{
-							num = (PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet;
+							delay = (PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet;
 						}
 					}
-					else if (PlayerDataManager.instance.goldTrainStayBegin <= PlayerDataManager.instance.trainStayBegin && PlayerDataManager.instance.trainStayBegin - PlayerDataManager.instance.goldTrainStayBegin < StageGameData.trainShowSeconds && (float)(PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet <= num)
+					else if (PlayerDataManager.instance.goldTrainStayBegin <= PlayerDataManager.instance.trainStayBegin && PlayerDataManager.instance.trainStayBegin - PlayerDataManager.instance.goldTrainStayBegin < StageGameData.trainShowSeconds && (PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet <= delay)
 					{
-						num = (float)(PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet;
+						delay = (PlayerDataManager.instance.trainStayBegin - StageGameData.trainShowSeconds) - PlayerDataManager.instance.goldTrainTimeBet;
 					}
 					// A positive delay waits in a coroutine; zero or negative shows the task at
 					// once.
-					if (num > 0f)
+					if (delay > 0f)
 					{
-						base.StartCoroutine(this.StartTipThings(id, num));
+						base.StartCoroutine(this.StartTipThings(id, delay));
 					}
 					else
 					{
@@ -592,16 +591,16 @@ public partial class TrainManager : MonoBehaviour
 	/// </summary>
 	private float Angle360(Vector3 to)
 	{
-		float num = Vector3.Angle(base.transform.up.normalized, (to - base.transform.position).normalized);
-		if (to.x <= -0.3f && num < 90f)
+		float angle = Vector3.Angle(base.transform.up.normalized, (to - base.transform.position).normalized);
+		if (to.x <= -0.3f && angle < 90f)
 		{
-			return 360f - num;
+			return 360f - angle;
 		}
-		if (to.x > -0.3f && num > 90f)
+		if (to.x > -0.3f && angle > 90f)
 		{
-			return 360f - num;
+			return 360f - angle;
 		}
-		return num;
+		return angle;
 	}
 
 	/// <summary>
