@@ -175,7 +175,7 @@ public partial class TrainManager : MonoBehaviour
 		int finSum = 1;
 		foreach (int id in StageGameData.map_trains[PlayerDataManager.instance.trainStart])
 		{
-			if (!this.hashTransMap.ContainsKey(id.GetHashCode()))
+			if (!this.hashTransMap.ContainsKey(id))
 			{
 				return;
 			}
@@ -185,35 +185,34 @@ public partial class TrainManager : MonoBehaviour
 			// WupingItem.
 			if (id < 0)
 			{
-				if (this.hashTransMap[id.GetHashCode()].GetComponent<RootGroup>().IsAllHideDone())
+				if (this.hashTransMap[id].GetComponent<RootGroup>().IsAllHideDone())
 				{
 					finSum += fin_sum;
 				}
 			}
 			else if (id > 0)
 			{
-				GameObject gameObject = this.hashTransMap[id.GetHashCode()];
-				int num = 1;
-				if (gameObject.GetComponent<WupingItem>() != null)
+				int neededCount = 1;
+				if (this.hashTransMap[id].GetComponent<WupingItem>() != null)
 				{
-					num = StageGameData.getWupingCfg(id).fin_sum;
+					neededCount = StageGameData.getWupingCfg(id).fin_sum;
 				}
-				if (PlayController.instance.GetItemNumById(id) >= num)
+				if (PlayController.instance.GetItemNumById(id) >= neededCount)
 				{
 					finSum += fin_sum;
 				}
 			}
 		}
-		// flag records that a shoot view took over the tip, so the main view's finish tip is
-		// skipped.
-		bool flag = false;
+		// shootViewShown records that a shoot view took over the tip, so the main view's finish
+		// tip is skipped.
+		bool shootViewShown = false;
 		if (this.birdPoint != null)
 		{
 			this.ShowBirdObj();
 			if (DialogManager.instance.diaShootMainView != null)
 			{
 				DialogManager.instance.diaShootMainView.changePoint(this.topRect);
-				flag = true;
+				shootViewShown = true;
 			}
 		}
 		else if (this.frogPoint != null)
@@ -222,27 +221,27 @@ public partial class TrainManager : MonoBehaviour
 			if (DialogManager.instance.diaFrogShootMainView != null)
 			{
 				DialogManager.instance.diaFrogShootMainView.changePoint(this.frogShootPoint, this.jinanmaPoint);
-				flag = true;
+				shootViewShown = true;
 			}
 		}
-		if (!flag)
+		if (!shootViewShown)
 		{
-			float num2;
+			float nextDuration;
 			// Uses the next order's duration when one exists, otherwise the first entry of table
 			// 0.
 			if (StageGameData.trainNewDurations[PlayerDataManager.instance.trainStart].Length > PlayerDataManager.instance.trainStartOrder + 1)
 			{
-				num2 = StageGameData.trainNewDurations[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder + 1];
+				nextDuration = StageGameData.trainNewDurations[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder + 1];
 			}
 			else
 			{
-				num2 = StageGameData.trainNewDurations[0][0];
+				nextDuration = StageGameData.trainNewDurations[0][0];
 			}
 			if (DialogManager.instance.diaMainView != null)
 			{
 				// The little hard wood reward is passed only when that duration equals the first
 				// duration of the current station.
-				if (num2 == StageGameData.trainNewDurations[TrainManager.instance.trainStart][0])
+				if (nextDuration == StageGameData.trainNewDurations[TrainManager.instance.trainStart][0])
 				{
 					DialogManager.instance.diaMainView.showTaskFinishTip(PlayController.instance.changeTrainCon(PlayerDataManager.instance.trainStart), finSum, this.littleHardWood);
 				}
@@ -282,10 +281,10 @@ public partial class TrainManager : MonoBehaviour
 			{
 				// While the train is on show, waits out the time left before the show ends; once
 				// none is left, the stay flag is cleared.
-				float num = PlayerDataManager.instance.trainStayBegin - Time.time - StageGameData.trainShowSeconds - PlayerDataManager.instance.goldTrainTimeBet;
-				if (num > 0f)
+				float timeLeft = PlayerDataManager.instance.trainStayBegin - Time.time - StageGameData.trainShowSeconds - PlayerDataManager.instance.goldTrainTimeBet;
+				if (timeLeft > 0f)
 				{
-					base.StartCoroutine(this.StartTipThings(0, num));
+					base.StartCoroutine(this.StartTipThings(0, timeLeft));
 				}
 				else
 				{
@@ -302,11 +301,11 @@ public partial class TrainManager : MonoBehaviour
 	/// </summary>
 	public void FinishTheTask()
 	{
-		int num = StageGameData.trainOrders[PlayerDataManager.instance.trainStart];
+		int lastOrder = StageGameData.trainOrders[PlayerDataManager.instance.trainStart];
 		// -1 in trainOrders marks a station whose order never advances here.
-		if (num != -1)
+		if (lastOrder != -1)
 		{
-			if (PlayerDataManager.instance.trainStartOrder < num)
+			if (PlayerDataManager.instance.trainStartOrder < lastOrder)
 			{
 				PlayerDataManager.instance.trainStartOrder++;
 			}
@@ -365,8 +364,8 @@ public partial class TrainManager : MonoBehaviour
 		// keys cannot match new points.
 		if (this.hashTransMap.Count > 0)
 		{
-			GameObject[] array = this.hashTransMap.Values.ToArray<GameObject>();
-			foreach (GameObject pointObj in array)
+			GameObject[] points = this.hashTransMap.Values.ToArray<GameObject>();
+			foreach (GameObject pointObj in points)
 			{
 				if (pointObj != null)
 				{
@@ -386,7 +385,7 @@ public partial class TrainManager : MonoBehaviour
 		PlayerDataManager.instance.trainStayBegin = Time.time + newTrainStayTime;
 		PlayController.instance.stopTrainAnim();
 		// Order limit 0 means a station with a single task; its move and map buttons are hidden.
-		if (num == 0)
+		if (lastOrder == 0)
 		{
 			this.moveBtn.gameObject.SetActive(false);
 			this.smallMapBtn.gameObject.SetActive(false);
@@ -728,12 +727,12 @@ public partial class TrainManager : MonoBehaviour
 	/// </summary>
 	public void SleepToWakeUp()
 	{
-		if (this.hashTransMap.ContainsKey(44.GetHashCode()))
+		if (this.hashTransMap.ContainsKey(44))
 		{
-			Transform transform = this.hashTransMap[44.GetHashCode()].transform;
-			if (transform.GetComponentInChildren<part>() != null)
+			Transform point = this.hashTransMap[44].transform;
+			if (point.GetComponentInChildren<part>() != null)
 			{
-				transform.GetComponentInChildren<part>().SleepDataStatus(false);
+				point.GetComponentInChildren<part>().SleepDataStatus(false);
 			}
 		}
 	}
