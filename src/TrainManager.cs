@@ -415,160 +415,157 @@ public partial class TrainManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Registers this task's points in hashTransMap and places special objects. The keys are the id
-	/// hash codes, the root group objects' hashes, or frog hashes.
+	/// Registers this task's points in hashTransMap and places special objects. The keys are the ids,
+	/// the root group objects' hashes, or frog hashes.
 	/// </summary>
-	private void SetTranPoints(Transform[] trans)
+	private void SetTranPoints(Transform[] points)
 	{
 		this.arrowPoint.localPosition = new Vector3(0.5f, -3f, this.arrowPoint.localPosition.z);
 		this.arrowPoint.gameObject.SetActive(true);
 		// Negative task ids have no target point, so the arrow aims at a fixed offset of (+6, -2)
 		// from the train.
-		int num = StageGameData.map_trains[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder];
-		if (num >= 0)
+		int taskId = StageGameData.map_trains[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder];
+		if (taskId >= 0)
 		{
-			this.targetVe3 = this.CountManyTargetVe3(trans);
+			this.targetVe3 = this.CountManyTargetVe3(points);
 		}
 		else
 		{
 			this.targetVe3 = new Vector3(base.transform.position.x + 6f, base.transform.position.y - 2f, base.transform.position.z);
 		}
-		foreach (Transform transform in trans)
+		foreach (Transform point in points)
 		{
-			if (transform.gameObject.GetComponent<RootGroup>() != null && transform.gameObject.GetComponent<RootGroup>().isAllHide())
+			if (point.gameObject.GetComponent<RootGroup>() != null && point.gameObject.GetComponent<RootGroup>().isAllHide())
 			{
-				this.hashTransMap[transform.gameObject.GetHashCode()] = transform.gameObject;
+				this.hashTransMap[point.gameObject.GetHashCode()] = point.gameObject;
 			}
 			else
 			{
-				WupingItem component = transform.GetComponent<WupingItem>();
-				if (component != null)
+				WupingItem item = point.GetComponent<WupingItem>();
+				if (item != null)
 				{
-					if (component.id == 0)
+					if (item.id == 0)
 					{
-						Transform parent = transform.parent;
+						Transform parent = point.parent;
 						if (parent.name.Contains("TrainPoint") && parent.parent != null && parent.parent.name.Contains("TrainPointOut"))
 						{
-							TrainPointOut component2 = parent.parent.GetComponent<TrainPointOut>();
-							int num2 = StageGameData.map_trains[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder];
+							TrainPointOut pointOut = parent.parent.GetComponent<TrainPointOut>();
+							int currentTaskId = StageGameData.map_trains[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder];
 							// Trees 44 to 56, other than 21, 23, 65 and 66, while the floor tree
 							// is not yet a Floor: 44 is cleared at once, the rest show the sleep
 							// tip.
-							if (!this.CheckTheFloorTreeIsRightPos() && num2 != 21 && num2 != 23 && num2 != 65 && num2 != 66 && num2 >= 44 && num2 <= 56)
+							if (!this.CheckTheFloorTreeIsRightPos() && currentTaskId != 21 && currentTaskId != 23 && currentTaskId != 65 && currentTaskId != 66 && currentTaskId >= 44 && currentTaskId <= 56)
 							{
 								LinkageHelp.linkTrack(41424258, PlayerDataManager.instance.findSpecCanShowId());
-								if (num2 == 44)
+								if (currentTaskId == 44)
 								{
-									this.RemoveTranPoint(num2.GetHashCode());
+									this.RemoveTranPoint(currentTaskId);
 								}
 								else
 								{
 									DialogManager.instance.ShowSleepTip();
 								}
-								component2.floorTreePointOut.position = this.floorTreePoint.position;
+								pointOut.floorTreePointOut.position = this.floorTreePoint.position;
 								// Offsets the floor tree randomly from its anchor: x by an even
 								// step from -4 to 4, y by an integer from -5 to 4, since
 								// Random.Range's int max is exclusive.
-								component2.floorTreePointOut.localPosition = new Vector3(component2.floorTreePointOut.localPosition.x + Convert.ToSingle(UnityEngine.Random.Range(-2, 3) * 2), component2.floorTreePointOut.localPosition.y + Convert.ToSingle(UnityEngine.Random.Range(-5, 5)), component2.floorTreePointOut.localPosition.z);
-								part.currTreePos = component2.floorTreePointOut.position;
+								pointOut.floorTreePointOut.localPosition = new Vector3(pointOut.floorTreePointOut.localPosition.x + Convert.ToSingle(UnityEngine.Random.Range(-2, 3) * 2), pointOut.floorTreePointOut.localPosition.y + Convert.ToSingle(UnityEngine.Random.Range(-5, 5)), pointOut.floorTreePointOut.localPosition.z);
+								part.currTreePos = pointOut.floorTreePointOut.position;
 							}
 							else
 							{
-								component2.floorTreePointOut.position = this.floorTreePoint.position;
-								component2.floorTreePointOut.localPosition = new Vector3(component2.floorTreePointOut.localPosition.x + Convert.ToSingle(UnityEngine.Random.Range(-2, 3) * 2), component2.floorTreePointOut.localPosition.y + Convert.ToSingle(UnityEngine.Random.Range(-5, 5)), component2.floorTreePointOut.localPosition.z);
-								part.currTreePos = component2.floorTreePointOut.position;
+								pointOut.floorTreePointOut.position = this.floorTreePoint.position;
+								pointOut.floorTreePointOut.localPosition = new Vector3(pointOut.floorTreePointOut.localPosition.x + Convert.ToSingle(UnityEngine.Random.Range(-2, 3) * 2), pointOut.floorTreePointOut.localPosition.y + Convert.ToSingle(UnityEngine.Random.Range(-5, 5)), pointOut.floorTreePointOut.localPosition.z);
+								part.currTreePos = pointOut.floorTreePointOut.position;
 							}
-							part.initTreePos = component2.floorTreePointOut.localPosition;
+							part.initTreePos = pointOut.floorTreePointOut.localPosition;
 							// Only one of the gancaos is active: index 0 for task 65, 1 for 66,
 							// and 2 for all others. At least 3 entries are assumed.
 							if (this.gancaos != null && this.gancaos.Length > 0)
 							{
-								Transform[] array2 = this.gancaos;
-								for (int j = 0; j < array2.Length; j++)
+								for (int i = 0; i < this.gancaos.Length; i++)
 								{
-									array2[j].gameObject.SetActive(false);
+									this.gancaos[i].gameObject.SetActive(false);
 								}
-								if (num2 == 65)
+								if (currentTaskId == 65)
 								{
 									this.gancaos[0].gameObject.SetActive(true);
-									part.gangcao = array2[0].gameObject;
+									part.gangcao = this.gancaos[0].gameObject;
 								}
-								else if (num2 == 66)
+								else if (currentTaskId == 66)
 								{
 									this.gancaos[1].gameObject.SetActive(true);
-									part.gangcao = array2[1].gameObject;
+									part.gangcao = this.gancaos[1].gameObject;
 								}
 								else
 								{
 									this.gancaos[2].gameObject.SetActive(true);
-									part.gangcao = array2[2].gameObject;
+									part.gangcao = this.gancaos[2].gameObject;
 								}
 							}
 						}
 						else
 						{
-							int num2 = StageGameData.map_trains[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder];
-							transform.localPosition = this.floorTreePoint.localPosition;
+							int currentTaskId = StageGameData.map_trains[PlayerDataManager.instance.trainStart][PlayerDataManager.instance.trainStartOrder];
+							point.localPosition = this.floorTreePoint.localPosition;
 							if (this.gancaos != null && this.gancaos.Length > 0)
 							{
-								Transform[] array2 = this.gancaos;
-								for (int j = 0; j < array2.Length; j++)
+								for (int i = 0; i < this.gancaos.Length; i++)
 								{
-									array2[j].gameObject.SetActive(false);
+									this.gancaos[i].gameObject.SetActive(false);
 								}
-								if (num2 == 65)
+								if (currentTaskId == 65)
 								{
 									this.gancaos[0].gameObject.SetActive(true);
-									part.gangcao = array2[0].gameObject;
+									part.gangcao = this.gancaos[0].gameObject;
 								}
-								else if (num2 == 66)
+								else if (currentTaskId == 66)
 								{
 									this.gancaos[1].gameObject.SetActive(true);
-									part.gangcao = array2[1].gameObject;
+									part.gangcao = this.gancaos[1].gameObject;
 								}
 								else
 								{
 									this.gancaos[2].gameObject.SetActive(true);
-									part.gangcao = array2[2].gameObject;
+									part.gangcao = this.gancaos[2].gameObject;
 								}
 							}
-							part.currTreePos = transform.position;
-							part.initTreePos = transform.localPosition;
+							part.currTreePos = point.position;
+							part.initTreePos = point.localPosition;
 						}
 					}
-					else if (component.id == -2)
+					else if (item.id == -2)
 					{
 						// River points (-2) are shifted by the river offset, and their WaterFire
 						// effects are re-parented to the river.
-						transform.localPosition += this.river.localPosition;
-						WaterFire[] componentsInChildren = transform.gameObject.GetComponentsInChildren<WaterFire>();
-						if (componentsInChildren.Length > 0)
+						point.localPosition += this.river.localPosition;
+						WaterFire[] waterFires = point.gameObject.GetComponentsInChildren<WaterFire>();
+						if (waterFires.Length > 0)
 						{
-							WaterFire[] array3 = componentsInChildren;
-							for (int j = 0; j < array3.Length; j++)
+							for (int i = 0; i < waterFires.Length; i++)
 							{
-								array3[j].ResetParentEffect(this.river);
+								waterFires[i].ResetParentEffect(this.river);
 							}
 						}
 					}
-					else if (component.id == 999)
+					else if (item.id == 999)
 					{
 						// Point 999 becomes a box collider twice the size of the grandparent mesh
 						// bounds, scaled by its localScale. It is keyed by the station's frog
 						// hash, not by its id.
-						Bounds bounds = transform.parent.parent.GetComponent<MeshFilter>().mesh.bounds;
-						Vector3 vector = new Vector3(bounds.size.x * 2f, bounds.size.y * 2f, bounds.size.z * 2f);
-						vector.x *= transform.parent.parent.localScale.x;
-						vector.y *= transform.parent.parent.localScale.y;
-						vector.z *= transform.parent.parent.localScale.z;
-						transform.localScale = vector;
-						transform.gameObject.AddComponent<BoxCollider>();
-						transform.position = new Vector3(transform.parent.parent.parent.position.x, transform.parent.parent.parent.position.y, transform.parent.parent.parent.position.z + (float)TrainConstants.frogOffsets[PlayerDataManager.instance.trainStart]);
-						this.hashTransMap[TrainConstants.frogHashs[PlayerDataManager.instance.trainStart]] = transform.gameObject;
+						Bounds bounds = point.parent.parent.GetComponent<MeshFilter>().mesh.bounds;
+						Vector3 size = new Vector3(bounds.size.x * 2f, bounds.size.y * 2f, bounds.size.z * 2f);
+						size.x *= point.parent.parent.localScale.x;
+						size.y *= point.parent.parent.localScale.y;
+						size.z *= point.parent.parent.localScale.z;
+						point.localScale = size;
+						point.gameObject.AddComponent<BoxCollider>();
+						point.position = new Vector3(point.parent.parent.parent.position.x, point.parent.parent.parent.position.y, point.parent.parent.parent.position.z + (float)TrainConstants.frogOffsets[PlayerDataManager.instance.trainStart]);
+						this.hashTransMap[TrainConstants.frogHashs[PlayerDataManager.instance.trainStart]] = point.gameObject;
 					}
 					else
 					{
-						this.hashTransMap[component.id.GetHashCode()] = transform.gameObject;
+						this.hashTransMap[item.id] = point.gameObject;
 					}
 				}
 			}
@@ -604,102 +601,101 @@ public partial class TrainManager : MonoBehaviour
 
 	/// <summary>
 	/// Picks the arrow target. The first positive id or a special id (0, 65, 66, 999) locks it
-	/// through num2 = 1. Other non-positive ids average their positions, each weighted 12.
+	/// through targetLocked = 1. Other non-positive ids average their positions, each weighted 12.
 	/// </summary>
-	private Vector3 CountManyTargetVe3(Transform[] trans)
+	private Vector3 CountManyTargetVe3(Transform[] points)
 	{
 		Vector3 result = Vector3.zero;
-		float num = 0f;
-		int num2 = 0;
-		foreach (Transform transform in trans)
+		float totalWeight = 0f;
+		int targetLocked = 0;
+		foreach (Transform point in points)
 		{
-			if (!transform.gameObject.name.Contains("PointOut"))
+			if (!point.gameObject.name.Contains("PointOut"))
 			{
-				if (!transform.gameObject.name.Contains("WaterFire"))
+				if (!point.gameObject.name.Contains("WaterFire"))
 				{
-					WupingItem component = transform.GetComponent<WupingItem>();
-					Wuping wuping = (component != null) ? StageGameData.getWupingCfg(component.id) : default(Wuping);
-					if (component != null && wuping.Type == "PackageOpen" && wuping.construct_order <= 0)
+					WupingItem item = point.GetComponent<WupingItem>();
+					Wuping wuping = (item != null) ? StageGameData.getWupingCfg(item.id) : default(Wuping);
+					if (item != null && wuping.Type == "PackageOpen" && wuping.construct_order <= 0)
 					{
-						transform.gameObject.SetActive(true);
+						point.gameObject.SetActive(true);
 					}
-					if (component != null && PlayerDataManager.instance.hasBuildWuping(component.id) == 0)
+					if (item != null && PlayerDataManager.instance.hasBuildWuping(item.id) == 0)
 					{
 						if (this.arrowPoint.position != Vector3.zero && !this.CheckTheFloorTreeIsRightPos())
 						{
-							if (component.id == 44 && num2 == 0)
+							if (item.id == 44 && targetLocked == 0)
 							{
-								result = transform.position;
-								num += 12f;
+								result = point.position;
+								totalWeight += 12f;
 							}
 						}
-						else if (component.id == 0)
+						else if (item.id == 0)
 						{
-							result = transform.position;
-							num += 12f;
-							num2 = 1;
+							result = point.position;
+							totalWeight += 12f;
+							targetLocked = 1;
 						}
 						else
 						{
-							int id = component.id;
-							if (id != 65)
+							if (item.id != 65)
 							{
-								if (id != 66)
+								if (item.id != 66)
 								{
-									if (id != 999)
+									if (item.id != 999)
 									{
-										if (id == -2)
+										if (item.id == -2)
 										{
-											result = transform.parent.parent.position;
-											num += 12f;
+											result = point.parent.parent.position;
+											totalWeight += 12f;
 										}
 										else
 										{
-											if (component.id > 0)
+											if (item.id > 0)
 											{
-												if (num2 == 0)
+												if (targetLocked == 0)
 												{
-													result = transform.position;
-													num += 12f;
-													num2 = 1;
+													result = point.position;
+													totalWeight += 12f;
+													targetLocked = 1;
 												}
 											}
-											else if (num2 != 1)
+											else if (targetLocked != 1)
 											{
 												if (result == Vector3.zero)
 												{
-													result = transform.position;
-													num += 12f;
+													result = point.position;
+													totalWeight += 12f;
 												}
 												else
 												{
 													// Running average, each point weighing 12: one point at
 													// (0,0) and a new one at (6,0) give (0·12 + 6·12)/24 = 3.
-													result = (result * num + transform.position * 12f) / (num + 12f);
-													num += 12f;
+													result = (result * totalWeight + point.position * 12f) / (totalWeight + 12f);
+													totalWeight += 12f;
 												}
 											}
 										}
 									}
 									else
 									{
-										result = transform.position;
-										num += 12f;
-										num2 = 1;
+										result = point.position;
+										totalWeight += 12f;
+										targetLocked = 1;
 									}
 								}
 								else
 								{
-									result = transform.position;
-									num += 12f;
-									num2 = 1;
+									result = point.position;
+									totalWeight += 12f;
+									targetLocked = 1;
 								}
 							}
 							else
 							{
-								result = transform.position;
-								num += 12f;
-								num2 = 1;
+								result = point.position;
+								totalWeight += 12f;
+								targetLocked = 1;
 							}
 						}
 					}
