@@ -26,14 +26,14 @@ public class TrainTaskManager : MonoBehaviour
 		}
 		if (this.toUp)
 		{
-			float cee = Mathf.Lerp(86f, 130f, this.time / 2f);
-			this.backRect.sizeDelta = new Vector2(this.backRect.sizeDelta.x, cee);
+			float height = Mathf.Lerp(86f, 130f, this.time / 2f);
+			this.backRect.sizeDelta = new Vector2(this.backRect.sizeDelta.x, height);
 		}
 		else
 		{
-			float num = Mathf.Lerp(87f, 130f, this.time / 2f);
-			this.backRect.sizeDelta = new Vector2(this.backRect.sizeDelta.x, num);
-			if (num < 130f)
+			float height = Mathf.Lerp(87f, 130f, this.time / 2f);
+			this.backRect.sizeDelta = new Vector2(this.backRect.sizeDelta.x, height);
+			if (height < 130f)
 			{
 				this.textTran.localPosition = new Vector3(this.textTran.localPosition.x, 0f, this.textTran.localPosition.z);
 			}
