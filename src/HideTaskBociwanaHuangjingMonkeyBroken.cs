@@ -4,8 +4,7 @@ public partial class HideTaskBociwanaHuangjingMonkeyBroken : MonoBehaviour
 {
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("People");
-		if (flag)
+		if (collider.CompareTag("People"))
 		{
 			// Runs again on each entry of a People collider; there is no guard against overlapping
 			// runs.

@@ -6,8 +6,7 @@ public class HideTaskBociwanaHuanjingWupi : BaseStayHurtWupi
 	{
 		base.BeShow(pos, scal, tag, status, isFirstBuild);
 		// Status 2 shows the crack and adds one to the shared fall counter.
-		bool flag = status == 2;
-		if (flag)
+		if (status == 2)
 		{
 			this.liehengObj.SetActive(true);
 			Singleton<GameIn>.Instance.hasPlayFallTask++;
@@ -16,8 +15,7 @@ public class HideTaskBociwanaHuanjingWupi : BaseStayHurtWupi
 		{
 			// On any other status, the object stays hidden once more than 4 falls have been
 			// counted.
-			bool flag2 = Singleton<GameIn>.Instance.hasPlayFallTask > 4;
-			if (flag2)
+			if (Singleton<GameIn>.Instance.hasPlayFallTask > 4)
 			{
 				base.gameObject.SetActive(false);
 			}

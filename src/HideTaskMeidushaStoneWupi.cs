@@ -6,8 +6,7 @@ public class HideTaskMeidushaStoneWupi : BaseStayHurtWupi
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
 		base.BeShow(pos, scal, tag, status, isFirstBuild);
-		bool flag = status == 2;
-		if (flag)
+		if (status == 2)
 		{
 			this.liehengObj.SetActive(true);
 			// Status 2 shows the crack and sets the stone upright with a small upward velocity.
@@ -21,33 +20,28 @@ public class HideTaskMeidushaStoneWupi : BaseStayHurtWupi
 	/// </summary>
 	private new void Update()
 	{
-		bool flag = this.canToStone;
-		if (flag)
+		if (this.canToStone)
 		{
 			this.CheckStoneState();
-			bool flag2 = this.peopleIn && Singleton<GameIn>.Instance.canTouch;
-			if (flag2)
+			if (this.peopleIn && Singleton<GameIn>.Instance.canTouch)
 			{
 				// Moves toward targetHigh − 0.07 by 5 × the gap per second, which is an
 				// exponential ease.
-				float num = this.targetHigh - 0.07f - this.shihuaObj.position.y;
+				float gap = this.targetHigh - 0.07f - this.shihuaObj.position.y;
 				// Close to the target, within 0.046, the player shakes and runs, but only while
 				// the stare flag is off.
-				bool flag3 = !this.peopleSeeMeidusha && Math.Abs(num) < 0.046f;
-				if (flag3)
+				if (!this.peopleSeeMeidusha && Math.Abs(gap) < 0.046f)
 				{
 					Singleton<GameIn>.Instance.peopleNowControl.StartShake(1, 0.6f);
 					Singleton<GameIn>.Instance.InvokePeopleSmallRun();
 				}
-				this.shihuaObj.position = new Vector3(this.shihuaObj.position.x, this.shihuaObj.position.y + num * Time.deltaTime * 5f, this.shihuaObj.position.z);
+				this.shihuaObj.position = new Vector3(this.shihuaObj.position.x, this.shihuaObj.position.y + gap * Time.deltaTime * 5f, this.shihuaObj.position.z);
 			}
-			bool flag4 = this.peopleSeeMeidusha;
-			if (flag4)
+			if (this.peopleSeeMeidusha)
 			{
 				// The stare flag clears after checkTime / 5 seconds.
 				this.checkTime -= Time.deltaTime * 5f;
-				bool flag5 = this.checkTime < 0f;
-				if (flag5)
+				if (this.checkTime < 0f)
 				{
 					this.peopleSeeMeidusha = false;
 				}
@@ -59,16 +53,14 @@ public class HideTaskMeidushaStoneWupi : BaseStayHurtWupi
 	{
 		// Below targetHigh + 0.07 the crack and wall are hidden. Above it they are shown, and
 		// liehengShow keeps that from repeating.
-		bool flag = this.shihuaObj.transform.position.y < this.targetHigh + 0.07f;
-		if (flag)
+		if (this.shihuaObj.transform.position.y < this.targetHigh + 0.07f)
 		{
 			this.liehengObj.SetActive(false);
 			this.hideTaskWall.SetActive(false);
 		}
 		else
 		{
-			bool flag2 = !this.liehengShow;
-			if (flag2)
+			if (!this.liehengShow)
 			{
 				this.liehengObj.SetActive(true);
 				this.liehengShow = true;
@@ -79,14 +71,11 @@ public class HideTaskMeidushaStoneWupi : BaseStayHurtWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = collider.CompareTag("People");
-		if (flag)
+		if (collider.CompareTag("People"))
 		{
-			bool flag2 = Singleton<GameIn>.Instance.CanShakeTask();
-			if (flag2)
+			if (Singleton<GameIn>.Instance.CanShakeTask())
 			{
-				bool flag3 = !this.canToStone;
-				if (flag3)
+				if (!this.canToStone)
 				{
 					this.peopleIn = true;
 				}
@@ -98,8 +87,7 @@ public class HideTaskMeidushaStoneWupi : BaseStayHurtWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.CompareTag("People");
-		if (flag)
+		if (collider.CompareTag("People"))
 		{
 			this.peopleIn = false;
 		}
@@ -108,8 +96,7 @@ public class HideTaskMeidushaStoneWupi : BaseStayHurtWupi
 	public override void SetDestory(bool isBig, bool collTrigger = true)
 	{
 		// Only a big destroy goes through; small destroy requests are ignored.
-		bool flag = !isBig;
-		if (!flag)
+		if (isBig)
 		{
 			Singleton<GameIn>.Instance.StopSmallButton();
 			base.SetDestory(isBig, collTrigger);
