@@ -67,29 +67,29 @@ public class HideTaskBociwanaMiguanFollow : MonoBehaviour
 		// Horizontal offset is 3 to 5. A roll above 0.6 flips it left at 0.7 scale, a roll below
 		// 0.4 keeps it right, and a roll from 0.4 to 0.6 scales it by the roll itself, e.g. 4 *
 		// 0.5 = 2.
-		float num = UnityEngine.Random.Range(3f, 5f);
-		float num2 = UnityEngine.Random.Range(0f, 1f);
-		if (num2 > 0.6f)
+		float offset = UnityEngine.Random.Range(3f, 5f);
+		float roll = UnityEngine.Random.Range(0f, 1f);
+		if (roll > 0.6f)
 		{
-			num2 = -0.7f;
+			roll = -0.7f;
 		}
-		else if (num2 < 0.4f)
+		else if (roll < 0.4f)
 		{
-			num2 = 1f;
+			roll = 1f;
 		}
-		Vector3 vector = new Vector3(num * num2, 170f, 0f);
+		Vector3 nextPos = new Vector3(offset * roll, 170f, 0f);
 		// Duration equals distance / 3, so the run speed stays at 3 units per second.
-		float num3 = (targetPos - vector).magnitude / 3f;
-		float num4 = Vector3.Angle((targetPos - vector).normalized, Vector3.right);
-		if ((targetPos - vector).normalized.y < 0f)
+		float duration = (targetPos - nextPos).magnitude / 3f;
+		float angle = Vector3.Angle((targetPos - nextPos).normalized, Vector3.right);
+		if ((targetPos - nextPos).normalized.y < 0f)
 		{
-			num4 = -num4;
+			angle = -angle;
 		}
-		transform.localEulerAngles = new Vector3(0f, 0f, num4);
-		targetPos = vector;
+		transform.localEulerAngles = new Vector3(0f, 0f, angle);
+		targetPos = nextPos;
 		transform.DOKill(false);
 		ToRun();
-		transform.DOLocalMove(targetPos, num3, false).OnComplete(ToIdle);
+		transform.DOLocalMove(targetPos, duration, false).OnComplete(ToIdle);
 	}
 
 	public static HideTaskBociwanaMiguanFollow instance;
