@@ -102,8 +102,8 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		}
 		preMoveX = hitInfo.point.x;
 		preMoveY = hitInfo.point.y;
-		float a = Mathf.Atan2(hitInfo.point.y - findThingWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - findThingWupi.chuanSanjia.transform.GetChild(0).position.x);
-		easyAngle = (int)(a * 180f / (float)Math.PI);
+		float radians = Mathf.Atan2(hitInfo.point.y - findThingWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - findThingWupi.chuanSanjia.transform.GetChild(0).position.x);
+		easyAngle = (int)(radians * 180f / (float)Math.PI);
 		moveX = findThingWupi.chuanSanjia.transform.GetChild(0).position.x;
 		moveY = findThingWupi.chuanSanjia.transform.GetChild(0).position.y;
 		speed = 80f;
@@ -142,8 +142,8 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		}
 		preMoveX = hitInfo.point.x;
 		preMoveY = hitInfo.point.y;
-		float a = Mathf.Atan2(hitInfo.point.y - maroonedWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - maroonedWupi.chuanSanjia.transform.GetChild(0).position.x);
-		easyAngle = (int)(a * 180f / (float)Math.PI);
+		float radians = Mathf.Atan2(hitInfo.point.y - maroonedWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - maroonedWupi.chuanSanjia.transform.GetChild(0).position.x);
+		easyAngle = (int)(radians * 180f / (float)Math.PI);
 		moveX = maroonedWupi.chuanSanjia.transform.GetChild(0).position.x;
 		moveY = maroonedWupi.chuanSanjia.transform.GetChild(0).position.y;
 		speed = 80f;
@@ -173,8 +173,8 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		if (isRunning)
 		{
 			runTime += Time.fixedDeltaTime;
-			Transform transform = base.transform.GetChild(0);
-			if (FastUtils.GetDistance(transform.position.x, transform.position.y, preMoveX, preMoveY) <= 5f)
+			Transform body = base.transform.GetChild(0);
+			if (FastUtils.GetDistance(body.position.x, body.position.y, preMoveX, preMoveY) <= 5f)
 			{
 				FirstStop();
 			}
@@ -223,26 +223,26 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 	{
 		yield return new WaitForSeconds(2f);
 		runTime = 0f;
-		float num = base.transform.GetChild(0).localPosition.x;
-		float num2 = base.transform.GetChild(0).localPosition.y;
+		float x = base.transform.GetChild(0).localPosition.x;
+		float y = base.transform.GetChild(0).localPosition.y;
 		if (runType == 0)
 		{
-			num = findThingWupi.chuanSanjia.transform.localPosition.x;
-			num2 = findThingWupi.chuanSanjia.transform.localPosition.y;
+			x = findThingWupi.chuanSanjia.transform.localPosition.x;
+			y = findThingWupi.chuanSanjia.transform.localPosition.y;
 		}
 		else if (runType == 1)
 		{
-			num = maroonedWupi.chuanSanjia.transform.localPosition.x;
-			num2 = maroonedWupi.chuanSanjia.transform.localPosition.y;
+			x = maroonedWupi.chuanSanjia.transform.localPosition.x;
+			y = maroonedWupi.chuanSanjia.transform.localPosition.y;
 		}
 		else if (runType == 2)
 		{
-			num = maroonedWupi.chuanSanjia.transform.localPosition.x;
-			num2 = maroonedWupi.chuanSanjia.transform.localPosition.y;
+			x = maroonedWupi.chuanSanjia.transform.localPosition.x;
+			y = maroonedWupi.chuanSanjia.transform.localPosition.y;
 		}
 		Vector3 localPosition = base.transform.localPosition;
-		localPosition.x = num;
-		localPosition.y = num2;
+		localPosition.x = x;
+		localPosition.y = y;
 		base.transform.localPosition = localPosition;
 		base.transform.GetChild(0).rotation = default(Quaternion);
 		if (runType == 0)
