@@ -65,8 +65,8 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
     {
         // GuideAt takes screen coordinates, so the world position is converted first.
         XEntityPresentation.Command.GuideAt(Camera.main.WorldToScreenPoint(fushenTarget.transform.position));
-        XEntity XE = Singleton<XEntityMgr>.Instance.GetPlayer();
-        XE.ksmgr.EquipKS(new XkShuashaUsageEntityForTask("HideTask/Wupin_Kr/shuashaTask1"));
+        XEntity player = Singleton<XEntityMgr>.Instance.GetPlayer();
+        player.ksmgr.EquipKS(new XkShuashaUsageEntityForTask("HideTask/Wupin_Kr/shuashaTask1"));
         yield return new WaitForSeconds(3f);
         Singleton<BubblesMgr>.Instance.SetBubbleMessage(73780, fushenTarget.gameObject, 60f, 0f, 0.5f);
         yield break;
@@ -88,9 +88,9 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
         if (taskEnd <= 0)
         {
             ghostRender.enabled = false;
-            float num = UnityEngine.Random.Range(-1.3f, 3.4f);
-            float num2 = UnityEngine.Random.Range(-1.5f, 1.7f);
-            ghostTran.position = new Vector3(base.transform.position.x + num, base.transform.position.y + num2, 0f);
+            float offsetX = UnityEngine.Random.Range(-1.3f, 3.4f);
+            float offsetY = UnityEngine.Random.Range(-1.5f, 1.7f);
+            ghostTran.position = new Vector3(base.transform.position.x + offsetX, base.transform.position.y + offsetY, 0f);
         }
         else
         {
@@ -98,9 +98,9 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
             startFushen = true;
             ghostRender.enabled = false;
             fenmuTran.localPosition = new Vector3(1.162f, -2.176f, 0);
-            float num = UnityEngine.Random.Range(-1.3f, 3.4f);
-            float num2 = UnityEngine.Random.Range(-1.5f, 1.7f);
-            ghostTran.position = new Vector3(base.transform.position.x + num, base.transform.position.y + num2, 0f);
+            float offsetX = UnityEngine.Random.Range(-1.3f, 3.4f);
+            float offsetY = UnityEngine.Random.Range(-1.5f, 1.7f);
+            ghostTran.position = new Vector3(base.transform.position.x + offsetX, base.transform.position.y + offsetY, 0f);
         }
     }
 
@@ -135,7 +135,7 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
         ghostRender.enabled = true;
         Singleton<AudioManager>.Instance.PlaySound("YMG_GhostCome", false);
         // Vector3 with two arguments leaves z at 0.
-        Vector3 vector = new Vector3(UnityEngine.Random.Range(-2.1f, -1.3f), UnityEngine.Random.Range(-2.3f, 1.7f));
+        Vector3 destination = new Vector3(UnityEngine.Random.Range(-2.1f, -1.3f), UnityEngine.Random.Range(-2.3f, 1.7f));
         iTween.FadeTo(ghostRender.gameObject, iTween.Hash(new object[]
     {
         "amount",
@@ -146,9 +146,9 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
         iTween.MoveTo(ghostRender.gameObject, iTween.Hash(new object[]
         {
         "x",
-        vector.x,
+        destination.x,
         "y",
-        vector.y,
+        destination.y,
         "time",
         0.6f,
         }));
@@ -189,8 +189,8 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
         "easetype",iTween.EaseType.linear
         }));
         Singleton<AudioManager>.Instance.PlaySound("YMG_GhostGo", false);
-        AudioSource component = this.ghostRender.gameObject.GetComponent<AudioSource>();
-        float startVolume = component.volume;
+        AudioSource ghostAudio = this.ghostRender.gameObject.GetComponent<AudioSource>();
+        float startVolume = ghostAudio.volume;
         // The ghost's AudioSource volume fades to 0 over 1.5 seconds; the AudioSource must exist.
         iTween.ValueTo(gameObject, iTween.Hash(new object[]
         {
@@ -205,7 +205,7 @@ public class HideTaskOldmanFengmuWupi : BaseWupi
             "onupdate",
             new Action<object>(delegate(object val)
             {
-                 component.volume = Convert.ToSingle(val);
+                 ghostAudio.volume = Convert.ToSingle(val);
            })
         }));
         yield return new WaitForSeconds(0.9f);
