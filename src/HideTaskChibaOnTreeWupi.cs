@@ -108,7 +108,7 @@ public class HideTaskChibaOnTreeWupi : BaseWupi
             base.transform.parent = null;
             GetComponent<Rigidbody>().useGravity = true;
             chibaoTreeObj.GetComponent<Collider>().enabled = true;
-            XEntity component = collider.gameObject.GetComponent<XEntity>();
+            XEntity player = collider.gameObject.GetComponent<XEntity>();
             XEntityPresentation.RowData rowData = new XEntityPresentation.RowData();
             rowData.ID = 12020;
             XObjectEntity xobjectEntity = Singleton<XEntityMgr>.Instance.GetEntity(2128L) as XObjectEntity;
@@ -116,12 +116,12 @@ public class HideTaskChibaOnTreeWupi : BaseWupi
             {
                 xobjectEntity.PresentationToHide();
                 XEntityPresentation.RequireOp(rowData, xobjectEntity);
-                if (component.CanUserCommand("BubblesClickTask13"))
+                if (player.CanUserCommand("BubblesClickTask13"))
                 {
                     Singleton<CommandMgr>.Instance.ExecCommand(new PBCommand
                     {
                         command = "BubblesClickTask13",
-                        uid = component.uid
+                        uid = player.uid
                     });
                 }
             }
@@ -138,13 +138,13 @@ public class HideTaskChibaOnTreeWupi : BaseWupi
             // Leaving while still inside the room replays the bird's speech.
             if (currRoomData != null && collider.transform.position.x <= currRoomData.rect.xMax)
             {
-                XEntity component = collider.gameObject.GetComponent<XEntity>();
-                if (component.CanUserCommand("BubblesClickTask13"))
+                XEntity player = collider.gameObject.GetComponent<XEntity>();
+                if (player.CanUserCommand("BubblesClickTask13"))
                 {
                     Singleton<CommandMgr>.Instance.ExecCommand(new PBCommand
                     {
                         command = "BubblesClickTask13",
-                        uid = component.uid
+                        uid = player.uid
                     });
                 }
                 StartCoroutine("SpeakChibaDownFloor");

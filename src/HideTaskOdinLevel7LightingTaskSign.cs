@@ -10,14 +10,14 @@ public class HideTaskOdinLevel7LightingTaskSign : MonoBehaviour
     {
         if(collider.gameObject.tag == "Player")
         {
-            XEntity component = collider.gameObject.GetComponent<XEntity>();
+            XEntity player = collider.gameObject.GetComponent<XEntity>();
             // The fire command only runs if the player may use it, but the sign counts either way.
-            if (component.CanUserCommand("HintEnity6Fire"))
+            if (player.CanUserCommand("HintEnity6Fire"))
             {
                 Singleton<CommandMgr>.Instance.ExecCommand(new PBCommand
                 {
                     command = "HintEnity6Fire",
-                    uid = component.uid
+                    uid = player.uid
                 });
             }
             MapManager.Instance.DestroyMapEntity(transform.root.gameObject);

@@ -17,13 +17,13 @@ public class HideTaskOdinLevel7SuqinEnity : MonoBehaviour
         if (collider.tag.Equals("Player"))
         {
             buttons.SetActive(true);
-            XEntity component = collider.gameObject.GetComponent<XEntity>();
-            if (component.CanUserCommand("HintEnity7Play"))
+            XEntity player = collider.gameObject.GetComponent<XEntity>();
+            if (player.CanUserCommand("HintEnity7Play"))
             {
                 Singleton<CommandMgr>.Instance.ExecCommand(new PBCommand
                 {
                     command = "HintEnity7Play",
-                    uid = component.uid
+                    uid = player.uid
                 });
             }
         }
@@ -63,8 +63,8 @@ public class HideTaskOdinLevel7SuqinEnity : MonoBehaviour
 
     private System.Collections.IEnumerator FinishPeopleTalk()
     {
-        XEntity XE = Singleton<XEntityMgr>.Instance.GetPlayer();
-        XE.ksmgr.EquipKS(new XkShuashaUsageEntityForTask("HideTask/Wupin_Kr/shuashaTask2"));
+        XEntity player = Singleton<XEntityMgr>.Instance.GetPlayer();
+        player.ksmgr.EquipKS(new XkShuashaUsageEntityForTask("HideTask/Wupin_Kr/shuashaTask2"));
         yield return new WaitForSeconds(5f);
         Singleton<AudioManager>.Instance.PlaySound("YMG_FetchKS", false);
         yield break;

@@ -13,8 +13,8 @@ public class HideTaskOdinStatue : BaseWupi
         {
             // Sprite swaps to the open pose on enter and back to closed on exit.
             GetComponent<SpriteRenderer>().sprite = (Resources.Load("HideTask_Kr/Odin_Level8/mofaPeopleOpen") as Sprite);
-            XEntity component = collider.gameObject.GetComponent<XEntity>();
-            if (component.CanUserCommand("HintEnity8MofaPeople"))
+            XEntity player = collider.gameObject.GetComponent<XEntity>();
+            if (player.CanUserCommand("HintEnity8MofaPeople"))
             {
                 XEntityPresentation.RowData rowData = new XEntityPresentation.RowData();
                 rowData.ID = 14005;
@@ -27,7 +27,7 @@ public class HideTaskOdinStatue : BaseWupi
                     Singleton<CommandMgr>.Instance.ExecCommand(new PBCommand
                     {
                         command = "HintEnity8MofaPeople",
-                        uid = component.uid
+                        uid = player.uid
                     });
                 }
             }
