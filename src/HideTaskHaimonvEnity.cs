@@ -58,10 +58,10 @@ public class HideTaskHaimonvEnity : MonoBehaviour
 					JuqingManageScript.Instance.guofushiR.transform.LookAt(GlobalVariables.Instance.playerGameObject.transform.position);
 					JuqingManageScript.Instance.guofushiR.transform.eulerAngles = new Vector3(0f, JuqingManageScript.Instance.guofushiR.transform.eulerAngles.y - 90f, 0f);
 					JuqingManageScript.Instance.haimonvDeath.SetActive(value: false);
-					JuqingRole component = JuqingManageScript.Instance.guofushiR.GetComponent<JuqingRole>();
-					component.isSummon = true;
-					component.liveTime = -1f;
-					component.SetWqlAnim(WqlControl.WqlJingHuo);
+					JuqingRole guofushi = JuqingManageScript.Instance.guofushiR.GetComponent<JuqingRole>();
+					guofushi.isSummon = true;
+					guofushi.liveTime = -1f;
+					guofushi.SetWqlAnim(WqlControl.WqlJingHuo);
 					ArchiveTask arc = DataLoader.Instance.GetArc(631, 0, 1, delegate
 					{
 						ClientMgr.Instance.ArchiveUpdate();
@@ -102,13 +102,13 @@ public class HideTaskHaimonvEnity : MonoBehaviour
 		deathAudio.Play();
 		JuqingManageScript.Instance.guofushiL.SetActive(value: false);
 		CameraCtrl.Instance.SetCameraCanControl();
-		Spine_A spine_A = JuqingManageScript.Instance.haimonvCharge.GetComponent<JuqingWQL>().sprite as Spine_A;
-		spine_A.GetAnim("eCharge0", loop: false);
-		spine_A.endEvent = delegate(int type)
+		Spine_A chargeSpine = JuqingManageScript.Instance.haimonvCharge.GetComponent<JuqingWQL>().sprite as Spine_A;
+		chargeSpine.GetAnim("eCharge0", loop: false);
+		chargeSpine.endEvent = delegate(int type)
 		{
 			if (type == 22)
 			{
-				spine_A.endEvent = null;
+				chargeSpine.endEvent = null;
 				CameraCtrl.Instance.SetCameraCanControl();
 				if (!edPass)
 				{

@@ -17,9 +17,9 @@ public class HideTaskXiaogouyuEnity : MonoBehaviour
 		{
 			buttons.SetActive(value: false);
 			JuqingManageScript.Instance.toucheRun.SetActive(value: true);
-			Spine_A spine_A = JuqingManageScript.Instance.toucheRun.GetComponent<JuqingWQL>().sprite as Spine_A;
-			spine_A.GetAnim("youshou00", loop: false);
-			spine_A.endEvent = delegate
+			Spine_A runSpine = JuqingManageScript.Instance.toucheRun.GetComponent<JuqingWQL>().sprite as Spine_A;
+			runSpine.GetAnim("youshou00", loop: false);
+			runSpine.endEvent = delegate
 			{
 				JuqingManageScript.Instance.toucheRun.SetActive(false);
 			};
