@@ -129,10 +129,7 @@ public class HideTaskDibaotianxingStone : BaseStayHurtWupi
 			brokenStatus = 1;
 			InitColor1(isSave: true);
 			HoldOnWupiById(-1, -1);
-			DialogManage dialogManage = GlobalVariables.Instance.dialogManage;
-			string obj = thingName.ChangeToString_1();
-			string changeToString_ = base.hp.ToString().ChangeToString_1();
-			dialogManage.SetDialogShowIntervalByChatChild("[720d93]探明[-]" + obj + " " + changeToString_ + "[-7632cc]获得[-]" + ChatDialogManage.Instance.expName + "+" + expChange.ToString().ChangeToString_1() + "  [468a24]" + UpLevelManage.Instance.GetItemName(thingId).ChangeToString_1() + "+" + thingNum.ToString().ChangeToString_1() + "[-]", 1.3f);
+			GlobalVariables.Instance.dialogManage.SetDialogShowIntervalByChatChild("[720d93]探明[-]" + thingName.ChangeToString_1() + " " + base.hp.ToString().ChangeToString_1() + "[-7632cc]获得[-]" + ChatDialogManage.Instance.expName + "+" + expChange.ToString().ChangeToString_1() + "  [468a24]" + UpLevelManage.Instance.GetItemName(thingId).ChangeToString_1() + "+" + thingNum.ToString().ChangeToString_1() + "[-]", 1.3f);
 			return;
 		}
 		// State 2 grants the item quietly with head-up text. The shown amount subtracts
@@ -150,9 +147,6 @@ public class HideTaskDibaotianxingStone : BaseStayHurtWupi
 		InitColor1(isSave: true);
 		HoldOnWupiById(thingId, thingNum);
 		UpLevelManage.Instance.ObtainThing(thingId, thingNum);
-		DialogManage dialogManage2 = GlobalVariables.Instance.dialogManage;
-		string obj2 = thingName.ChangeToString_1();
-		string changeToString_2 = base.hp.ToString().ChangeToString_1();
-		dialogManage2.SetDialogShowIntervalByChatChild("[720d93]发现[-]" + obj2 + " " + changeToString_2 + "[-7632cc]获得[-]" + ChatDialogManage.Instance.expName + "+" + expChange.ToString().ChangeToString_1() + "  [468a24]" + UpLevelManage.Instance.GetItemName(thingId).ChangeToString_1() + "+" + thingNum.ToString().ChangeToString_1() + "[-]", 1.3f);
+		GlobalVariables.Instance.dialogManage.SetDialogShowIntervalByChatChild("[720d93]发现[-]" + thingName.ChangeToString_1() + " " + base.hp.ToString().ChangeToString_1() + "[-7632cc]获得[-]" + ChatDialogManage.Instance.expName + "+" + expChange.ToString().ChangeToString_1() + "  [468a24]" + UpLevelManage.Instance.GetItemName(thingId).ChangeToString_1() + "+" + thingNum.ToString().ChangeToString_1() + "[-]", 1.3f);
 	}
 }

@@ -34,9 +34,9 @@ public class HideTaskDibaotianxingTree : BaseStayHurtWupi
 		{
 			treeTop.gameObject.layer = 11;
 			treeTopShadow.gameObject.layer = 11;
-			foreach (Transform item in treeDown)
+			foreach (Transform child in treeDown)
 			{
-				item.gameObject.layer = 0;
+				child.gameObject.layer = 0;
 			}
 			treeTop.localPosition = new Vector3(0f, 0f, 20f);
 			treeDown.localPosition = new Vector3(0f, 0f, -8f);
@@ -45,9 +45,9 @@ public class HideTaskDibaotianxingTree : BaseStayHurtWupi
 		{
 			treeTop.gameObject.layer = 11;
 			treeTopShadow.gameObject.layer = 11;
-			foreach (Transform item2 in treeDown)
+			foreach (Transform child in treeDown)
 			{
-				item2.gameObject.layer = 0;
+				child.gameObject.layer = 0;
 			}
 			treeTop.localPosition = new Vector3(0f, 0f, 29f);
 			treeDown.localPosition = new Vector3(0f, 0f, 1f);
@@ -56,9 +56,9 @@ public class HideTaskDibaotianxingTree : BaseStayHurtWupi
 		{
 			treeTop.gameObject.layer = 12;
 			treeTopShadow.gameObject.layer = 12;
-			foreach (Transform item3 in treeDown)
+			foreach (Transform child in treeDown)
 			{
-				item3.gameObject.layer = 0;
+				child.gameObject.layer = 0;
 			}
 			treeTop.localPosition = new Vector3(0f, 0f, 0f);
 			treeDown.localPosition = new Vector3(0f, 0f, -10f);
@@ -67,9 +67,9 @@ public class HideTaskDibaotianxingTree : BaseStayHurtWupi
 		{
 			treeTop.gameObject.layer = 11;
 			treeTopShadow.gameObject.layer = 11;
-			foreach (Transform item4 in treeDown)
+			foreach (Transform child in treeDown)
 			{
-				item4.gameObject.layer = 11;
+				child.gameObject.layer = 11;
 			}
 			treeTop.localPosition = new Vector3(0f, 0f, 20f);
 			treeDown.localPosition = new Vector3(0f, 0f, 10f);
