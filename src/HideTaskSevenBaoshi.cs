@@ -47,10 +47,10 @@ public class HideTaskSevenBaoshi : BaseWupi
 				transform.localPosition = new Vector3(Camera.main.transform.position.x + 15f, 175f, 0f);
 			}
 			targetPos = HideTaskBaoshiTarget.instance.GetTargetPos(myEnd, transform.position);
-			SpriteRenderer[] componentsInChildren = transform.GetComponentsInChildren<SpriteRenderer>(true);
-			for (int i = 0; i < componentsInChildren.Length; i++)
+			SpriteRenderer[] renderers = transform.GetComponentsInChildren<SpriteRenderer>(true);
+			for (int i = 0; i < renderers.Length; i++)
 			{
-				componentsInChildren[i].enabled = true;
+				renderers[i].enabled = true;
 			}
 			// Reaching end 8 records seven jewels and advances the glow step.
 			if (end == 8)
@@ -58,8 +58,7 @@ public class HideTaskSevenBaoshi : BaseWupi
 				HideTaskSystem.instance.nowBaoshiNumber = 7;
 				HideTaskSystem.instance.UpdateGlow("27", "nextHideTaskStep", true);
 			}
-			BaseWupi baseWupi;
-			baseWupi = WupingCreateScript.instance.GetWupi(1007, 175f, 0);
+			BaseWupi baseWupi = WupingCreateScript.instance.GetWupi(1007, 175f, 0);
 			// Spawns item 1007 at the spawn point for this end; the list is indexed from end 1, so
 			// end must be at least 1.
 			baseWupi.BeShow(new Vector3(HideTaskSystem.instance.baoshiCreatePosList[end - 1].x, HideTaskSystem.instance.baoshiCreatePosList[end - 1].y, 0f), 1f, "Untagged", 0, false);
