@@ -22,9 +22,7 @@ public class HideTaskOdinLevel1LeafEnity : BaseAI
     [Address(RVA = "0x109EE14", Offset = "0x109EE14", VA = "0x109EE14", Slot = "21")]
     public override bool ToolDisappear()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return false;
     }
 
     [Token(Token = "0x6001AE4")]

@@ -22,9 +22,7 @@ public class HideTaskOdinLevel1ShootEnity : BaseAI
     [Address(RVA = "0x109EEBC", Offset = "0x109EEBC", VA = "0x109EEBC", Slot = "21")]
     public override bool ToolDisappear()
     {
-        bool result;
-        result = default(bool);
-        return result;
+        return false;
     }
 
     [Token(Token = "0x6001AE7")]
