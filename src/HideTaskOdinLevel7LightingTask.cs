@@ -8,7 +8,7 @@ using UnityEngine;
 public class HideTaskOdinLevel7LightingTask : MonoBehaviour
 {
     private float produceTime;
-    private float produceTime2 = 2.5f;
+    private float produceInterval = 2.5f;
     private string lightPrefabName;
     private List<Vector3> targetList;
     private int signCount;
@@ -41,7 +41,7 @@ public class HideTaskOdinLevel7LightingTask : MonoBehaviour
         else if(!gameEnd)
         {
             ProduceSign();
-            produceTime = produceTime2;
+            produceTime = produceInterval;
         }
     }
 
@@ -68,7 +68,7 @@ public class HideTaskOdinLevel7LightingTask : MonoBehaviour
             Singleton<AudioManager>.Instance.PlaySound("YMG_GetPaper"  + signCount, false);
             // Each pickup resets both timers to 2 seconds so the spawn interval shortens from 2.5.
             produceTime = 2f;
-            produceTime2 = 2f;
+            produceInterval = 2f;
             // signObj needs five children; the nth pickup lights child n-1.
             signObj.GetChild(signCount - 1).gameObject.SetActive(true);
             if(signCount == 5)
