@@ -154,7 +154,7 @@ public class IndexRankingContent : MonoBehaviour
 		widthFinal -= rankExtra;
 		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + rankExtra);
 		// The day box is scaled by the same ratio that brings the score box down to widthFinal.
-		// The score box is still at its old width here, so this has to run before line 89.
+		// The score box is still at its old width here, so this has to run before it is resized.
 		this.dayBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.dayBox.sizeDelta.x * widthFinal / this.scoreBox.sizeDelta.x);
 		this.scoreBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, widthFinal);
 		// This loop only eases the width when the size just set is still larger than widthFinal.

@@ -84,8 +84,7 @@ public class IndexRankingDetail : MonoBehaviour
 		float rankExtra = this.frontObj.GetComponent<RectTransform>().rect.width - Mathf.Min(170f, (float)((int)(this.scoreBox.sizeDelta.x + 170f)));
 		widthFinal -= rankExtra;
 		this.rankingBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.rankingBox.sizeDelta.x + rankExtra);
-		// The day box is resized from the score box's width before that width is changed on line
-		// 252.
+		// The day box is resized from the score box's width before that width is changed.
 		this.dayBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, this.dayBox.sizeDelta.x * widthFinal / this.scoreBox.sizeDelta.x);
 		this.scoreBox.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, widthFinal);
 		while (this.scoreBox.sizeDelta.x > widthFinal)
