@@ -103,7 +103,7 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		preMoveX = hitInfo.point.x;
 		preMoveY = hitInfo.point.y;
 		float radians = Mathf.Atan2(hitInfo.point.y - findThingWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - findThingWupi.chuanSanjia.transform.GetChild(0).position.x);
-		easyAngle = (int)(radians * 180f / (float)Math.PI);
+		easyAngle = (int)(radians * 180f / Mathf.PI);
 		moveX = findThingWupi.chuanSanjia.transform.GetChild(0).position.x;
 		moveY = findThingWupi.chuanSanjia.transform.GetChild(0).position.y;
 		speed = 80f;
@@ -143,7 +143,7 @@ public partial class HideTaskChuansanjiaEnity : MonoBehaviour
 		preMoveX = hitInfo.point.x;
 		preMoveY = hitInfo.point.y;
 		float radians = Mathf.Atan2(hitInfo.point.y - maroonedWupi.chuanSanjia.transform.GetChild(0).position.y, hitInfo.point.x - maroonedWupi.chuanSanjia.transform.GetChild(0).position.x);
-		easyAngle = (int)(radians * 180f / (float)Math.PI);
+		easyAngle = (int)(radians * 180f / Mathf.PI);
 		moveX = maroonedWupi.chuanSanjia.transform.GetChild(0).position.x;
 		moveY = maroonedWupi.chuanSanjia.transform.GetChild(0).position.y;
 		speed = 80f;

@@ -295,9 +295,9 @@ public partial class MapManager : MonoBehaviour
 
 	public void SetMyPosIconRotation(float x, float y)
 	{
-		// Converts the direction to degrees (57.29578 per radian) and turns it so that (0,1)
+		// Converts the direction to degrees and turns it so that (0,1)
 		// points up: atan2(1,0)=90°, giving -(90+90) = -180.
-		this.myPosIcon.rotation = Quaternion.Euler(0f, 0f, -(Mathf.Atan2(y, x) * 57.29578f + 90f));
+		this.myPosIcon.rotation = Quaternion.Euler(0f, 0f, -(Mathf.Atan2(y, x) * Mathf.Rad2Deg + 90f));
 	}
 
 	public void ShowPointTip()

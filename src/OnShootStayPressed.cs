@@ -163,7 +163,7 @@ public class OnShootStayPressed : MonoBehaviour, IPointerDownHandler, IPointerUp
 		if (lowerBound < ratio && ratio <= (float)steps / 360f)
 		{
 			// Mathf.Sin takes radians, so the angle in degrees is turned into radians.
-			arcHeight = Mathf.Abs(arcLength * Mathf.Sin((90f - foldedAngle) * 0.017453292f));
+			arcHeight = Mathf.Abs(arcLength * Mathf.Sin((90f - foldedAngle) * Mathf.Deg2Rad));
 		}
 		else
 		{
@@ -184,7 +184,7 @@ public class OnShootStayPressed : MonoBehaviour, IPointerDownHandler, IPointerUp
 				sinFactor = 0.25f;
 				curveLength = arcLength;
 			}
-			arcHeight = curveLength * Mathf.Sin(sinFactor * 360f * 0.017453292f);
+			arcHeight = curveLength * Mathf.Sin(sinFactor * 360f * Mathf.Deg2Rad);
 		}
 		float rotationZ = 0f;
 		this.moveArrow.eulerAngles = new Vector3(0f, 0f, -angle);

@@ -106,10 +106,9 @@ public class ThrowManager : MonoBehaviour
 					// degrees, so each frame moves the sprite about 1.7 units at its own z angle
 					// minus 45 degrees.
 					float step = (float)Math.Sqrt(side * side + side * side);
-					double moveAngle = angle - Math.Acos((double)(side / step)) * 57.295780181884766;
-					float pi = (float)Math.PI;
-					double dx = Math.Cos(moveAngle / 180.0 * (double)pi) * (double)step;
-					double dy = -Math.Sin(moveAngle / 180.0 * (double)pi) * (double)step;
+					double moveAngle = angle - Math.Acos((double)(side / step)) * Mathf.Rad2Deg;
+					double dx = Math.Cos(moveAngle / 180.0 * Mathf.PI) * step;
+					double dy = -Math.Sin(moveAngle / 180.0 * Mathf.PI) * step;
 					Color color = this.bloods[j].color;
 					// Alpha rises by 0.28 per frame during the drift; Unity clamps sprite colour
 					// on display, so several frames saturate it.
@@ -140,10 +139,9 @@ public class ThrowManager : MonoBehaviour
 				double angle = (double)this.missObj.eulerAngles.z;
 				float side = 1.2f;
 				float step = (float)Math.Sqrt(side * side + side * side);
-				double moveAngle = angle - Math.Acos((double)(side / step)) * 57.295780181884766;
-				float pi = (float)Math.PI;
-				double dx = Math.Cos(moveAngle / 180.0 * (double)pi) * (double)step;
-				double dy = -Math.Sin(moveAngle / 180.0 * (double)pi) * (double)step;
+				double moveAngle = angle - Math.Acos((double)(side / step)) * Mathf.Rad2Deg;
+				double dx = Math.Cos(moveAngle / 180.0 * Mathf.PI) * step;
+				double dy = -Math.Sin(moveAngle / 180.0 * Mathf.PI) * step;
 				SpriteRenderer missSprite = this.missObj.GetComponent<SpriteRenderer>();
 				Color color = missSprite.color;
 				color.a += 0.08f;

@@ -30,7 +30,7 @@ public partial class TrainManager : MonoBehaviour
 	{
 		yield return new WaitForEndOfFrame();
 		// Converts the Atan2 result from radians to degrees.
-		float angle = Mathf.Atan2(this.arrowPoint.transform.position.y - base.transform.position.y, this.arrowPoint.transform.position.x - base.transform.position.x) * 180f / (float)Math.PI;
+		float angle = Mathf.Atan2(this.arrowPoint.transform.position.y - base.transform.position.y, this.arrowPoint.transform.position.x - base.transform.position.x) * 180f / Mathf.PI;
 		this.arrowPoint.transform.eulerAngles = new Vector3(0f, 0f, angle);
 		yield break;
 	}

@@ -8,6 +8,12 @@ namespace UnityEngine
 {
     public static class Mathf
     {
+        public const float PI = (float)Math.PI;
+
+        public const float Deg2Rad = PI * 2f / 360f;
+
+        public const float Rad2Deg = 1f / Deg2Rad;
+
         public static float Abs(float f) => Math.Abs(f);
 
         public static float Sin(float f) => MathF.Sin(f);
