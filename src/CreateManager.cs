@@ -10,7 +10,7 @@ public class CreateManager : MonoBehaviour
     public static CreateManager instance;
 
     /// <summary>
-    /// The kind (Assembly-CSharp.cs) of each thing: plain ones stay, plants are gathered, creatures
+    /// The kind (a BaseWupi class) of each thing: plain ones stay, plants are gathered, creatures
     /// live in a home.
     /// </summary>
     private static readonly Dictionary<PrefabType, Type> kinds = new Dictionary<PrefabType, Type>
